@@ -1,0 +1,371 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using System.Linq;
+using DevExpress.XtraGrid.Columns;
+namespace renritia
+{
+    public partial class b_pfxs : Form
+    {
+        private IContainer components = null;
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x02000000;
+                return cp;
+            }
+        }
+        #region 窗体载入
+        /// <summary>
+        /// 进入窗体
+        /// </summary>
+        public b_pfxs(md.all.bill _b)
+        {
+            InitializeComponent();
+            this.Text = "";
+            #region 初始化变量
+            b = _b;
+            qxtitle = b.ftitle;
+            view1.CellValueChanged += new CellValueChangedEventHandler(view1_CellValueChanged);
+            view1.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(view1_CustomDrawRowIndicator);
+            view1.CustomRowCellEdit += new CustomRowCellEditEventHandler(view1_CustomRowCellEdit);
+            this.FormClosed += new FormClosedEventHandler(b_FormClosed);
+            dt = new DataTable();
+            dt.Columns.Add("品名/条形码", typeof(string));
+            dt.Columns.Add("商品内码", typeof(string));
+            dt.Columns.Add("品牌", typeof(string));
+            dt.Columns.Add("商品编号", typeof(string));
+            dt.Columns.Add("品名", typeof(string));
+            dt.Columns.Add("单位", typeof(string));
+            dt.Columns.Add("数量", typeof(decimal));
+            dt.Columns.Add("单价", typeof(decimal));
+            dt.Columns.Add("金额", typeof(decimal));
+            dt.Columns.Add("出库仓", typeof(string));
+            dt.Columns.Add("入库仓", typeof(string));
+            dt.Columns.Add("描述", typeof(string));
+            dt.Columns.Add("即时库存", typeof(decimal));
+            dt.Columns.Add("fdel", typeof(Button));
+            grid1.DataSource = dt;
+            md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);
+            md.all.view.setColNumBit(this, view1, md.all.sys.userid);
+            #endregion
+            view1.Columns["fdel"].Caption = "删行";
+            RepositoryItemHyperLinkEdit idelLink = new RepositoryItemHyperLinkEdit();
+            idelLink.AutoHeight = true;
+            idelLink.NullText = "删行";
+            idelLink.Name = "idelLink";
+            view1.Columns["fdel"].ColumnEdit = idelLink;
+            idelLink.Click += new EventHandler(vdelLink_Click);
+            view1.Columns["fdel"].MaxWidth = 40;
+            view1.Columns["fdel"].MinWidth = 40;
+            view1.Columns["品牌"].OptionsColumn.AllowEdit = false;
+            view1.Columns["品牌"].OptionsColumn.TabStop = false;
+            view1.Columns["品名"].OptionsColumn.AllowEdit = false;
+            view1.Columns["品名"].OptionsColumn.TabStop = false;
+            view1.Columns["商品编号"].OptionsColumn.AllowEdit = false;
+            view1.Columns["商品编号"].OptionsColumn.TabStop = false;
+            view1.Columns["单位"].OptionsColumn.AllowEdit = false;
+            view1.Columns["单位"].OptionsColumn.TabStop = false;
+            view1.Columns["即时库存"].OptionsColumn.AllowEdit = false;
+            view1.Columns["即时库存"].OptionsColumn.TabStop = false;
+            view1.Columns["fdel"].OptionsColumn.TabStop = false;
+            view1.Columns["品名/条形码"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
+            view1.Columns["单位"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品单位", false);
+            view1.Columns["商品内码"].Visible = false;
+            view1.Columns["出库仓"].Visible = false;
+            view1.Columns["入库仓"].Visible = false;
+            setColSummary();
+            md.all.view.setViewStyle(view1, true, false, false, true, false, false, false, false, true, true);
+            view1.Appearance.FooterPanel.Font = new Font("宋体", 11);
+            view1.Appearance.HeaderPanel.Font = new Font("宋体", 11);
+            view1.Appearance.Row.Font = new Font("宋体", 11);
+            view1.IndicatorWidth = 50;
+            view1.ColumnPanelRowHeight = 50;
+            view1.OptionsView.AllowHtmlDrawHeaders = true;
+            view1.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            view1.OptionsView.ColumnAutoWidth = false;
+            md.all.view.setViewWidth(this, view1, md.all.sys.userid);
+            md.all.dev.bandSearchLookUpEdit("用户", fzdr);
+            md.all.dev.bandSearchLookUpEdit("用户", fshr);
+            md.all.dev.bandSearchLookUpEdit("仓库", fckc);
+            md.all.dev.bandSearchLookUpEdit("职员", fjbr);
+            md.all.dev.bandSearchLookUpEdit("客户", fwldw);
+            md.all.dev.bandSearchLookUpEdit(fkdid, "select fid 内码,fname 快递名称 from t_fzzl where fsjz=111 and fdetails=1", "内码", "快递名称", new string[] { "内码" });
+
+            #region 公共参数设置
+            this.Text = b.ftitle;
+            this.lbltitle.Text = b.ftitle;
+            b.billform = this;
+            if (b.fid == 0)
+            {
+                toolAdd_Click(null, null);
+            }
+            else
+            {
+                loadbill();
+            }
+            b.addbillset(this, true, false, false, false);
+            #endregion
+        }
+        /// <summary>
+        /// 得库存
+        /// </summary>
+        private void getjskc(object _ckid, object _wlid,object _ysid,object _cmid, object _row)
+        {
+            if (_wlid == null)
+            {
+                view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", null);
+            }
+            double kc;
+            try
+            {
+                kc = Convert.ToDouble(md.all.sql.getProcDt("select fsl from t_kcmxb where fck=" + _ckid + " and fwl=" + _wlid + " and fys=" + _ysid + " and fcm=" + _cmid + "").Rows[0][0]);
+            }
+            catch
+            {
+                kc = 0;
+            }
+            view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", kc);
+        }
+        #endregion
+
+        #region 窗体加载时额外载入
+        public void b_Load(object sender, EventArgs e)
+        {
+            if (fshr.Text != "")
+            {
+                md.all.bill.seteditreadonly(this, true);
+            }
+            else
+            {
+                if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.curaddold, Convert.ToInt32(fzdr.EditValue)) == 0)
+                {
+                    md.all.bill.seteditreadonly(this, true);
+                }
+            }
+        }
+        #endregion
+        #region 自定义方法
+        /// <summary>
+        /// 设置列合计
+        /// </summary>
+        public void setColSummary()
+        {
+            b.setColSummary(Name, view1, new string[] { "数量", "金额"
+                                                                     ,"即时库存"
+                                                       }, new string[] { "数量", "金额"
+                                                                        , "即时库存"
+                                                       }, md.all.sys.userid);
+        }
+        //窗体关闭
+        private void b_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            md.all.view.saveViewWidth(this, view1, md.all.sys.userid);
+        }
+        public void loadbill()
+        {
+            md.all.bill.clearbill(this);
+            md.all.bill.seteditreadonly(this, false);
+            dt = md.all.sql.getProcDt("select * from " + b.fvw + " where 内码=" + b.fid + " order by 分录索引 asc");
+
+            fwldw.EditValue = dt.Rows[0]["往来单位内码"];
+            fckc.EditValue = dt.Rows[0]["出库仓内码"];
+            fjbr.EditValue = dt.Rows[0]["经办人内码"];
+            fkdid.EditValue = dt.Rows[0]["快递内码"];
+            fkddh.Text = dt.Rows[0]["快递单号"].ToString();
+            fbillno.Text = dt.Rows[0]["单号"].ToString();
+            frq.Text = dt.Rows[0]["日期"].ToString();
+            fbz.Text = dt.Rows[0]["备注"].ToString();
+            fzdr.EditValue = dt.Rows[0]["制单人内码"];
+            fzdrq.Text = dt.Rows[0]["制单日期"].ToString();
+            fshr.EditValue = dt.Rows[0]["审核人内码"];
+            fshrq.Text = dt.Rows[0]["审核日期"].ToString();
+            b.showdataing = 1;
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                view1.AddNewRow();
+            }
+            view1.FocusedRowHandle = view1.RowCount - 2;
+
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                if (view1.Columns["品名/条形码"].Visible) view1.SetRowCellValue(i, "品名/条形码", dt.Rows[i]["条形码"]);
+                view1.SetRowCellValue(i, "商品内码", dt.Rows[i]["商品内码"]);
+                if (view1.Columns["品牌"].Visible) view1.SetRowCellValue(i, "品牌", dt.Rows[i]["品牌"]);
+                if (view1.Columns["品名"].Visible) view1.SetRowCellValue(i, "品名", dt.Rows[i]["品名"]);
+                if (view1.Columns["商品编号"].Visible) view1.SetRowCellValue(i, "商品编号", dt.Rows[i]["商品编号"]);
+                if (view1.Columns["单位"].Visible) view1.SetRowCellValue(i, "单位", dt.Rows[i]["单位内码"]);
+                if (view1.Columns["数量"].Visible) view1.SetRowCellValue(i, "数量", dt.Rows[i]["数量"]);
+                if (view1.Columns["单价"].Visible) view1.SetRowCellValue(i, "单价", dt.Rows[i]["单价"]);
+                if (view1.Columns["金额"].Visible) view1.SetRowCellValue(i, "金额", dt.Rows[i]["金额"]);
+                if (view1.Columns["出库仓"].Visible) view1.SetRowCellValue(i, "出库仓", dt.Rows[i]["出库仓"]);
+                if (view1.Columns["入库仓"].Visible) view1.SetRowCellValue(i, "入库仓", dt.Rows[i]["入库仓"]);
+                if (view1.Columns["描述"].Visible) view1.SetRowCellValue(i, "描述", dt.Rows[i]["描述"]);
+                view1.SetRowCellValue(i, "即时库存", dt.Rows[i]["出库仓即时库存"]);
+            }
+            view1.FocusedRowHandle = 0;
+            b.showdataing = 0;
+            if (fshr.Text != "")
+            {
+                b.settoolenable("审核");
+                picsh.Visible = true;
+                md.all.bill.seteditreadonly(this, true);
+            }
+            else
+            {
+                b.settoolenable("修改");
+                picsh.Visible = false;
+                if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.curaddold, Convert.ToInt32(fzdr.EditValue)) == 0)
+                {
+                    b.settoolenable("查看");
+                    md.all.bill.seteditreadonly(this, true);
+                }
+            }
+
+            if (fids != null) fid_index = md.all.getPosOfVar(fids, b.fid);
+            this.Activate();
+        }
+        private int fid_index = 0;
+        private string action = "";
+        string qxtitle = "采购入库";
+        private void get_fids()
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.liuluan, 0) == 0)
+            {
+                fids = new int[0]; dt = null;
+            }
+            else if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.liuluan, 0) == 1)
+            {
+                dt = md.all.sql.getProcDt("select fid from " + b.ftbl + " where fzdr=" + md.all.sys.userid + " and ftype=" + b.id + " order by fid asc ");
+
+            }
+            else if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.liuluan, 0) == 2)
+            {
+                dt = md.all.sql.getProcDt("select fid from " + b.ftbl + " where ftype=" + b.id + " order by fid asc");
+            }
+            if (dt != null && dt.Rows.Count > 0)
+            {
+                hassamefids = new int[dt.Rows.Count];
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    hassamefids[i] = Convert.ToInt32(dt.Rows[i][0]);
+                }
+
+                fids = md.all.getFids(hassamefids);
+            }
+            if (fids == null) fid_index = 0; else fid_index = fids.Count();
+            toolNext.Enabled = false; toolEnd.Enabled = false;
+
+        }
+        object vys = 0, vcm = 0, vzk = 1;
+        public void toolAdd_Click(object sender, EventArgs e)
+        {
+            get_fids();
+            md.all.bill.seteditreadonly(this, false);
+            md.all.bill.clearbill(this);
+            fbillno.Text = md.all.bill.getno(0, b.id);
+            b.fid = 0;
+            frq.Text = md.all.sql.getSqlShortDate();
+            fzdr.EditValue = md.all.sys.userid;
+            fzdrq.Text = md.all.sql.getSqlLongDate();
+            fshr.EditValue = null;
+            fshrq.Text = null;
+            b.settoolenable("新增");
+            picsh.Visible = false;
+            md.all.bill.resetbillfocuse(this);
+        }
+        public void toolCopy_Click(object sender, EventArgs e)
+        {
+            md.all.bill.seteditreadonly(this, false);
+            fbillno.Text = md.all.bill.getno(0, b.id);
+            b.fid = 0;
+            fzdr.EditValue = md.all.sys.userid;
+            fzdrq.Text = md.all.sql.getSqlLongDate();
+            fshr.EditValue = null;
+            fshrq.Text = null;
+            b.settoolenable("复制");
+            picsh.Visible = false;
+            md.all.bill.resetbillfocuse(this);
+        }
+        public void toolSave_Click(object sender, EventArgs e)
+        {
+            if (md.all.chkdogrs("t_iostock", "t_iocw")) return;
+            #region
+            view1.FocusedRowHandle = view1.RowCount - 2;
+            if (Convert.ToInt16(md.all.sys.sysobj[0]) == 1)
+            {
+                for (int i = 0; i < view1.DataRowCount; i++)
+                {
+                    try
+                    {
+                        if (Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) <= 0 && Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)
+                        { md.all.alert("发现有负库存商品要出库，系统不让负库存出库的！", md.all.imgtype.warn); return; }
+                    }
+                    catch { }
+
+                }
+            }
+            #endregion
+
+            if (md.all.bill.checkmust(this)) return;
+            #region 条件审核
+            if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01"))
+            {
+                md.all.alert("日期不能小于1990-01-01，这样会影响产品库存！", md.all.imgtype.warn); frq.Focus();
+            }
+            else
+                if ((view1.GetRowCellValue(0, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value))
+                {
+                    md.all.alert("未填写分录行数据！", md.all.imgtype.ok); grid1.Focus();
+                }
+                else
+                {
+                    b.fid = md.all.bill.getMaxID(1, b.ftbl);
+                    fbillno.Text = md.all.bill.getno(1, b.id);
+                    fzdrq.Text = md.all.sql.getSqlLongDate();
+                    #region action
+                    action = " insert into " + b.ftbl + " (fid,fbillno,ftype,frq,fbz,fzdr,fzdrq,fwldw,fjbr,fkdid,fkddh) " +
+                  "values(" + b.fid + ",'" + fbillno.Text.Replace("'", "''") + "'," + b.id + ",'" + frq.Text.Replace("'", "''") + "','" + fbz.Text.Replace("'", "''") + "'," + fzdr.EditValue + ",'" + fzdrq.Text.Replace("'", "''") + "'," + fwldw.EditValue + "," + fjbr.EditValue + ","+fkdid.EditValue+",'"+fkddh.Text.Trim().Replace("'", "''")+"')";
+                    #endregion
+                    #region 循环
+                    for (int i = 0; i < view1.DataRowCount; i++)
+                    {
+                        if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) break;
+                        if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
+                        if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
+                        if (view1.GetRowCellValue(i, "数量") == DBNull.Value) vsl = "0"; else vsl = Convert.ToDouble(view1.GetRowCellValue(i, "数量"));
+                        if (view1.GetRowCellValue(i, "单价") == DBNull.Value) vdj = "0"; else vdj = Convert.ToDouble(view1.GetRowCellValue(i, "单价"));
+                        if (view1.GetRowCellValue(i, "金额") == DBNull.Value) vje = "0"; else vje = Convert.ToDouble(view1.GetRowCellValue(i, "金额"));
+                        if (view1.GetRowCellValue(i, "出库仓") == DBNull.Value) vckc = "0"; else vckc = Convert.ToInt32(view1.GetRowCellValue(i, "出库仓"));
+                        if (view1.GetRowCellValue(i, "入库仓") == DBNull.Value) vrkc = "0"; else vrkc = Convert.ToInt32(view1.GetRowCellValue(i, "入库仓"));
+                        vckc = fckc.EditValue; vrkc = frkc.EditValue;
+                        if (view1.GetRowCellValue(i, "描述") == DBNull.Value) vms = ""; else vms = view1.GetRowCellDisplayText(i, "描述").Replace("'", "''");
+                        #region action
+                        action += " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw) " +
+                            "values(" + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl
+                                + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc
+                                + ",'" + vms + "',-1,'" + frq.Text.Replace("'", "''") + "','" + Convert.ToString(fwldw.EditValue).Replace("'", "''") + "') ";
+                        #endregion
+                    }
+                    #endregion
+
+                    md.all.sql.procUpdate(action);
+                    if (b.fmsgsave == 1) md.all.alert("保存成功！", md.all.imgtype.ok);
+                    b.settoolenable("保存");
+                    if (b.fshbz == "自动审核") toolCheck_Click(null, null);
+                    if (b.fsavetoautoprint == 1) toolPrint_Click(null, null);
+                    if (b.fsavetoautonew == 1) toolAdd_Click(null, null);
+                    else get_fids();
+                }
+            #endregion
+        }
+        #endregion
+    }
+}

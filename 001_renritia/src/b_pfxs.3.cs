@@ -1,0 +1,364 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using FastReport;
+using md;
+
+namespace renritia
+{
+    public partial class b_pfxs:Form
+    {
+        static string sqlstr(object value)
+        {
+            return Convert.ToString(value).Replace("'", "''");
+        }
+        public void toolEdit_Click(object sender, EventArgs e)
+        {
+            if (all.chkdogrs("t_iostock", "t_iocw"))
+            {
+                return;
+            }
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            ((ColumnView)view1).FocusedRowHandle = ((BaseView)view1).RowCount - 2;
+            if (!all.bill.checkmust(this))
+            {
+                return;
+            }
+            if (Convert.ToDateTime(((Control)frq).Text) < Convert.ToDateTime("1990-01-01"))
+            {
+
+                all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4);
+                ((Control)frq).Focus();
+            }
+            else
+            {
+                if (((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+                {
+                    all.alert("未填写分录行数据！", 1);
+                    ((Control)grid1).Focus();
+                    return;
+                }
+                action = " update " + b.ftbl + " set frq='" + sqlstr(((Control)frq).Text) + "',fwldw='" + sqlstr(((BaseEdit)fwldw).EditValue) + "',fjbr='" + sqlstr(((BaseEdit)fjbr).EditValue) + "',fbz='" + sqlstr(((BaseEdit)fbz).EditValue) + "',fkdid='" + sqlstr(((BaseEdit)fkdid).EditValue) + "',fkddh='" + sqlstr(((Control)fkddh).Text.Trim()) + "' where fid=" + b.fid;
+                action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid;
+                for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+                {
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+                        break;
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
+                        vwl = "0";
+                    else
+                        vwl = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "单位") == DBNull.Value)
+                        vdw = "0";
+                    else
+                        vdw = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "单位"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "数量") == DBNull.Value)
+                        vsl = "0";
+                    else
+                        vsl = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "数量"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "单价") == DBNull.Value)
+                        vdj = "0";
+                    else
+                        vdj = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "单价"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "金额") == DBNull.Value)
+                        vje = "0";
+                    else
+                        vje = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "金额"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "出库仓") == DBNull.Value)
+                        vckc = "0";
+                    else
+                        vckc = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "出库仓"));
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "入库仓") == DBNull.Value)
+                        vrkc = "0";
+                    else
+                        vrkc = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "入库仓"));
+
+                    vckc = ((BaseEdit)fckc).EditValue;
+                    vrkc = ((BaseEdit)frkc).EditValue;
+
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "描述") == DBNull.Value)
+                        vms = "";
+                    else
+                        vms = ((ColumnView)view1).GetRowCellDisplayText(rowHandle, "描述");
+                    action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw) values(" + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + sqlstr(vms) + "',-1,'" + sqlstr(((Control)frq).Text) + "','" + sqlstr(((BaseEdit)fwldw).EditValue) + "') ";
+                }
+                all.sql.procUpdate(action);
+                if (b.fmsgedit == 1)
+                    all.alert("修改成功！", 1);
+                b.settoolenable("修改");
+                if (b.fedittoautosh == 1) toolCheck_Click(null, null);
+            }
+        }
+        public void toolPrintView_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            mydm.printviewbill(b);
+        }
+        public void toolPrint_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            mydm.printbill(b);
+        }
+        public void toolCheck_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.审核, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            if (!all.bill.chkshenhe(b.fid, b.ftbl, ((Control)fbillno).Text))
+            {
+                loadbill();
+                return;
+            }
+            action = " update " + b.ftbl + " set fshr=" + all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
+            action = action + " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;
+            all.sql.procUpdate(action);
+            ((BaseEdit)fshr).EditValue = all.sys.userid;
+            ((Control)fshrq).Text = all.sql.getSqlLongDate();
+            if (b.fmsgsh == 1) all.alert("审核成功！", 1);
+            for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+            {
+                getjskc(((BaseEdit)fckc).EditValue, ((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
+            }
+            all.bill.seteditreadonly(this, true);
+            (picsh).Visible = true;
+            b.settoolenable("审核");
+        }
+        public void toolUnCheck_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.反审, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            if (all.bill.chkfanshenhe(b.fid, b.ftbl, ((Control)fbillno).Text))
+            {
+                loadbill();
+                return;
+            }
+            action = " update " + b.ftbl + " set fshr=0,fshrq=null where fid=" + b.fid;
+            action = action + " update " + b.ftbl1 + " set fshzt=0 where fid=" + b.fid;
+
+            all.sql.procUpdate(action);
+            ((BaseEdit)fshr).EditValue = null;
+            ((Control)fshrq).Text = null;
+            if (b.fmsgfs == 1)
+                all.alert("反审成功！", 1);
+            for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+            {
+                getjskc(((BaseEdit)fckc).EditValue, ((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
+            }
+            all.bill.seteditreadonly(this, false);
+            (picsh).Visible = false;
+            b.settoolenable("反审");
+        }
+        public void toolFirst_Click(object sender, EventArgs e)
+        {
+            bool flag = fids == null; if (flag) return;
+            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            fid_index = 0;
+            b.fid = fids[fid_index];
+            loadbill();
+            toolFirst.Enabled = false;
+            toolPreview.Enabled = false;
+            toolNext.Enabled = true;
+            toolEnd.Enabled = true;
+        }
+        public void toolPreview_Click(object sender, EventArgs e)
+        {
+            bool flag = fids == null; if (flag) return;
+            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            flag = fid_index > 0; if (flag) fid_index--;
+            b.fid = fids[fid_index];
+            loadbill();
+            flag = fid_index == 0;
+            if (flag)
+            {
+                toolFirst.Enabled = false;
+                toolPreview.Enabled = false;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+            else
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+        }
+        public void toolNext_Click(object sender, EventArgs e)
+        {
+            bool flag = fids == null; if (flag) return;
+            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            flag = fid_index < (fids.Count<int>() - 1); if (flag) fid_index++;
+            b.fid = fids[fid_index];
+            loadbill();
+            flag = fid_index == (fids.Count<int>() - 1);
+            if (flag)
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = false;
+                toolEnd.Enabled = false;
+            }
+            else
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+        }
+        public void toolEnd_Click(object sender, EventArgs e)
+        {
+            bool flag = fids == null; if (flag) return;
+            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            fid_index = fids.Count<int>() - 1;
+            b.fid = fids[fid_index];
+            loadbill();
+            toolFirst.Enabled = true;
+            toolPreview.Enabled = true;
+            toolNext.Enabled = false;
+            toolEnd.Enabled = false;
+        }
+        public void toolKC_Click(object sender, EventArgs e)
+        {
+        }
+        public void toolexit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dynamic page = Parent;
+                dynamic tab = Parent.Parent;
+                int indexForPageId = tab.SelectedTabPageIndex - 1;
+                tab.TabPages.Remove(page);
+                try { tab.SelectedTabPageIndex = indexForPageId; }
+                catch { }
+            }
+            catch { }
+            this.Close();
+        }
+        private void toolsetprint_Click(object sender, EventArgs e)
+        {
+            setprint set = new setprint(b);
+            set.StartPosition = FormStartPosition.CenterScreen;
+            set.ShowDialog();
+        }
+        private void toolAddZL_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID("商品资料"), all.sys.qxtile.增加, 0, true) == 0) { return; }
+            all.startxc();
+            all.bill b = new all.bill();
+            b.loadbill(2002);
+            b.fid = 0;
+            b.fsjz = 0;
+            b_wl sfradd = new b_wl(b);
+            all.endxc();
+            sfradd.ShowDialog();
+            ((ColumnView)view1).Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
+        }
+        private void btnselsp_Click(object sender, EventArgs e)
+        {
+            if (((Control)fckc).Text == "")
+            {
+                all.alert("先填写出库仓！", 4);
+                ((Control)fckc).Focus();
+            }
+            else
+            {
+                selsp f = new selsp();
+                f.dyform = this;
+                f.StartPosition = FormStartPosition.CenterScreen;
+                f.ShowDialog();
+            }
+        }
+
+        private void btnsm_Click(object sender, EventArgs e)
+        {
+            if (((Control)fckc).Text == "")
+            {
+                all.alert("先填写出库仓！", 4);
+                ((Control)fckc).Focus();
+            }
+            else
+            {
+                insert_saoma f = new insert_saoma();
+                f.dyform = this;
+                f.StartPosition = FormStartPosition.Manual;
+                f.ShowDialog();
+            }
+        }
+
+        private void vdelLink_Click(object sender, EventArgs e)
+        {
+            ((ColumnView)view1).DeleteSelectedRows();
+        }
+
+        public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            bool flag = (b.showdataing == 1); if (flag) return;
+            flag = (((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码") == DBNull.Value); if (flag) return;
+            flag = (((Control)fckc).Text == ""); if (flag)
+            {
+                all.alert("先填写出库仓！", 4);
+                ((ColumnView)view1).SetRowCellValue(e.RowHandle, e.Column, null);
+                ((Control)fckc).Focus();
+            }
+            else
+            {
+                flag = (e.Column.FieldName == "品名/条形码"); if (flag)
+                {
+                    flag = (((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码") == null); if (flag)
+                    {
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品内码", 0);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品牌", null);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名", null);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品编号", null);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单位", null);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "数量", 0);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", 0);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "金额", 0);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "出库仓", null);
+                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "入库仓", null);
+                    }
+                    else
+                    {
+                        dt = all.sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,批发价 from v_wl where 内码='" + sqlstr(((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码")) + "'");
+                        flag = (dt.Rows.Count > 0); if (flag)
+                        {
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品内码", dt.Rows[0]["内码"]);
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品牌", dt.Rows[0]["品牌"]);
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名", dt.Rows[0]["品名"]);
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品编号", dt.Rows[0]["商品编号"]);
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单位", dt.Rows[0]["单位内码"]);
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "数量", 1);
+                            dtjg = all.sql.getProcDt("select top 1 t2.fxpfj from t_jgtz t1 inner join t_jgtzentry t2 on t1.fid=t2.fid where t1.fshr>0 and t2.fwl='" + sqlstr(dt.Rows[0]["内码"]) + "' order by t1.fid desc");
+                            flag = (dtjg.Rows.Count > 0); if (flag)
+                            {
+                                ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", dtjg.Rows[0]["fxpfj"]);
+                            }
+                            else
+                            {
+                                ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", dt.Rows[0]["批发价"]);
+                            }
+                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "金额", ((ColumnView)view1).GetRowCellDisplayText(((ColumnView)view1).FocusedRowHandle, "单价"));
+                            getjskc(((BaseEdit)fckc).EditValue, dt.Rows[0]["内码"], dt.Rows[0]["颜色内码"], dt.Rows[0]["尺码内码"], ((ColumnView)view1).FocusedRowHandle);
+                        }
+                    }
+                }
+                flag = (e.Column.FieldName == "数量" || e.Column.FieldName == "单价"); if (flag)
+                {
+                    try
+                    {
+                        ((ColumnView)view1).SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "数量")));
+
+                    }
+                    catch { }
+                }
+            }
+        }
+    }
+}

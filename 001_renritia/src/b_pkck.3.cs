@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Linq;
+using md;
+using DevExpress.XtraPrinting;
+
+using WindowsApplication1.库房窗体;
+using WindowsApplication1.管理窗体;
+using sys = md.all.sys;
+using sql = md.all.sql;
+using bill = md.all.bill;
+namespace renritia
+{
+    public partial class b_pkck : Form
+    {
+        public void toolEdit_Click(object sender, EventArgs e)
+        {
+            //判断单据是否损坏
+            if (!all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
+
+            view1.FocusedRowHandle = view1.RowCount - 2;
+            if (!bill.checkmust(this )) { return; }
+            if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01"))
+            {
+                all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4);
+                frq.Focus(); return;
+            }
+            if (view1.GetRowCellValue(0, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+            {
+                all.alert("未填写分录行数据！", 1);
+                grid1.Focus(); return;
+            }
+
+            action = " update " + b.ftbl + " set frq='" + frq.Text.Replace("'", "''") + "',fjbr=" + fjbr.EditValue + ",fbz='" + Convert.ToString(fbz.EditValue).Replace("'", "''") + "' where fid=" + b.fid;
+            action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid + " ";
+            for (int i = 0; i < view1.DataRowCount; i++)//插入分录数据
+            {
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
+                if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
+                if (view1.GetRowCellValue(i, "数量") == DBNull.Value) vsl = "0"; else vsl = Convert.ToDouble(view1.GetRowCellValue(i, "数量"));
+                if (view1.GetRowCellValue(i, "单价") == DBNull.Value) vdj = "0"; else vdj = Convert.ToDouble(view1.GetRowCellValue(i, "单价"));
+                if (view1.GetRowCellValue(i, "金额") == DBNull.Value) vje = "0"; else vje = Convert.ToDouble(view1.GetRowCellValue(i, "金额"));
+                if (view1.GetRowCellValue(i, "出库仓") == DBNull.Value) vckc = "0"; else vckc = Convert.ToInt32(view1.GetRowCellValue(i, "出库仓"));
+                if (view1.GetRowCellValue(i, "入库仓") == DBNull.Value) vrkc = "0"; else vrkc = Convert.ToInt32(view1.GetRowCellValue(i, "入库仓"));
+                vckc = fckc.EditValue;
+                vrkc = frkc.EditValue;
+                if (view1.GetRowCellValue(i, "描述") == DBNull.Value) vms = ""; else vms = view1.GetRowCellDisplayText(i, "描述").Replace("'", "''");
+                action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fshow,fwldw) values(" + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + vms + "',-1,'" + frq.Text.Replace("'", "''") + "',1,'" + Convert.ToString(fwldw.EditValue).Replace("'", "''") + "') ";
+            }
+            sql.procUpdate(action);
+            if (b.fmsgedit == 1) all.alert("修改成功！", 1);
+            b.settoolenable("修改");
+            if (b.fedittoautosh == 1) toolCheck_Click(null, null);
+        }
+        public void toolPrintView_Click(object sender, EventArgs e)
+        {
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.打印, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
+            mydm.printviewbill(b);
+        }
+        public void toolPrint_Click(object sender, EventArgs e)
+        {
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.打印, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
+            mydm.printbill(b);
+        }
+        public void toolCheck_Click(object sender, EventArgs e)
+        {
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.审核, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
+            if (!bill.chkshenhe(b.fid, b.ftbl, fbillno.Text))
+            {
+                loadbill(); return;
+            }
+            action = " update " + b.ftbl + " set fshr=" + sys.userid + ",fshrq=getdate() where fid=" + b.fid;
+            action += " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;
+            sql.procUpdate(action);
+            fshr.EditValue = sys.userid;
+            fshrq.Text = sql.getSqlLongDate();
+            if (b.fmsgsh == 1) all.alert("审核成功！", 1);
+
+//更新库存
+for (int i = 0; i < view1.DataRowCount; i++)
+{
+getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
+}
+            bill.seteditreadonly(this, true);
+            picsh.Visible = true;
+            b.settoolenable("审核");
+        }
+        public void toolUnCheck_Click(object sender, EventArgs e)
+        {
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.反审, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
+            if (bill.chkfanshenhe(b.fid, b.ftbl, fbillno.Text))
+            {
+                loadbill(); return;
+            }
+            action = " update " + b.ftbl + " set fshr=0,fshrq=null where fid=" + b.fid;
+            action += " update " + b.ftbl1 + " set fshzt=0 where fid=" + b.fid;
+            sql.procUpdate(action);
+            fshr.EditValue = null;
+            fshrq.Text = null;
+            if (b.fmsgfs == 1) all.alert("反审成功！", 1);
+
+
+//更新库存
+for (int i = 0; i < view1.DataRowCount; i++)
+{
+getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
+}
+
+
+            bill.seteditreadonly(this, false);
+            picsh.Visible = false;
+            b.settoolenable("反审");
+        }
+        public void toolFirst_Click(object sender, EventArgs e)//第一个
+        {
+            if (fids == null) return;
+            if (fids.Count() == 0)
+            {
+                all.alert("没有发现单据！", 4); return;
+            }
+            fid_index = 0;
+            b.fid = fids[fid_index];
+            loadbill();
+            toolFirst.Enabled = false;
+            toolPreview.Enabled = false;
+            toolNext.Enabled = true;
+            toolEnd.Enabled = true;
+        }
+
+        public void toolPreview_Click(object sender, EventArgs e)//上一个
+        {
+            if (fids == null) return;
+            if (fids.Count() == 0)
+            {
+                all.alert("没有发现单据！", 4); return;
+            }
+            if (fid_index > 0)
+                fid_index--;
+            b.fid = fids[fid_index];
+            loadbill();
+            if (fid_index == 0)
+            {
+                toolFirst.Enabled = false;
+                toolPreview.Enabled = false;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+            else
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+        }
+
+        public void toolNext_Click(object sender, EventArgs e)//下一个
+        {
+            if (fids == null) return;
+            if (fids.Count() == 0)
+            {
+                all.alert("没有发现单据！", 4); return;
+            }
+            if (fid_index < fids.Count() - 1)
+                fid_index++;
+            b.fid = fids[fid_index];
+            loadbill();
+            if (fid_index == fids.Count() - 1)
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = false;
+                toolEnd.Enabled = false;
+            }
+            else
+            {
+                toolFirst.Enabled = true;
+                toolPreview.Enabled = true;
+                toolNext.Enabled = true;
+                toolEnd.Enabled = true;
+            }
+        }
+
+        public void toolEnd_Click(object sender, EventArgs e)//最后一个
+        {
+            if (fids == null) return;
+            if (fids.Count() == 0)
+            {
+                all.alert("没有发现单据！", 4); return;
+            }
+            fid_index = fids.Count() - 1;
+            b.fid = fids[fid_index];
+            loadbill();
+            toolFirst.Enabled = true;
+            toolPreview.Enabled = true;
+            toolNext.Enabled = false;
+            toolEnd.Enabled = false;
+        }
+        public void toolKC_Click(object sender, EventArgs e)
+        {
+        }
+        public void toolexit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dynamic page = this.Parent;
+                dynamic tabs = this.Parent.Parent;
+                int fid_index = (int)tabs.SelectedTabPageIndex - 1;
+                tabs.TabPages.Remove(page);
+                try
+                {
+                    tabs.SelectedTabPageIndex = fid_index;
+                }
+                catch
+                {
+                }
+            }
+            catch
+            {
+            }
+
+            Close();
+        }
+        private void toolsetprint_Click(object sender, EventArgs e)
+        {
+            setprint frm = new setprint(b);
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog();
+        }
+        private void toolAddZL_Click(object sender, EventArgs e)
+        {
+            if (all.sys.getRight(all.sys.getRightID("商品资料"), 0, 0, true) == 0) return;
+
+            all.startxc();
+            all.bill nb = new all.bill();
+            nb.loadbill(2002);
+            nb.fid = 0;
+            nb.fsjz = 0;
+            b_wl t = new b_wl(nb);
+            all.endxc();
+            t.ShowDialog();
+            view1.Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细",true);
+        }
+
+        private void btnselsp_Click(object sender, EventArgs e)
+        {
+            if (fckc.Text == "")
+            {
+                all.alert("先填写出库仓！", 4);
+                fckc.Focus(); return;
+            }
+            selsp s = new selsp();
+            s.dyform = this;
+            s.StartPosition = FormStartPosition.CenterScreen;
+            s.ShowDialog();
+        }
+
+        private void btnsm_Click(object sender, EventArgs e)
+        {
+            if (fckc.Text == "")
+            {
+                all.alert("先填写出库仓！", 4);
+                fckc.Focus(); return;
+            }
+            insert_saoma s = new insert_saoma();
+            s.dyform = this;
+            s.StartPosition = FormStartPosition.Manual; 
+
+            s.ShowDialog();
+        }
+
+        private void vdelLink_Click(object sender, EventArgs e)
+        {
+            view1.DeleteSelectedRows();
+        }
+
+        public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (b.showdataing == 1) return;
+            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) return;
+
+            if (fckc.Text == "")
+            {
+                    all.alert("先填写出库仓！", 4);
+                    view1.SetRowCellValue(e.RowHandle, e.Column, null);
+                    fckc.Focus(); return;
+            }
+
+            if (e.Column.FieldName == "品名/条形码")
+            {
+                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null)
+                {
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "品名", null);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", null);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "单位", null);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "数量", 0);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "单价", 0);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "金额", 0);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "出库仓", null);
+                    view1.SetRowCellValue(view1.FocusedRowHandle, "入库仓", null);
+                    
+                }
+                else
+                {
+                    dt = sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,进货价 from v_wl where 内码='" + Convert.ToString(view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码")).Replace("'", "''") + "'");
+                    if (dt.Rows.Count > 0)
+                    {
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", dt.Rows[0]["内码"]);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", dt.Rows[0]["品牌"]);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "品名", dt.Rows[0]["品名"]);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", dt.Rows[0]["商品编号"]);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "单位", dt.Rows[0]["单位内码"]);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "数量", 1);
+                        dtjg = sql.getProcDt("select top 1 t2.fxjhj from t_jgtz t1 inner join t_jgtzentry t2 on t1.fid=t2.fid where t1.fshr>0 and t2.fwl='" + Convert.ToString(dt.Rows[0]["内码"]).Replace("'", "''") + "' order by t1.fid desc");
+                        if (dtjg.Rows.Count > 0)
+                        {
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "单价", dtjg.Rows[0]["fxjhj"]);
+                        }
+                        else
+                        {
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "单价", dt.Rows[0]["进货价"]);
+                        }
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "金额", view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单价"));
+
+                        getjskc(fckc.EditValue, dt.Rows[0]["内码"], dt.Rows[0]["颜色内码"], dt.Rows[0]["尺码内码"], view1.FocusedRowHandle);
+                    }
+                }
+
+            }
+            if (e.Column.FieldName == "数量" || e.Column.FieldName == "单价")
+            {
+                try
+                {
+                    view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private void view1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,135 @@
+/*
+ * Handles the add button on the stock-receipt form's lookup pickers: the warehouse pickers fckc
+ * and frkc, the supplier picker fwldw and the staff picker fjbr. Each branch first checks the
+ * user's right on the matching master-data item through sys.getRight. Between startxc and endxc it
+ * loads that item's bill definition and builds its list form. It then shows the list modally and
+ * rebinds the picker with dev.bandSearchLookUpEdit. Nothing happens when the caption is not
+ * "Plus", when the picker is read-only, or when the right check returns 0.
+ */
+using System.Data.SqlTypes;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using System.Data.SqlClient;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Layout.Events;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Selection;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Nodes.Operations;
+using DevExpress.XtraTreeList.StyleFormatConditions;
+using DevExpress.XtraSplashScreen;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.BarCode;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraBars.Helpers;
+using DevExpress.Utils;
+using FarPoint.Win.Spread;
+using FastReport;
+using FastReport.Utils;
+using FastReport.Design;
+using FastReport.Dialog;
+using FastReport.Preview;
+using FastReport.Export.Email;
+using FastReport.Export.Html;
+using FastReport.Export.Pdf;
+using FastReport.Export.RichText;
+using FastReport.Export.Image;
+using FastReport.Export.Mht;
+using FastReport.Export.OoXML;
+using FastReport.Export.Csv;
+using FastReport.Export.Odf;
+using FastReport.Design.StandardDesigner;
+using md;
+using md.all;
+
+namespace renritia
+{
+    public partial class b_pyrk : Form
+    {
+        /// <summary>
+        /// Several pickers' ButtonClick events share this handler. Because sender is cast to
+        /// dynamic, Name and Properties.ReadOnly are looked up at run time, and a sender without
+        /// them throws a binder exception.
+        /// </summary>
+        private void base_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            bool flag = e.Button.Caption == "Plus" && (((dynamic)sender).Name == "fckc" || ((dynamic)sender).Name == "frkc") && !((dynamic)sender).Properties.ReadOnly;
+            if (flag)
+            {
+                // A result of 0 from getRight skips the branch with no message. Any other value
+                // lets the add go ahead.
+                bool flag2 = sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.添加, 0, true) == 0;
+                if (!flag2)
+                {
+                    startxc();
+                    bill bill = new bill();
+                    bill.loadbill(sys.getitemid("仓库资料"));
+                    list_cangku list_cangku = new list_cangku(bill);
+                    // endxc runs before ShowDialog, so the startxc/endxc pair wraps only the
+                    // loading, not the time the user spends in the list.
+                    endxc();
+                    // ShowDialog blocks until the list closes, so the rebind below sees any rows
+                    // added there.
+                    list_cangku.ShowDialog();
+                    // Rebinds sender itself, so whichever of the two warehouse pickers was clicked
+                    // gets the refreshed choices.
+                    dev.bandSearchLookUpEdit("仓库", (dynamic)sender);
+                }
+            }
+            else
+            {
+                bool flag3 = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fwldw" && !((dynamic)sender).Properties.ReadOnly;
+                if (flag3)
+                {
+                    bool flag4 = sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.添加, 0, true) == 0;
+                    if (!flag4)
+                    {
+                        startxc();
+                        bill bill2 = new bill();
+                        bill2.loadbill(sys.getitemid("供应商资料"));
+                        list_gys list_gys = new list_gys(bill2);
+                        endxc();
+                        list_gys.ShowDialog();
+                        // fwldw is the control the name test just matched, so rebinding it
+                        // refreshes the clicked picker.
+                        dev.bandSearchLookUpEdit("供应商", fwldw);
+                    }
+                }
+                else
+                {
+                    bool flag5 = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fjbr" && !((dynamic)sender).Properties.ReadOnly;
+                    if (flag5)
+                    {
+                        // This branch asks for the 修改 right on 职员资料, where the other two branches
+                        // ask for 添加.
+                        bool flag6 = sys.getRight(sys.getRightID("职员资料"), sys.qxtile.修改, 0, true) == 0;
+                        if (!flag6)
+                        {
+                            startxc();
+                            bill bill3 = new bill();
+                            bill3.loadbill(sys.getitemid("职员资料"));
+                            list_zhiyuan list_zhiyuan = new list_zhiyuan(bill3);
+                            endxc();
+                            list_zhiyuan.ShowDialog();
+                            dev.bandSearchLookUpEdit("职员", fjbr);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,1365 @@
+/*
+ * Lists payment vouchers for the bill definition in b and runs add, view, delete, approve and
+ * unapprove on the focused grid row. The constructor binds the three lookup editors, wires grid
+ * events and calls getlist. getlist builds a query from the filter controls, b.fvw and b.id, loads
+ * it into dt, and reapplies the user's saved column widths, decimals and visibility. Each toolbar
+ * action reads the focused row's 内码 and 制单人内码 cells, checks a right through md.all.sys.getRight
+ * and writes the row ID into b.fid. After a change it calls getlist again, so the grid and the
+ * button states follow the database.
+ */
+using System.Data;
+using System.Windows.Forms;
+using System;
+using System.ComponentModel;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraBars;
+using DevExpress.XtraPrinting;
+
+namespace renritia
+{
+    /// <summary>
+    /// Several fields of b (ftitle, fvw, ftbl to ftbl3, id, fshbz, fmsgsh, fmsgfs) drive the
+    /// queries here. The same b object is handed to every b_qtfk form this list opens, so the b.fid
+    /// set here is what those forms receive.
+    /// </summary>
+    public class list_qtfk : System.Windows.Forms.Form
+    {
+        private IContainer components = null;
+        /// <summary>
+        /// Takes the creation parameters the base form builds and ORs one extended-style bit into
+        /// ExStyle before the window handle is created.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x02000000;
+                return cp;
+            }
+        }
+
+        /// <summary>
+        /// Only the designer container is disposed here, and only on explicit disposal; the base
+        /// call must always run so the form's own resources are released.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+        #region 窗体设计
+        private System.Windows.Forms.ToolStripButton toolExit;
+        private System.Windows.Forms.Panel ptop;
+        private DevExpress.XtraEditors.SimpleButton btnsmlsearch;
+        public System.Windows.Forms.ToolStrip toolMain;
+        public System.Windows.Forms.ToolStripButton toolAdd;
+        public System.Windows.Forms.ToolStripButton toolShow;
+        public System.Windows.Forms.ToolStripButton toolDel;
+        public System.Windows.Forms.ToolStripSeparator toolSql;
+        public System.Windows.Forms.ToolStripButton toolCheck;
+        public System.Windows.Forms.ToolStripButton toolUnCheck;
+        public System.Windows.Forms.ToolStripSeparator toolshi;
+        public System.Windows.Forms.ToolStripButton toolPrint;
+        public System.Windows.Forms.ToolStripSeparator toolStripPrintI;
+        public System.Windows.Forms.ToolStripButton toolRefresh;
+        public System.Windows.Forms.ToolStripSeparator toolOrther;
+        public System.Windows.Forms.ToolStripSplitButton toolToOut;
+        public System.Windows.Forms.ToolStripMenuItem toolToExcel;
+        public System.Windows.Forms.ToolStripMenuItem toolToHtml;
+        public System.Windows.Forms.ToolStripMenuItem toolToXml;
+        public System.Windows.Forms.ToolStripMenuItem ToolToText;
+        public DevExpress.XtraGrid.GridControl grid1;
+        public DevExpress.XtraGrid.Views.Grid.GridView view1;
+        private DevExpress.XtraEditors.LabelControl lblKeyWords;
+        private DevExpress.XtraEditors.TextEdit FKeyWords;
+        public DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.DateEdit fjzrq;
+        public DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.DateEdit fqsrq;
+        public DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.ComboBoxEdit fshzt;
+        public System.Windows.Forms.ToolStripSplitButton toolSet;
+        public System.Windows.Forms.ToolStripMenuItem toolSetNumBit;
+        public System.Windows.Forms.ToolStripMenuItem toolSetColVisible;
+        private DevExpress.XtraEditors.SimpleButton simpleButton4;
+        private DevExpress.XtraEditors.SimpleButton simpleButton3;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private System.Windows.Forms.ToolStripSeparator toolViewI;
+        private System.Windows.Forms.ToolStripMenuItem toolShowGroupedCol;
+        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraEditors.SearchLookUpEdit fwldw;
+        private DevExpress.XtraGrid.Views.Grid.GridView searchLookUpEdit1View;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.SearchLookUpEdit fzy;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.SearchLookUpEdit fczh;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        /// <summary>
+        /// The bill object shared with child forms; every row action overwrites its fid, so fid
+        /// holds the last row acted on.
+        /// </summary>
+        public md.all.bill b;
+
+        /// <summary>
+        /// Filled by getFids with one entry per data row in view order; a row whose 内码 text is
+        /// empty keeps the default 0.
+        /// </summary>
+        public int[] hassamefids;
+
+        /// <summary>
+        /// Designer layout: the filter panel ptop is docked at the top, grid1 fills the rest, and
+        /// the four grouping buttons sit over the grid's top right corner. The toolbar, search
+        /// button, double-click and Load handlers are attached here; the rest are attached in the
+        /// constructor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(list_qtfk));
+
+            this.toolMain = new System.Windows.Forms.ToolStrip();
+            this.toolAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolShow = new System.Windows.Forms.ToolStripButton();
+            this.toolDel = new System.Windows.Forms.ToolStripButton();
+            this.toolSql = new System.Windows.Forms.ToolStripSeparator();
+            this.toolCheck = new System.Windows.Forms.ToolStripButton();
+            this.toolUnCheck = new System.Windows.Forms.ToolStripButton();
+            this.toolshi = new System.Windows.Forms.ToolStripSeparator();
+            this.toolPrint = new System.Windows.Forms.ToolStripButton();
+            this.toolStripPrintI = new System.Windows.Forms.ToolStripSeparator();
+            this.toolRefresh = new System.Windows.Forms.ToolStripButton();
+            this.toolToOut = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolToExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolToHtml = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolToXml = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolToText = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSet = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolSetNumBit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSetColVisible = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolViewI = new System.Windows.Forms.ToolStripSeparator();
+            this.toolShowGroupedCol = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolOrther = new System.Windows.Forms.ToolStripSeparator();
+            this.toolExit = new System.Windows.Forms.ToolStripButton();
+            this.ptop = new System.Windows.Forms.Panel();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.fzy = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.fczh = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.fshzt = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.btnsmlsearch = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl20 = new DevExpress.XtraEditors.LabelControl();
+            this.fwldw = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.fjzrq = new DevExpress.XtraEditors.DateEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.fqsrq = new DevExpress.XtraEditors.DateEdit();
+            this.lblKeyWords = new DevExpress.XtraEditors.LabelControl();
+            this.FKeyWords = new DevExpress.XtraEditors.TextEdit();
+            this.grid1 = new DevExpress.XtraGrid.GridControl();
+            this.view1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.toolMain.SuspendLayout();
+            this.ptop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.fzy.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fczh.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fshzt.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fwldw.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FKeyWords.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.view1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // toolMain
+            // 
+            this.toolMain.BackColor = System.Drawing.Color.White;
+            this.toolMain.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.toolMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolAdd,
+            this.toolShow,
+            this.toolDel,
+            this.toolSql,
+            this.toolCheck,
+            this.toolUnCheck,
+            this.toolshi,
+            this.toolPrint,
+            this.toolStripPrintI,
+            this.toolRefresh,
+            this.toolToOut,
+            this.toolSet,
+            this.toolOrther,
+            this.toolExit});
+            this.toolMain.Location = new System.Drawing.Point(3, 3);
+            this.toolMain.Name = "toolMain";
+            this.toolMain.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+            this.toolMain.Size = new System.Drawing.Size(998, 29);
+            this.toolMain.TabIndex = 3;
+            this.toolMain.Text = "toolStrip1";
+            // 
+            // toolAdd
+            // 
+            this.toolAdd.AutoSize = false;
+            this.toolAdd.Image = ((System.Drawing.Image)(resources.GetObject("toolAdd.Image")));
+            this.toolAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.toolAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolAdd.Name = "toolAdd";
+            this.toolAdd.Size = new System.Drawing.Size(66, 26);
+            this.toolAdd.Text = "新增";
+            this.toolAdd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.toolAdd.ToolTipText = "新增";
+            this.toolAdd.Click += new System.EventHandler(this.toolAdd_Click);
+            // 
+            // toolShow
+            // 
+            this.toolShow.AutoSize = false;
+            this.toolShow.Image = ((System.Drawing.Image)(resources.GetObject("toolShow.Image")));
+            this.toolShow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolShow.Name = "toolShow";
+            this.toolShow.Size = new System.Drawing.Size(66, 26);
+            this.toolShow.Text = "查看";
+            this.toolShow.ToolTipText = "查看";
+            this.toolShow.Click += new System.EventHandler(this.toolShow_Click);
+            // 
+            // toolDel
+            // 
+            this.toolDel.AutoSize = false;
+            this.toolDel.Image = ((System.Drawing.Image)(resources.GetObject("toolDel.Image")));
+            this.toolDel.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolDel.Name = "toolDel";
+            this.toolDel.Size = new System.Drawing.Size(66, 26);
+            this.toolDel.Text = "删除";
+            this.toolDel.ToolTipText = "删除";
+            this.toolDel.Click += new System.EventHandler(this.toolDel_Click);
+            // 
+            // toolSql
+            // 
+            this.toolSql.Name = "toolSql";
+            this.toolSql.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolCheck
+            // 
+            this.toolCheck.AutoSize = false;
+            this.toolCheck.Image = ((System.Drawing.Image)(resources.GetObject("toolCheck.Image")));
+            this.toolCheck.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolCheck.Name = "toolCheck";
+            this.toolCheck.Size = new System.Drawing.Size(66, 26);
+            this.toolCheck.Text = "审核";
+            this.toolCheck.Click += new System.EventHandler(this.toolCheck_Click);
+            // 
+            // toolUnCheck
+            // 
+            this.toolUnCheck.AutoSize = false;
+            this.toolUnCheck.Image = ((System.Drawing.Image)(resources.GetObject("toolUnCheck.Image")));
+            this.toolUnCheck.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolUnCheck.Name = "toolUnCheck";
+            this.toolUnCheck.Size = new System.Drawing.Size(66, 26);
+            this.toolUnCheck.Text = "反审";
+            this.toolUnCheck.Click += new System.EventHandler(this.toolUnCheck_Click);
+            // 
+            // toolshi
+            // 
+            this.toolshi.Name = "toolshi";
+            this.toolshi.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolPrint
+            // 
+            this.toolPrint.AutoSize = false;
+            this.toolPrint.Image = ((System.Drawing.Image)(resources.GetObject("toolPrint.Image")));
+            this.toolPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolPrint.Name = "toolPrint";
+            this.toolPrint.Size = new System.Drawing.Size(66, 26);
+            this.toolPrint.Text = "打印";
+            this.toolPrint.ToolTipText = "打印";
+            this.toolPrint.Click += new System.EventHandler(this.toolPrint_Click);
+            // 
+            // toolStripPrintI
+            // 
+            this.toolStripPrintI.Name = "toolStripPrintI";
+            this.toolStripPrintI.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolRefresh
+            // 
+            this.toolRefresh.AutoSize = false;
+            this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+            this.toolRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolRefresh.Name = "toolRefresh";
+            this.toolRefresh.Size = new System.Drawing.Size(66, 26);
+            this.toolRefresh.Text = "刷新";
+            this.toolRefresh.ToolTipText = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
+            // 
+            // toolToOut
+            // 
+            this.toolToOut.AutoSize = false;
+            this.toolToOut.DropDownButtonWidth = 20;
+            this.toolToOut.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolToExcel,
+            this.toolToHtml,
+            this.toolToXml,
+            this.ToolToText});
+            this.toolToOut.Image = ((System.Drawing.Image)(resources.GetObject("toolToOut.Image")));
+            this.toolToOut.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolToOut.Name = "toolToOut";
+            this.toolToOut.Size = new System.Drawing.Size(86, 26);
+            this.toolToOut.Text = "导出";
+            // 
+            // toolToExcel
+            // 
+            this.toolToExcel.Name = "toolToExcel";
+            this.toolToExcel.Size = new System.Drawing.Size(139, 22);
+            this.toolToExcel.Text = "Excel格式";
+            this.toolToExcel.Click += new System.EventHandler(this.toolToExcel_Click);
+            // 
+            // toolToHtml
+            // 
+            this.toolToHtml.Name = "toolToHtml";
+            this.toolToHtml.Size = new System.Drawing.Size(139, 22);
+            this.toolToHtml.Text = "Html格式";
+            this.toolToHtml.Click += new System.EventHandler(this.toolToHtml_Click);
+            // 
+            // toolToXml
+            // 
+            this.toolToXml.Name = "toolToXml";
+            this.toolToXml.Size = new System.Drawing.Size(139, 22);
+            this.toolToXml.Text = "Xml格式";
+            this.toolToXml.Click += new System.EventHandler(this.toolToXml_Click);
+            // 
+            // ToolToText
+            // 
+            this.ToolToText.Name = "ToolToText";
+            this.ToolToText.Size = new System.Drawing.Size(139, 22);
+            this.ToolToText.Text = "Text文本";
+            this.ToolToText.Click += new System.EventHandler(this.ToolToText_Click);
+            // 
+            // toolSet
+            // 
+            this.toolSet.AutoSize = false;
+            this.toolSet.DropDownButtonWidth = 20;
+            this.toolSet.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSetNumBit,
+            this.toolSetColVisible,
+            this.toolViewI,
+            this.toolShowGroupedCol});
+            this.toolSet.Image = ((System.Drawing.Image)(resources.GetObject("toolSet.Image")));
+            this.toolSet.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolSet.Name = "toolSet";
+            this.toolSet.Size = new System.Drawing.Size(86, 26);
+            this.toolSet.Text = "设置";
+            // 
+            // toolSetNumBit
+            // 
+            this.toolSetNumBit.Name = "toolSetNumBit";
+            this.toolSetNumBit.Size = new System.Drawing.Size(157, 22);
+            this.toolSetNumBit.Text = "小数位数";
+            // 
+            // toolSetColVisible
+            // 
+            this.toolSetColVisible.Name = "toolSetColVisible";
+            this.toolSetColVisible.Size = new System.Drawing.Size(157, 22);
+            this.toolSetColVisible.Text = "显示/隐藏列";
+            // 
+            // toolViewI
+            // 
+            this.toolViewI.Name = "toolViewI";
+            this.toolViewI.Size = new System.Drawing.Size(154, 6);
+            // 
+            // toolShowGroupedCol
+            // 
+            this.toolShowGroupedCol.Name = "toolShowGroupedCol";
+            this.toolShowGroupedCol.Size = new System.Drawing.Size(157, 22);
+            this.toolShowGroupedCol.Text = "显示分组列";
+            this.toolShowGroupedCol.Click += new System.EventHandler(this.toolShowGroupedCol_Click);
+            // 
+            // toolOrther
+            // 
+            this.toolOrther.Name = "toolOrther";
+            this.toolOrther.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolExit
+            // 
+            this.toolExit.AutoSize = false;
+            this.toolExit.Image = ((System.Drawing.Image)(resources.GetObject("toolExit.Image")));
+            this.toolExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolExit.Name = "toolExit";
+            this.toolExit.Size = new System.Drawing.Size(66, 26);
+            this.toolExit.Text = "关闭";
+            this.toolExit.ToolTipText = "关闭";
+            this.toolExit.Click += new System.EventHandler(this.toolExit_Click);
+            // 
+            // ptop
+            // 
+            this.ptop.Controls.Add(this.labelControl5);
+            this.ptop.Controls.Add(this.fzy);
+            this.ptop.Controls.Add(this.labelControl4);
+            this.ptop.Controls.Add(this.fczh);
+            this.ptop.Controls.Add(this.labelControl3);
+            this.ptop.Controls.Add(this.fshzt);
+            this.ptop.Controls.Add(this.btnsmlsearch);
+            this.ptop.Controls.Add(this.labelControl20);
+            this.ptop.Controls.Add(this.fwldw);
+            this.ptop.Controls.Add(this.labelControl1);
+            this.ptop.Controls.Add(this.fjzrq);
+            this.ptop.Controls.Add(this.labelControl2);
+            this.ptop.Controls.Add(this.fqsrq);
+            this.ptop.Controls.Add(this.lblKeyWords);
+            this.ptop.Controls.Add(this.FKeyWords);
+            this.ptop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ptop.Location = new System.Drawing.Point(3, 32);
+            this.ptop.Name = "ptop";
+            this.ptop.Size = new System.Drawing.Size(998, 38);
+            this.ptop.TabIndex = 4;
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl5.LineVisible = true;
+            this.labelControl5.Location = new System.Drawing.Point(284, 9);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(30, 18);
+            this.labelControl5.TabIndex = 437;
+            this.labelControl5.Text = "摘要";
+            // 
+            // fzy
+            // 
+            this.fzy.EditValue = "";
+            this.fzy.Location = new System.Drawing.Point(317, 6);
+            this.fzy.Name = "fzy";
+            this.fzy.Properties.AccessibleDescription = "";
+            this.fzy.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fzy.Properties.Appearance.Options.UseFont = true;
+            this.fzy.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fzy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fzy.Properties.NullText = "";
+            this.fzy.Properties.View = this.gridView2;
+            this.fzy.Size = new System.Drawing.Size(116, 24);
+            this.fzy.TabIndex = 436;
+            // 
+            // gridView2
+            // 
+            this.gridView2.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView2.Name = "gridView2";
+            this.gridView2.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView2.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl4.LineVisible = true;
+            this.labelControl4.Location = new System.Drawing.Point(644, 9);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(60, 18);
+            this.labelControl4.TabIndex = 435;
+            this.labelControl4.Text = "付款账户";
+            // 
+            // fczh
+            // 
+            this.fczh.EditValue = "";
+            this.fczh.Location = new System.Drawing.Point(707, 6);
+            this.fczh.Name = "fczh";
+            this.fczh.Properties.AccessibleDescription = "";
+            this.fczh.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fczh.Properties.Appearance.Options.UseFont = true;
+            this.fczh.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fczh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fczh.Properties.NullText = "";
+            this.fczh.Properties.View = this.gridView1;
+            this.fczh.Size = new System.Drawing.Size(116, 24);
+            this.fczh.TabIndex = 434;
+            // 
+            // gridView1
+            // 
+            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl3.LineVisible = true;
+            this.labelControl3.Location = new System.Drawing.Point(826, 9);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(60, 18);
+            this.labelControl3.TabIndex = 355;
+            this.labelControl3.Text = "审核状态";
+            // 
+            // fshzt
+            // 
+            this.fshzt.EditValue = "全部";
+            this.fshzt.EnterMoveNextControl = true;
+            this.fshzt.Location = new System.Drawing.Point(889, 6);
+            this.fshzt.Name = "fshzt";
+            this.fshzt.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fshzt.Properties.Appearance.Options.UseFont = true;
+            this.fshzt.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fshzt.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fshzt.Properties.Items.AddRange(new object[] {
+            "全部",
+            "已审",
+            "未审"});
+            this.fshzt.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.fshzt.Size = new System.Drawing.Size(59, 24);
+            this.fshzt.TabIndex = 354;
+            // 
+            // btnsmlsearch
+            // 
+            this.btnsmlsearch.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.btnsmlsearch.Appearance.Options.UseFont = true;
+            this.btnsmlsearch.Location = new System.Drawing.Point(951, 6);
+            this.btnsmlsearch.Name = "btnsmlsearch";
+            this.btnsmlsearch.Size = new System.Drawing.Size(52, 24);
+            this.btnsmlsearch.TabIndex = 2;
+            this.btnsmlsearch.TabStop = false;
+            this.btnsmlsearch.Text = "查询";
+            this.btnsmlsearch.Click += new System.EventHandler(this.btnsmlsearch_Click);
+            // 
+            // labelControl20
+            // 
+            this.labelControl20.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl20.LineVisible = true;
+            this.labelControl20.Location = new System.Drawing.Point(436, 9);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Size = new System.Drawing.Size(60, 18);
+            this.labelControl20.TabIndex = 433;
+            this.labelControl20.Text = "往来单位";
+            // 
+            // fwldw
+            // 
+            this.fwldw.EditValue = "";
+            this.fwldw.Location = new System.Drawing.Point(502, 6);
+            this.fwldw.Name = "fwldw";
+            this.fwldw.Properties.AccessibleDescription = "";
+            this.fwldw.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fwldw.Properties.Appearance.Options.UseFont = true;
+            this.fwldw.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fwldw.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fwldw.Properties.NullText = "";
+            this.fwldw.Properties.View = this.searchLookUpEdit1View;
+            this.fwldw.Size = new System.Drawing.Size(139, 24);
+            this.fwldw.TabIndex = 432;
+            // 
+            // searchLookUpEdit1View
+            // 
+            this.searchLookUpEdit1View.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
+            this.searchLookUpEdit1View.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.searchLookUpEdit1View.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl1.LineVisible = true;
+            this.labelControl1.Location = new System.Drawing.Point(159, 9);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(15, 18);
+            this.labelControl1.TabIndex = 353;
+            this.labelControl1.Text = "至";
+            // 
+            // fjzrq
+            // 
+            this.fjzrq.EditValue = "1990-01-01";
+            this.fjzrq.EnterMoveNextControl = true;
+            this.fjzrq.Location = new System.Drawing.Point(177, 6);
+            this.fjzrq.Name = "fjzrq";
+            this.fjzrq.Properties.AccessibleDescription = "";
+            this.fjzrq.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fjzrq.Properties.Appearance.Options.UseFont = true;
+            this.fjzrq.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fjzrq.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fjzrq.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fjzrq.Properties.Mask.EditMask = "yyyy-MM-dd";
+            this.fjzrq.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.fjzrq.Size = new System.Drawing.Size(104, 24);
+            this.fjzrq.TabIndex = 352;
+            this.fjzrq.Tag = "";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl2.LineVisible = true;
+            this.labelControl2.Location = new System.Drawing.Point(8, 9);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(45, 18);
+            this.labelControl2.TabIndex = 351;
+            this.labelControl2.Text = "日期从";
+            // 
+            // fqsrq
+            // 
+            this.fqsrq.EditValue = "1990-01-01";
+            this.fqsrq.EnterMoveNextControl = true;
+            this.fqsrq.Location = new System.Drawing.Point(56, 6);
+            this.fqsrq.Name = "fqsrq";
+            this.fqsrq.Properties.AccessibleDescription = "";
+            this.fqsrq.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fqsrq.Properties.Appearance.Options.UseFont = true;
+            this.fqsrq.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fqsrq.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fqsrq.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fqsrq.Properties.Mask.EditMask = "yyyy-MM-dd";
+            this.fqsrq.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.fqsrq.Size = new System.Drawing.Size(100, 24);
+            this.fqsrq.TabIndex = 350;
+            this.fqsrq.Tag = "";
+            // 
+            // lblKeyWords
+            // 
+            this.lblKeyWords.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblKeyWords.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.lblKeyWords.Location = new System.Drawing.Point(906, 9);
+            this.lblKeyWords.Name = "lblKeyWords";
+            this.lblKeyWords.Size = new System.Drawing.Size(75, 18);
+            this.lblKeyWords.TabIndex = 7;
+            this.lblKeyWords.Text = "列表内查询";
+            this.lblKeyWords.Visible = false;
+            // 
+            // FKeyWords
+            // 
+            this.FKeyWords.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.FKeyWords.EnterMoveNextControl = true;
+            this.FKeyWords.Location = new System.Drawing.Point(985, 6);
+            this.FKeyWords.Name = "FKeyWords";
+            this.FKeyWords.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.FKeyWords.Properties.Appearance.Options.UseFont = true;
+            this.FKeyWords.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.FKeyWords.Size = new System.Drawing.Size(10, 24);
+            this.FKeyWords.TabIndex = 8;
+            this.FKeyWords.Visible = false;
+            // 
+            // grid1
+            // 
+            this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid1.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.grid1.Location = new System.Drawing.Point(3, 70);
+            this.grid1.MainView = this.view1;
+            this.grid1.Name = "grid1";
+            this.grid1.Size = new System.Drawing.Size(998, 352);
+            this.grid1.TabIndex = 8;
+            this.grid1.Tag = "";
+            this.grid1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.view1});
+            // 
+            // view1
+            // 
+            this.view1.GridControl = this.grid1;
+            this.view1.Name = "view1";
+            this.view1.OptionsView.ShowAutoFilterRow = true;
+            this.view1.DoubleClick += new System.EventHandler(this.view1_DoubleClick);
+            // 
+            // simpleButton4
+            // 
+            this.simpleButton4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton4.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton4.Appearance.Options.UseFont = true;
+            this.simpleButton4.Location = new System.Drawing.Point(909, 76);
+            this.simpleButton4.Name = "simpleButton4";
+            this.simpleButton4.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton4.TabIndex = 365;
+            this.simpleButton4.Text = "折叠明细";
+            this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
+            // 
+            // simpleButton3
+            // 
+            this.simpleButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton3.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton3.Appearance.Options.UseFont = true;
+            this.simpleButton3.Location = new System.Drawing.Point(678, 76);
+            this.simpleButton3.Name = "simpleButton3";
+            this.simpleButton3.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton3.TabIndex = 364;
+            this.simpleButton3.Text = "不分组";
+            this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+            // 
+            // simpleButton2
+            // 
+            this.simpleButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton2.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton2.Appearance.Options.UseFont = true;
+            this.simpleButton2.Location = new System.Drawing.Point(832, 76);
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton2.TabIndex = 363;
+            this.simpleButton2.Text = "全部折叠";
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            // 
+            // simpleButton1
+            // 
+            this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton1.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton1.Appearance.Options.UseFont = true;
+            this.simpleButton1.Location = new System.Drawing.Point(755, 76);
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton1.TabIndex = 362;
+            this.simpleButton1.Text = "全部展开";
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            // 
+            // list_qtfk
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1004, 425);
+            this.Controls.Add(this.simpleButton4);
+            this.Controls.Add(this.simpleButton3);
+            this.Controls.Add(this.simpleButton2);
+            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.grid1);
+            this.Controls.Add(this.ptop);
+            this.Controls.Add(this.toolMain);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "list_qtfk";
+            this.Padding = new System.Windows.Forms.Padding(3);
+            this.Text = "list_qtfk";
+            this.Load += new System.EventHandler(this.list_resetprice_Load);
+            this.toolMain.ResumeLayout(false);
+            this.toolMain.PerformLayout();
+            this.ptop.ResumeLayout(false);
+            this.ptop.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.fzy.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fczh.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fshzt.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fwldw.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FKeyWords.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.view1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Attached to Load but empty, because the list is already filled by the constructor before
+        /// the form first shows.
+        /// </summary>
+        private void list_resetprice_Load(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Title passed to getRightID for every permission check; copied from b.ftitle in the
+        /// constructor.
+        /// </summary>
+        string qxtitle = "";
+        /// <summary>
+        /// SQL batch built by delete, approve and unapprove: several statements are joined by
+        /// spaces and sent in a single procUpdate call.
+        /// </summary>
+        string action = "";
+
+        /// <summary>
+        /// Registers summaries on the three amount columns for this form and user. It needs the
+        /// columns that getlist creates, and it runs again after the decimal settings change.
+        /// </summary>
+        public void setColSummary()
+        {
+            b.setColSummary(this.Name, view1, new string[] { "本次应付", "本次实付", "抹零金额" }, new string[] { "本次应付", "本次实付", "抹零金额" }, md.all.sys.userid);
+        }
+        public list_qtfk(md.all.bill _b)
+        {
+            // The controls must exist before any of the setup below touches them.
+            InitializeComponent();
+            b = _b;
+            setViewStyle();
+            qxtitle = b.ftitle;
+            // Both ends of the range start with the same value from getSqlShortDate, so the first
+            // query covers a single day.
+            fqsrq.Text = md.all.sql.getSqlShortDate();
+            fjzrq.Text = fqsrq.Text;
+            // The lookups are bound before getlist reads their Text and EditValue; an empty Text
+            // means no filter on that field.
+            md.all.dev.bandSearchLookUpEdit("往来单位", fwldw);
+            md.all.dev.bandSearchLookUpEdit("资金收支摘要_支出", fzy);
+            md.all.dev.bandSearchLookUpEdit("账户资料", fczh);
+
+            //行指示器
+            view1.IndicatorWidth = 52;
+            // The indicator width of 52 leaves room for the row numbers this handler draws.
+            view1.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(view1_CustomDrawRowIndicator);
+
+            //焦点行变更
+            view1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(view1_FocusedRowChanged);
+
+            //快速查找事件 
+            FKeyWords.EditValueChanged += new EventHandler(FKeyWords_EditValueChanged);
+
+            // The decimals and column-visibility menu items get their handlers here rather than in
+            // the designer.
+            toolSetNumBit.Click += new EventHandler(toolSetNumBit_Click);
+            toolSetColVisible.Click += new EventHandler(toolSetColVisible_Click);
+            //排序完成后跳到第一行显示
+            view1.EndSorting += new EventHandler(view1_EndSorting);
+
+            //取消分组，排序或筛选后，转到第一行
+            view1.EndGrouping += new EventHandler(view1_EndGrouping);
+            // Bills that need no approval hide the approve and unapprove buttons and their
+            // separator. resettool still changes their Enabled state, but they stay invisible.
+            if (b.fshbz == "无需审核")
+            {
+                toolCheck.Visible = false; toolUnCheck.Visible = false; toolshi.Visible = false;
+            }
+            // getlist must run before setColSummary, because binding dt is what creates the
+            // columns the summaries refer to.
+            getlist();
+            setColSummary();
+
+        }
+        /// <summary>
+        /// Makes the grid read-only with whole-row focus and headers that can use HTML and wrap.
+        /// ColumnAutoWidth is false so that per-column widths stored by setViewWidth apply instead
+        /// of columns being fitted to the grid.
+        /// </summary>
+        void setViewStyle()
+        {
+            view1.OptionsView.ColumnAutoWidth = false;
+            view1.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 11.0f);
+            view1.Appearance.Row.Font = new System.Drawing.Font("Tahoma", 11.0f);
+
+            view1.FocusRectStyle = DrawFocusRectStyle.RowFullFocus;
+            view1.OptionsBehavior.Editable = false;
+            view1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            view1.OptionsView.AllowHtmlDrawHeaders = true;
+            view1.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+        }
+
+        /// <summary>
+        /// Focused row handle saved at the start of getlist so the same position is focused again
+        /// after the reload.
+        /// </summary>
+        int vselRow;
+        /// <summary>
+        /// Holds the list result, but toolDel reuses this field for its approval lookup.
+        /// grid1.DataSource still points to the table bound in getlist.
+        /// </summary>
+        DataTable dt;
+
+        void getlist()
+        {
+            // Widths are saved only when rows exist, so an empty grid does not overwrite the
+            // stored layout.
+            if (view1.DataRowCount > 0) md.all.view.saveViewWidth(this, view1, md.all.sys.userid);
+            vselRow = view1.FocusedRowHandle;
+            string _where = "";
+            // The approval filter maps onto 审核人内码: 已审 means above 0, 未审 means 0, and 全部 adds
+            // nothing. Every clause starts with " and " because it follows the date conditions.
+            if (fshzt.Text == "全部")
+                _where = "";
+            else if (fshzt.Text == "已审")
+                _where = " and 审核人内码>0 ";
+            else if (fshzt.Text == "未审")
+                _where = " and 审核人内码=0 ";
+            // Each lookup adds an equality on its ID only when its Text is non-empty. For example,
+            // an EditValue of 12 in fzy gives " and 收支摘要内码=12".
+            if (fzy.Text == "") _where = _where;
+            else if (fzy.Text != "") _where += " and 收支摘要内码=" + Convert.ToInt64(fzy.EditValue);
+            if (fwldw.Text == "") _where = _where;
+            else if (fwldw.Text != "") _where += " and 往来单位内码=" + Convert.ToInt64(fwldw.EditValue);
+            if (fczh.Text == "") _where = _where;
+            else if (fczh.Text != "") _where += " and 付款账户内码=" + Convert.ToInt64(fczh.EditValue);
+            // When the browse-right check returns 1, only rows whose 制单人内码 equals the current user
+            // are listed.
+            if(md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.浏览, 0,false)==1) _where+=" and 制单人内码="+md.all.sys.userid;
+            // The first three columns of the select list are 内码, 制单人内码 and 审核人内码, and they are
+            // hidden by index below. Rows come newest ID first, then by 分录索引, so one voucher can
+            // fill several rows with the same 内码. Both dates go through sqlDate, and both bounds
+            // are inclusive.
+            b.searchsqlstr = "select 内码,制单人内码,审核人内码,case when 审核人内码>0 then '已审' else '未审' end 审核状态,单号,日期,经办人,收支摘要,往来单位,付款账户,应金额 本次应付,实金额 本次实付,抹零金额,付款账户余额,case when 参与利润分析=1 then '是' else '否' end 参与利润分析,描述,备注,制单人,制单日期,审核人,审核日期 from " + b.fvw + " where 日期>='" + sqlDate(fqsrq.EditValue) + "' and 日期<='" + sqlDate(fjzrq.EditValue) + "' " + _where + " and 表单内码=" + b.id + " order by 内码 desc,分录索引 asc";
+            dt = md.all.sql.getProcDt(b.searchsqlstr);
+            grid1.DataSource=dt;
+            // Initial decimal settings are stored for the columns in dt before the user's saved
+            // decimals are applied to view1.
+            md.all.view.saveColNumBit_Init(this, dt , view1.Name, md.all.sys.userid);
+            md.all.view.setColNumBit(this, view1, md.all.sys.userid);
+            // These columns are hidden by position, so they depend on the order of the select list
+            // above. resettool and the actions still read 内码 and 审核人内码 from the rows.
+            view1.Columns[0].Visible = false;
+            view1.Columns[1].Visible = false;
+            view1.Columns[2].Visible = false;
+            // Default visibility is recorded only after the three ID columns are hidden. The
+            // user's saved visibility is applied next, then the widths saved at the top of
+            // getlist.
+            md.all.view.saveColVisible_Init(this, view1, md.all.sys.userid);
+            md.all.view.setColVisible(this, view1, md.all.sys.userid);
+            md.all.view.setViewWidth(this, view1, md.all.sys.userid);  
+            // Only visible columns get filtering enabled, each with a checked-list popup in the
+            // auto filter row.
+            for (int i = 0; i < view1.Columns.Count; i++)
+            {
+                if (view1.Columns[i].Visible == true)
+                {
+                    view1.Columns[i].OptionsFilter.AllowAutoFilter = true;
+                    view1.Columns[i].OptionsFilter.AllowFilter = true;
+                    view1.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
+                }
+            }
+            // Focus moves to the previous handle and then back, so FocusedRowChanged fires even
+            // when the handle is unchanged, and resettool updates the buttons for the new data.
+            view1.FocusedRowHandle = vselRow - 1;
+            view1.FocusedRowHandle = vselRow;
+        }
+
+        /// <summary>
+        /// Turns an editor value into text for the query. null, DBNull or empty text give an empty
+        /// string. A value at 3:05 PM becomes yyyy-MM-ddT15:05:00. The invariant culture keeps
+        /// digits and separators independent of the user's locale.
+        /// </summary>
+        private static string sqlDate(object value)
+        {
+            if (value == null || value is DBNull || value.ToString() == "") return "";
+            return Convert.ToDateTime(value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Wraps the reload in md.all.startxc and endxc; delete calls this handler with null
+        /// arguments to refresh after a change.
+        /// </summary>
+        private void btnsmlsearch_Click(object sender, EventArgs e)
+        {
+            md.all.startxc();
+            getlist();
+            md.all.endxc();
+        }
+
+        /// <summary>
+        /// Disables the row buttons when there are no rows or the focused row has no 内码 text;
+        /// otherwise sets them from the row's approval state.
+        /// </summary>
+        void resettool()
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "")
+            {
+                toolShow.Enabled = false;
+                toolDel.Enabled = false;
+                toolCheck.Enabled = false;
+                toolUnCheck.Enabled = false;
+                toolDel.Enabled = false;
+                toolPrint.Enabled = false;
+            }
+            else
+            {
+                toolShow.Enabled = true;
+                toolDel.Enabled = true;
+                toolCheck.Enabled = true;
+                toolUnCheck.Enabled = true;
+                toolDel.Enabled = true;
+                toolPrint.Enabled = true;
+                // An 审核人内码 above 0 means the voucher is approved: approve and delete are turned
+                // off and unapprove is turned on, and the reverse when it is 0. If the cell text
+                // does not parse as an integer, the exception is swallowed and all the buttons
+                // stay enabled.
+                try
+                {
+                    if (Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "审核人内码")) > 0)
+                    {
+                        toolCheck.Enabled = false;
+                        toolUnCheck.Enabled = true;
+                        toolDel.Enabled = false;
+                    }
+                    else
+                    {
+                        toolCheck.Enabled = true;
+                        toolUnCheck.Enabled = false;
+                        toolDel.Enabled = true;
+                    }
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Row numbers are the row handle plus one, so handle 0 shows 1. The auto filter row gets
+        /// the label 筛选 instead.
+        /// </summary>
+        private void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator && e.RowHandle >= 0)
+            {
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
+            }
+
+            if (e.RowHandle == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+            {
+                e.Info.DisplayText = "筛选";
+            }
+        }
+
+        private void view1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            resettool();
+        }
+
+        /// <summary>
+        /// Applies the trimmed text as the grid's find filter on every edit; this editor is hidden
+        /// in the designer.
+        /// </summary>
+        private void FKeyWords_EditValueChanged(object sender, EventArgs e)
+        {
+            view1.ApplyFindFilter(FKeyWords.Text.Trim());
+        }
+
+        /// <summary>
+        /// Moves focus back to the first row once sorting ends.
+        /// </summary>
+        private void view1_EndSorting(object sender, EventArgs e)
+        {
+            view1.FocusedRowHandle = 0;
+        }
+
+        private void view1_EndGrouping(object sender, EventArgs e)
+        {
+            view1.FocusedRowHandle = 0;
+        }
+
+
+        /// <summary>
+        /// Collects distinct voucher IDs in display order so b_qtfk can step through them. Because
+        /// one voucher may span several rows, only the first occurrence of each ID is kept: rows
+        /// with 内码 9, 9, 7 give [9, 7]. A row with empty 内码 adds a 0.
+        /// </summary>
+        int[] getFids()
+        {
+            hassamefids = new int[view1.DataRowCount];
+            for (int i = 0; i < view1.DataRowCount; i++)
+            {
+                if (view1.GetRowCellDisplayText(i, "内码") != "") hassamefids[i] = System.Convert.ToInt32(view1.GetRowCellDisplayText(i, "内码"));
+            }
+            System.Collections.Generic.List<int> v = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < hassamefids.Length; i++)
+            {
+                if (v.IndexOf(hassamefids[i]) == -1) v.Add(hassamefids[i]);
+            }
+            return v.ToArray();
+        }
+        /// <summary>
+        /// Add checks the right with owner 0, then clears b.fid before the shared bill object is
+        /// handed to a new b_qtfk.
+        /// </summary>
+        private void toolAdd_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.新增, 0)==0) return;
+
+            md.all.startxc();
+            b.fid = 0;
+            b_qtfk b_qtfk = new b_qtfk(b);
+            b_qtfk.Show();
+            b_qtfk.Activate();
+            md.all.endxc();
+
+        }
+
+        /// <summary>
+        /// Public and also called by double-click with null arguments. It passes the focused 内码
+        /// through b.fid and the distinct ID list through fids; it makes no right check.
+        /// </summary>
+        public void toolShow_Click(object sender, EventArgs e)
+        {
+            if (!(view1.DataRowCount != 0 && view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") != "")) return;
+            md.all.startxc();
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+            b_qtfk b_qtfk = new b_qtfk(b);
+            b_qtfk.fids = getFids();
+            b_qtfk.Show();
+            b_qtfk.Activate();
+            md.all.endxc();
+        }
+
+        private void view1_DoubleClick(object sender, EventArgs e)
+        {
+            toolShow_Click(null, null);
+        }
+
+        private void toolDel_Click(object sender, EventArgs e)
+        {
+            if(view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "" )
+            {
+                return;
+            }
+            try
+            {
+                // For bills that need approval, the stored fshr is read fresh from b.ftbl, so a
+                // voucher approved since the last reload cannot be deleted. No row means the
+                // voucher was already removed. Any exception in this check is swallowed and
+                // deletion goes on.
+                if (b.fshbz != "无需审核")
+                {
+                    dt = md.all.sql.getProcDt("select fshr from " + b.ftbl + " where fid=" + Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码")));
+                    if (dt.Rows.Count == 0)
+                    {
+                        md.all.alert("单据已经删除了！", md.all.icoType.info);
+                        return;
+                    }
+                    if (Convert.ToInt32(dt.Rows[0]["fshr"]) > 0)
+                    {
+                        md.all.alert("单据已经审核了，无法删除！", md.all.icoType.info);
+                        btnsmlsearch_Click(null, null);
+                        return;
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            // The delete right is checked against the creator ID of the focused row.
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.删除, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码"))) == 0) return;
+            DialogResult r = System.Windows.Forms.MessageBox.Show("确定要删除此单据吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
+            if (r == DialogResult.Yes)
+            {
+                b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+                // Deletes by fid from the main table, then from each non-empty extra table, all in
+                // one batch.
+                action = "delete from " + b.ftbl + " where fid=" + b.fid;
+                if(b.ftbl1!="")action += " delete from " + b.ftbl1 + " where fid=" + b.fid;
+                if (b.ftbl2 != "") action += " delete from " + b.ftbl2 + " where fid=" + b.fid;
+                if (b.ftbl3 != "") action += " delete from " + b.ftbl3 + " where fid=" + b.fid;
+
+                md.all.sql.procUpdate(action);
+                btnsmlsearch_Click(null, null);
+            }
+        }
+        /// <summary>
+        /// Approval checks the right against the row's creator, and chkshenhe must return true
+        /// before fshr and fshrq are set on b.ftbl and fshzt on b.ftbl1. The list reloads whether
+        /// or not the update ran.
+        /// </summary>
+        private void toolCheck_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.审核, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码"))) == 0) return;
+            md.all.startxc();
+
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+
+            if (md.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
+            {
+                action = " update " + b.ftbl + " set fshr=" + md.all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
+                action += " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;
+                md.all.sql.procUpdate(action);
+
+                if (b.fmsgsh == 1) md.all.alert("审核成功！", md.all.icoType.right);
+
+            }
+            getlist();
+            md.all.endxc();
+        }
+        private void toolUnCheck_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.反审, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码"))) == 0) return;
+            md.all.startxc();
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+
+            // The update runs only when chkfanshenhe returns false, the opposite sense from
+            // chkshenhe in toolCheck. It resets fshr to 0, fshrq to null and fshzt to 0.
+            if (!md.all.bill.chkfanshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
+            {
+                action = " update " + b.ftbl + " set fshr=0,fshrq=null where fid=" + b.fid;
+                action += " update " + b.ftbl1 + " set fshzt=0 where fid=" + b.fid;
+
+
+                md.all.sql.procUpdate(action);
+
+                if (b.fmsgfs == 1) md.all.alert("反审成功！", md.all.icoType.right);
+            }
+            getlist();
+            md.all.endxc();
+        }
+
+
+
+        private void toolPrintView_Click(object sender, EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Needs a focused voucher and the print right, yet previews the whole view rather than
+        /// that voucher alone.
+        /// </summary>
+        private void toolPrint_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.打印, 0) == 0) return;
+
+            view1.ShowPrintPreview(); return;
+        }
+        private void toolRefresh_Click(object sender, EventArgs e)
+        {
+            md.all.startxc();
+            getlist(); md.all.endxc();
+        }
+
+        /// <summary>
+        /// Each export checks the export right and asks for a file name; an empty name from the
+        /// dialog writes nothing.
+        /// </summary>
+        private void toolToExcel_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0) == 0) return;
+            string filename = md.all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
+            if (filename != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(filename), view1);
+
+            }
+        }
+        private void toolToHtml_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0) == 0) return;
+            string filename = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
+            if (filename != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(filename), view1);
+            }
+        }
+        private void toolToXml_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0) == 0) return;
+            string filename = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
+            if (filename != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(filename), view1);
+
+            }
+        }
+        private void ToolToText_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0) == 0) return;
+            string filename = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
+            if (filename != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(filename), view1);
+            }
+        }
+        /// <summary>
+        /// When the form sits in a tab page, this removes that page from the parent tab control and
+        /// selects the page to its left, e.g. closing tab 3 selects tab 2. The calls are dynamic,
+        /// so errors from any other host are swallowed and Close always runs.
+        /// </summary>
+        private void toolExit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dynamic fp = this.Parent;
+                dynamic fp1 = this.Parent.Parent;
+                int i = fp1.SelectedTabPageIndex;
+                i = i - 1;
+                fp1.TabPages.Remove(fp);
+                try
+                {
+                    fp1.SelectedTabPageIndex = i;
+                }
+                catch
+                {
+                }
+            }
+            catch
+            {
+            }
+
+            this.Close();
+        }
+
+
+        /// <summary>
+        /// After the dialog closes, decimals are reapplied and the summaries rebuilt whether or not
+        /// anything changed.
+        /// </summary>
+        private void toolSetNumBit_Click(object sender, EventArgs e)
+        {
+            md.setListColNumBit d = new md.setListColNumBit(this.Name, view1.Name, md.all.sys.userid);
+            d.ShowDialog();
+            md.all.view.setColNumBit(this, view1, md.all.sys.userid);
+            setColSummary();
+        }
+
+        /// <summary>
+        /// Reapplies the saved visibility after the dialog closes.
+        /// </summary>
+        private void toolSetColVisible_Click(object sender, EventArgs e)
+        {
+            md.setListColVisible d = new md.setListColVisible(this.Name, view1.Name, md.all.sys.userid);
+            d.ShowDialog();
+            md.all.view.setColVisible(this, view1, md.all.sys.userid);
+        }
+
+        /// <summary>
+        /// Toggles whether grouped columns also stay as grid columns, and keeps the menu check mark
+        /// in step.
+        /// </summary>
+        private void toolShowGroupedCol_Click(object sender, EventArgs e)
+        {
+            view1.OptionsView.ShowGroupedColumns = !view1.OptionsView.ShowGroupedColumns;
+            toolShowGroupedCol.Checked = view1.OptionsView.ShowGroupedColumns;
+        }
+
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            view1.CollapseAllGroups();
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            view1.ExpandAllGroups();
+
+        }
+
+        /// <summary>
+        /// Setting GroupCount to 0 removes all grouping from the view.
+        /// </summary>
+        private void simpleButton3_Click(object sender, EventArgs e)
+        {
+            view1.GroupCount = 0;
+        }
+
+        /// <summary>
+        /// Expands every group, then collapses only the deepest grouping level. With two grouping
+        /// columns, level 1 rows collapse and their detail rows are hidden, while level 0 stays
+        /// open.
+        /// </summary>
+        private void simpleButton4_Click(object sender, EventArgs e)
+        {
+            view1.ExpandAllGroups();
+            view1.CollapseGroupLevel(view1.GroupCount - 1);
+        }
+
+    }
+}

@@ -1,0 +1,1245 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace renritia
+{
+    public  class list_qtsk : Form
+    {
+        public md.all.bill b;
+        private string qxtitle = "";
+        private string action = "";
+
+        public int[] hassamefids;
+        private DataTable dt;
+        private string qxtitle1;
+        private int vselRow;
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ToolStripButton toolExit;
+        private System.Windows.Forms.Panel ptop;
+        private DevExpress.XtraEditors.SimpleButton btnsmlsearch;
+        public System.Windows.Forms.ToolStrip toolMain;
+        public System.Windows.Forms.ToolStripButton toolAdd;
+        public System.Windows.Forms.ToolStripButton toolShow;
+        public System.Windows.Forms.ToolStripButton toolDel;
+        public System.Windows.Forms.ToolStripSeparator toolSql;
+        public System.Windows.Forms.ToolStripButton toolCheck;
+        public System.Windows.Forms.ToolStripButton toolUnCheck;
+        public System.Windows.Forms.ToolStripSeparator toolshi;
+        public System.Windows.Forms.ToolStripButton toolPrint;
+        public System.Windows.Forms.ToolStripSeparator toolStripPrintI;
+        public System.Windows.Forms.ToolStripButton toolRefresh;
+        public System.Windows.Forms.ToolStripSeparator toolOrther;
+        public System.Windows.Forms.ToolStripSplitButton toolToOut;
+        public System.Windows.Forms.ToolStripMenuItem toolToExcel;
+        public System.Windows.Forms.ToolStripMenuItem toolToHtml;
+        public System.Windows.Forms.ToolStripMenuItem toolToXml;
+        public System.Windows.Forms.ToolStripMenuItem ToolToText;
+        public DevExpress.XtraGrid.GridControl grid1;
+        public DevExpress.XtraGrid.Views.Grid.GridView view1;
+        private DevExpress.XtraEditors.LabelControl lblKeyWords;
+        private DevExpress.XtraEditors.TextEdit FKeyWords;
+        public DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.DateEdit fjzrq;
+        public DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.DateEdit fqsrq;
+        public DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.ComboBoxEdit fshzt;
+        public System.Windows.Forms.ToolStripSplitButton toolSet;
+        public System.Windows.Forms.ToolStripMenuItem toolSetNumBit;
+        public System.Windows.Forms.ToolStripMenuItem toolSetColVisible;
+        private DevExpress.XtraEditors.SimpleButton simpleButton4;
+        private DevExpress.XtraEditors.SimpleButton simpleButton3;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private System.Windows.Forms.ToolStripSeparator toolViewI;
+        private System.Windows.Forms.ToolStripMenuItem toolShowGroupedCol;
+        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraEditors.SearchLookUpEdit fwldw;
+        private DevExpress.XtraGrid.Views.Grid.GridView searchLookUpEdit1View;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.SearchLookUpEdit fzy;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.SearchLookUpEdit frzh;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x02000000;
+                return cp;
+            }
+        }
+
+        public list_qtsk(md.all.bill _b)
+        {
+            InitializeComponent();
+            b = _b;
+            setViewStyle();
+            qxtitle = b.ftitle;
+            this.fqsrq.Text = md.all.sql.getSqlShortDate();
+            this.fjzrq.Text = fqsrq.Text;
+
+            md.all.dev.bandSearchLookUpEdit("往来单位", this.fwldw);
+            md.all.dev.bandSearchLookUpEdit("资金收支摘要_收入", this.fzy);
+            md.all.dev.bandSearchLookUpEdit("账户资料", this.frzh);
+
+            view1.IndicatorWidth = 52;
+            view1.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(view1_CustomDrawRowIndicator);
+            view1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(view1_FocusedRowChanged);
+            this.FKeyWords.EditValueChanged += new EventHandler(FKeyWords_EditValueChanged);
+
+            this.toolSetNumBit.Click += new EventHandler(toolSetNumBit_Click);
+            this.toolSetColVisible.Click+=new EventHandler(toolSetColVisible_Click);
+            view1.EndSorting += new EventHandler(view1_EndSorting);
+            view1.EndGrouping += new EventHandler(view1_EndGrouping);
+
+            if (b.fshbz == "无需审核")
+            {
+                this.toolCheck.Visible = false;
+                this.toolUnCheck.Visible = false;
+                this.toolshi.Visible = false;
+            }
+            
+
+            getlist();
+            setColSummary();
+        }
+        private void list_resetprice_Load(object sender, EventArgs e)
+        {
+            
+        }
+
+
+        public void setColSummary()
+        {
+            string[] cm = { "本次应付", "本次实付", "抹零金额" };
+            string[] csm = { "本次应付", "本次实付", "抹零金额" };
+            b.setColSummary(this.Name, view1, cm, csm, md.all.sys.userid);
+        }
+
+        /// <summary>
+        /// 设置视图样式
+        /// </summary>
+        private void setViewStyle()
+        {
+            view1.OptionsView.ColumnAutoWidth = false;
+            view1.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 11F);
+            view1.Appearance.Row.Font = new System.Drawing.Font("Tahoma", 11F);
+            view1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFullFocus;
+            view1.OptionsBehavior.Editable = false;
+            view1.OptionsSelection.EnableAppearanceFocusedCell = false;
+
+            view1.OptionsView.AllowHtmlDrawHeaders = true;
+            view1.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+        }
+
+        private void getlist()
+        {
+            if (view1.DataRowCount <= 0) ;
+            else
+            {
+                md.all.view.saveViewWidth(this, view1, md.all.sys.userid);
+            }
+            vselRow = view1.FocusedRowHandle;
+
+            string tj = "";
+            if (fshzt.Text == "全部")
+                tj = "";
+            else if (fshzt.Text == "已审")
+                tj = " and 审核人内码>0 ";
+            else if (fshzt.Text == "未审")
+                tj = " and 审核人内码=0 ";
+
+            if (fzy.Text == "")
+                tj = tj + "";
+            else if (fzy.Text != "")
+                tj = tj + " and 收支摘要内码=" + this.fzy.EditValue;
+
+            if (fwldw.Text == "")
+                tj = tj + "";
+            else if (fwldw.Text != "")
+                tj = tj + " and 往来单位内码=" + this.fwldw.EditValue;
+
+
+            if (frzh.Text == "")
+                tj = tj + "";
+            else if (frzh.Text != "")
+                tj = tj + " and 收款账户内码=" + this.frzh.EditValue;
+
+
+            //判断是否可查所有人的制单
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuRead) == 1)
+                tj = tj + " and 制单人内码=" + md.all.sys.userid;
+
+           
+
+            this.b.searchsqlstr = "select 内码,制单人内码,审核人内码,case when 审核人内码>0 then '已审' else '未审' end 审核状态,单号,日期,经办人,收支摘要,往来单位,收款账户,应金额 本次应收,实金额 本次实收,抹零金额,收款账户余额,case when 参与利润分析=1 then '是' else '否' end 参与利润分析,描述,备注,制单人,制单日期,审核人,审核日期 from "
+                +b.fvw+" where 日期>='" + this.fqsrq.EditValue + "' and 日期<='" + this.fjzrq.EditValue + "' " + tj
+                + " and 表单内码=" + b.id + " order by 内码 desc,分录索引 asc";
+
+            dt = md.all.sql.getProcDt(b.searchsqlstr);
+            grid1.DataSource = dt;
+
+            //默认值
+            md.all.view.saveColNumBit_Init(this, dt, this.view1.Name, md.all.sys.userid);
+            
+            //号数设置
+            md.all.view.setColNumBit(this, view1, md.all.sys.userid);
+            view1.Columns[0].Visible = false;
+            view1.Columns[1].Visible = false;
+            view1.Columns[2].Visible = false;
+
+            //基础数据设置
+            md.all.view.saveColVisible_Init(this, view1, md.all.sys.userid);
+            md.all.view.setColVisible(this, view1, md.all.sys.userid);
+
+            md.all.view.setViewWidth(this, view1, md.all.sys.userid);
+
+            for (int i = 0; i < view1 .Columns.Count; i++)
+            {
+                if (view1 .Columns[i].Visible)
+                {
+                    view1.Columns[i].OptionsFilter.AllowAutoFilter = true;
+                    view1.Columns[i].OptionsFilter.AllowFilter = true;
+                    view1.Columns[i].OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
+                }
+            }
+            view1.FocusedRowHandle = vselRow - 1;
+            view1.FocusedRowHandle = vselRow;
+        }
+
+        private void btnsmlsearch_Click(object sender, EventArgs e)
+        {
+            md.all.startxc();
+            getlist();
+            md.all.endxc();
+        }
+
+        private void resettool()
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "")
+            {
+                toolShow.Enabled = false;
+                toolDel.Enabled = false;
+                toolCheck.Enabled = false;
+                toolUnCheck.Enabled = false;
+                toolDel.Enabled = false;
+                toolPrint.Enabled = false;
+            }
+            else
+            {
+                toolShow.Enabled = true;
+                toolDel.Enabled = true;
+                toolCheck.Enabled = true;
+                toolUnCheck.Enabled = true;
+                toolDel.Enabled = true;
+                toolPrint.Enabled = true;
+
+                try
+                {
+                    if (Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "审核人内码")) > 0)
+                    {
+                        toolCheck.Enabled = false;
+                        toolUnCheck.Enabled = true;
+                        toolDel.Enabled = false;
+                    }
+                    else
+                    {
+                        toolCheck.Enabled = true;
+                        toolUnCheck.Enabled = false;
+                        toolDel.Enabled = true;
+                    }
+                }
+                catch
+                {
+                    ;
+                }
+            }
+        }
+
+        void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator && e.RowHandle >= 0)
+            {
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
+            }
+            if (e.RowHandle == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle)
+            {
+                e.Info.DisplayText = "筛选";
+            }
+        }
+
+        void view1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            resettool();
+        }
+
+        void FKeyWords_EditValueChanged(object sender, EventArgs e)
+        {
+            this.view1.ApplyFindFilter(FKeyWords.Text.Trim());
+        }
+
+        void view1_EndSorting(object sender, EventArgs e)
+        {
+            view1.FocusedRowHandle = 0;
+        }
+
+        void view1_EndGrouping(object sender, EventArgs e)
+        {
+            view1.FocusedRowHandle = 0;
+        }
+
+        //给每一行设个FID
+        private int[] getFids()
+        {
+            hassamefids = new int[view1.DataRowCount];
+            for (int i = 0; i < view1.DataRowCount; i++)
+            {
+                if (view1.GetRowCellDisplayText(i, "内码") != "")
+                    hassamefids[i] =Convert.ToInt32( view1.GetRowCellDisplayText(i, "内码"));
+            }
+
+
+            System.Collections.Generic.List<int> li = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < hassamefids.Length; i++)
+            {
+                if (li.IndexOf(hassamefids[i]) == -1) li.Add(hassamefids[i]);
+            }
+
+            return li.ToArray();
+        }
+
+        private void toolAdd_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuAdd, 0, true) == 0) return;
+            md.all.startxc();
+            b.fid = 0;
+            Form frm_upzd = new b_qtsk(b);
+            frm_upzd.Show();
+            frm_upzd.Activate();
+            md.all.endxc();
+
+        }
+
+        public void toolShow_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            md.all.startxc();
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+            
+            
+
+            b_qtsk fzd1 = new b_qtsk(b);
+            fzd1.fids = getFids();
+            fzd1.Show();
+            fzd1.Activate();
+
+            md.all.endxc();
+        }
+
+        private void view1_DoubleClick(object sender, EventArgs e)
+        {
+            toolShow_Click(null, null);
+        }
+
+        private void toolDel_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+
+            try
+            {
+                if (b.fshbz != "无需审核")
+                {
+                    dt = md.all.sql.getProcDt(
+                        "select fshr from " + b.ftbl + " where fid=" + view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+                    if (dt.Rows.Count == 0)
+                    {
+                        md.all.alert("单据已经删除了！", 4);
+                        return;
+                    }
+                    if (Convert.ToInt32(dt.Rows[0]["fshr"]) > 0)
+                    {
+                        md.all.alert("单据已经审核了，无法删除！", 4);
+                        btnsmlsearch_Click(null, null);
+                        return;
+                    }
+                }
+            }
+            catch
+            { ;}
+
+            if (
+                md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuDel,
+                                    Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")),
+                                    true) == 0) return;
+
+
+            DialogResult dr;
+            dr = MessageBox.Show("确定要删除此单据吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
+            if (dr == DialogResult.Yes)
+            {
+                b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+                action = "delete from " + b.ftbl + " where fid=" + b.fid;
+                if (b.ftbl1 != "")
+                    action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid;
+                if (b.ftbl2 != "")
+                    action = action + " delete from " + b.ftbl2 + " where fid=" + b.fid;
+                if (b.ftbl3 != "")
+                    action = action + " delete from " + b.ftbl3 + " where fid=" + b.fid;
+
+                md.all.sql.procUpdate(action);
+
+                btnsmlsearch_Click(null, null);
+            }
+        }
+
+        private void toolCheck_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuCheck, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
+
+            md.all.startxc();
+
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+
+            if (md.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
+            {
+                this.action = " update " + b.ftbl + " set fshr=" + md.all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
+                this.action = this.action + " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;
+
+                md.all.sql.procUpdate(action);
+                if (b.fmsgsh == 1)
+                    md.all.alert("审核成功！", 1);
+            }
+
+            getlist();
+
+            md.all.endxc();
+        }
+
+        private void toolUnCheck_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+
+
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuUnCheck, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
+
+            md.all.startxc();
+
+            b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
+
+            if (!md.all.bill.chkfanshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
+            {
+                this.action = " update " + b.ftbl + " set fshr=0,fshrq=null where fid=" + b.fid;
+                this.action = this.action + " update " + b.ftbl1 + " set fshzt=0 where fid=" + b.fid;
+
+
+                md.all.sql.procUpdate(action);
+
+                if (b.fmsgfs == 1)
+                    md.all.alert("反审成功！", 1);
+            }
+
+            getlist();
+            md.all.endxc();
+        }
+
+        private void toolPrintView_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void toolPrint_Click(object sender, EventArgs e)
+        {
+            if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "" ) return;
+
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuPrintView, 0, true) == 0) return;
+
+            view1.ShowPrintPreview();
+
+
+
+        }
+
+        private void toolRefresh_Click(object sender, EventArgs e)
+        {
+            md.all.startxc();
+            getlist();
+            md.all.endxc();
+        }
+
+        private void toolToExcel_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuExport, 0, true) == 0) return;
+            string fileName = md.all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
+            if (fileName != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(fileName), view1);
+            }
+        }
+
+        private void toolToHtml_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuExport, 0, true) == 0) return;
+            string fileName = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
+            if (fileName != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(fileName), view1);
+            }
+        }
+
+        private void toolToXml_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuExport, 0, true) == 0) return;
+            string fileName = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
+            if (fileName != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(fileName), view1);
+            }
+        }
+
+        private void ToolToText_Click(object sender, EventArgs e)
+        {
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.menuExport, 0, true) == 0) return;
+            string fileName = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
+            if (fileName != "")
+            {
+                md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(fileName), view1);
+            }
+        }
+
+        private void toolExit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dynamic panel = this.Parent;
+                dynamic tab = this.Parent.Parent;
+
+                int i = tab.SelectedTabPageIndex;
+
+                tab.TabPages.Remove(panel);
+
+                try
+                {
+                    tab.SelectedTabPageIndex = i - 1;
+                }
+                catch
+                {
+                    ;
+                }
+            }
+            catch
+            {
+                ;
+            }
+
+            this.Close();
+        }
+
+        private void toolSetNumBit_Click(object sender, EventArgs e)
+        {
+            md.setListColNumBit q = new md.setListColNumBit(this.Name, this.view1.Name, md.all.sys.userid);
+            q.ShowDialog();
+            md.all.view.setColNumBit(this, view1, md.all.sys.userid);
+            setColSummary();
+        }
+
+        private void toolSetColVisible_Click(object sender, EventArgs e)
+        {
+            md.setListColVisible q = new md.setListColVisible(this.Name, this.view1.Name, md.all.sys.userid);
+            q.ShowDialog();
+            md.all.view.setColVisible(this, view1, md.all.sys.userid);
+        }
+
+        private void toolShowGroupedCol_Click(object sender, EventArgs e)
+        {
+            view1.OptionsView.ShowGroupedColumns = !view1.OptionsView.ShowGroupedColumns;
+            toolShowGroupedCol.Checked = view1.OptionsView.ShowGroupedColumns;
+        }
+
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            view1.CollapseAllGroups();
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            view1.ExpandAllGroups(); 
+        }
+
+        private void simpleButton3_Click(object sender, EventArgs e)
+        {
+            view1.GroupCount = 0;
+        }
+
+        private void simpleButton4_Click(object sender, EventArgs e)
+        {
+            view1.ExpandAllGroups(); 
+            view1.CollapseGroupLevel(view1.GroupCount-1);
+        }
+
+        /// <summary>
+        /// 释放所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))                    {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(list_qtsk));
+            this.toolMain = new System.Windows.Forms.ToolStrip();
+            this.toolAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolShow = new System.Windows.Forms.ToolStripButton();
+            this.toolDel = new System.Windows.Forms.ToolStripButton();
+            this.toolSql = new System.Windows.Forms.ToolStripSeparator();
+            this.toolCheck = new System.Windows.Forms.ToolStripButton();
+            this.toolUnCheck = new System.Windows.Forms.ToolStripButton();
+            this.toolshi = new System.Windows.Forms.ToolStripSeparator();
+            this.toolPrint = new System.Windows.Forms.ToolStripButton();
+            this.toolStripPrintI = new System.Windows.Forms.ToolStripSeparator();
+            this.toolRefresh = new System.Windows.Forms.ToolStripButton();
+            this.toolToOut = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolToExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolToHtml = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolToXml = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolToText = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSet = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolSetNumBit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolSetColVisible = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolViewI = new System.Windows.Forms.ToolStripSeparator();
+            this.toolShowGroupedCol = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolOrther = new System.Windows.Forms.ToolStripSeparator();
+            this.toolExit = new System.Windows.Forms.ToolStripButton();
+            this.ptop = new System.Windows.Forms.Panel();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.fzy = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.frzh = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.fshzt = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.btnsmlsearch = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl20 = new DevExpress.XtraEditors.LabelControl();
+            this.fwldw = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.fjzrq = new DevExpress.XtraEditors.DateEdit();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.fqsrq = new DevExpress.XtraEditors.DateEdit();
+            this.lblKeyWords = new DevExpress.XtraEditors.LabelControl();
+            this.FKeyWords = new DevExpress.XtraEditors.TextEdit();
+            this.grid1 = new DevExpress.XtraGrid.GridControl();
+            this.view1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.toolMain.SuspendLayout();
+            this.ptop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.fzy.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.frzh.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fshzt.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fwldw.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FKeyWords.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.view1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // toolMain
+            // 
+            this.toolMain.BackColor = System.Drawing.Color.White;
+            this.toolMain.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.toolMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolAdd,
+            this.toolShow,
+            this.toolDel,
+            this.toolSql,
+            this.toolCheck,
+            this.toolUnCheck,
+            this.toolshi,
+            this.toolPrint,
+            this.toolStripPrintI,
+            this.toolRefresh,
+            this.toolToOut,
+            this.toolSet,
+            this.toolOrther,
+            this.toolExit});
+            this.toolMain.Location = new System.Drawing.Point(3, 3);
+            this.toolMain.Name = "toolMain";
+            this.toolMain.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
+            this.toolMain.Size = new System.Drawing.Size(998, 29);
+            this.toolMain.TabIndex = 3;
+            this.toolMain.Text = "toolStrip1";
+            // 
+            // toolAdd
+            // 
+            this.toolAdd.AutoSize = false;
+            this.toolAdd.Image = ((System.Drawing.Image)(resources.GetObject("toolAdd.Image")));
+            this.toolAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.toolAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolAdd.Name = "toolAdd";
+            this.toolAdd.Size = new System.Drawing.Size(66, 26);
+            this.toolAdd.Text = "新增";
+            this.toolAdd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.toolAdd.ToolTipText = "新增";
+            this.toolAdd.Click += new System.EventHandler(this.toolAdd_Click);
+            // 
+            // toolShow
+            // 
+            this.toolShow.AutoSize = false;
+            this.toolShow.Image = ((System.Drawing.Image)(resources.GetObject("toolShow.Image")));
+            this.toolShow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolShow.Name = "toolShow";
+            this.toolShow.Size = new System.Drawing.Size(66, 26);
+            this.toolShow.Text = "查看";
+            this.toolShow.ToolTipText = "查看";
+            this.toolShow.Click += new System.EventHandler(this.toolShow_Click);
+            // 
+            // toolDel
+            // 
+            this.toolDel.AutoSize = false;
+            this.toolDel.Image = ((System.Drawing.Image)(resources.GetObject("toolDel.Image")));
+            this.toolDel.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolDel.Name = "toolDel";
+            this.toolDel.Size = new System.Drawing.Size(66, 26);
+            this.toolDel.Text = "删除";
+            this.toolDel.ToolTipText = "删除";
+            this.toolDel.Click += new System.EventHandler(this.toolDel_Click);
+            // 
+            // toolSql
+            // 
+            this.toolSql.Name = "toolSql";
+            this.toolSql.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolCheck
+            // 
+            this.toolCheck.AutoSize = false;
+            this.toolCheck.Image = ((System.Drawing.Image)(resources.GetObject("toolCheck.Image")));
+            this.toolCheck.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolCheck.Name = "toolCheck";
+            this.toolCheck.Size = new System.Drawing.Size(66, 26);
+            this.toolCheck.Text = "审核";
+            this.toolCheck.Click += new System.EventHandler(this.toolCheck_Click);
+            // 
+            // toolUnCheck
+            // 
+            this.toolUnCheck.AutoSize = false;
+            this.toolUnCheck.Image = ((System.Drawing.Image)(resources.GetObject("toolUnCheck.Image")));
+            this.toolUnCheck.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolUnCheck.Name = "toolUnCheck";
+            this.toolUnCheck.Size = new System.Drawing.Size(66, 26);
+            this.toolUnCheck.Text = "反审";
+            this.toolUnCheck.Click += new System.EventHandler(this.toolUnCheck_Click);
+            // 
+            // toolshi
+            // 
+            this.toolshi.Name = "toolshi";
+            this.toolshi.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolPrint
+            // 
+            this.toolPrint.AutoSize = false;
+            this.toolPrint.Image = ((System.Drawing.Image)(resources.GetObject("toolPrint.Image")));
+            this.toolPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolPrint.Name = "toolPrint";
+            this.toolPrint.Size = new System.Drawing.Size(66, 26);
+            this.toolPrint.Text = "打印";
+            this.toolPrint.ToolTipText = "打印";
+            this.toolPrint.Click += new System.EventHandler(this.toolPrint_Click);
+            // 
+            // toolStripPrintI
+            // 
+            this.toolStripPrintI.Name = "toolStripPrintI";
+            this.toolStripPrintI.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolRefresh
+            // 
+            this.toolRefresh.AutoSize = false;
+            this.toolRefresh.Image = ((System.Drawing.Image)(resources.GetObject("toolRefresh.Image")));
+            this.toolRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolRefresh.Name = "toolRefresh";
+            this.toolRefresh.Size = new System.Drawing.Size(66, 26);
+            this.toolRefresh.Text = "刷新";
+            this.toolRefresh.ToolTipText = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
+            // 
+            // toolToOut
+            // 
+            this.toolToOut.AutoSize = false;
+            this.toolToOut.DropDownButtonWidth = 20;
+            this.toolToOut.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolToExcel,
+            this.toolToHtml,
+            this.toolToXml,
+            this.ToolToText});
+            this.toolToOut.Image = ((System.Drawing.Image)(resources.GetObject("toolToOut.Image")));
+            this.toolToOut.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolToOut.Name = "toolToOut";
+            this.toolToOut.Size = new System.Drawing.Size(86, 26);
+            this.toolToOut.Text = "导出";
+            // 
+            // toolToExcel
+            // 
+            this.toolToExcel.Name = "toolToExcel";
+            this.toolToExcel.Size = new System.Drawing.Size(139, 22);
+            this.toolToExcel.Text = "Excel格式";
+            this.toolToExcel.Click += new System.EventHandler(this.toolToExcel_Click);
+            // 
+            // toolToHtml
+            // 
+            this.toolToHtml.Name = "toolToHtml";
+            this.toolToHtml.Size = new System.Drawing.Size(139, 22);
+            this.toolToHtml.Text = "Html格式";
+            this.toolToHtml.Click += new System.EventHandler(this.toolToHtml_Click);
+            // 
+            // toolToXml
+            // 
+            this.toolToXml.Name = "toolToXml";
+            this.toolToXml.Size = new System.Drawing.Size(139, 22);
+            this.toolToXml.Text = "Xml格式";
+            this.toolToXml.Click += new System.EventHandler(this.toolToXml_Click);
+            // 
+            // ToolToText
+            // 
+            this.ToolToText.Name = "ToolToText";
+            this.ToolToText.Size = new System.Drawing.Size(139, 22);
+            this.ToolToText.Text = "Text文本";
+            this.ToolToText.Click += new System.EventHandler(this.ToolToText_Click);
+            // 
+            // toolSet
+            // 
+            this.toolSet.AutoSize = false;
+            this.toolSet.DropDownButtonWidth = 20;
+            this.toolSet.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolSetNumBit,
+            this.toolSetColVisible,
+            this.toolViewI,
+            this.toolShowGroupedCol});
+            this.toolSet.Image = ((System.Drawing.Image)(resources.GetObject("toolSet.Image")));
+            this.toolSet.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolSet.Name = "toolSet";
+            this.toolSet.Size = new System.Drawing.Size(86, 26);
+            this.toolSet.Text = "设置";
+            // 
+            // toolSetNumBit
+            // 
+            this.toolSetNumBit.Name = "toolSetNumBit";
+            this.toolSetNumBit.Size = new System.Drawing.Size(157, 22);
+            this.toolSetNumBit.Text = "小数位数";
+            // 
+            // toolSetColVisible
+            // 
+            this.toolSetColVisible.Name = "toolSetColVisible";
+            this.toolSetColVisible.Size = new System.Drawing.Size(157, 22);
+            this.toolSetColVisible.Text = "显示/隐藏列";
+            // 
+            // toolViewI
+            // 
+            this.toolViewI.Name = "toolViewI";
+            this.toolViewI.Size = new System.Drawing.Size(154, 6);
+            // 
+            // toolShowGroupedCol
+            // 
+            this.toolShowGroupedCol.Name = "toolShowGroupedCol";
+            this.toolShowGroupedCol.Size = new System.Drawing.Size(157, 22);
+            this.toolShowGroupedCol.Text = "显示分组列";
+            this.toolShowGroupedCol.Click += new System.EventHandler(this.toolShowGroupedCol_Click);
+            // 
+            // toolOrther
+            // 
+            this.toolOrther.Name = "toolOrther";
+            this.toolOrther.Size = new System.Drawing.Size(6, 29);
+            // 
+            // toolExit
+            // 
+            this.toolExit.AutoSize = false;
+            this.toolExit.Image = ((System.Drawing.Image)(resources.GetObject("toolExit.Image")));
+            this.toolExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolExit.Name = "toolExit";
+            this.toolExit.Size = new System.Drawing.Size(66, 26);
+            this.toolExit.Text = "关闭";
+            this.toolExit.ToolTipText = "关闭";
+            this.toolExit.Click += new System.EventHandler(this.toolExit_Click);
+            // 
+            // ptop
+            // 
+            this.ptop.Controls.Add(this.labelControl5);
+            this.ptop.Controls.Add(this.fzy);
+            this.ptop.Controls.Add(this.labelControl4);
+            this.ptop.Controls.Add(this.frzh);
+            this.ptop.Controls.Add(this.labelControl3);
+            this.ptop.Controls.Add(this.fshzt);
+            this.ptop.Controls.Add(this.btnsmlsearch);
+            this.ptop.Controls.Add(this.labelControl20);
+            this.ptop.Controls.Add(this.fwldw);
+            this.ptop.Controls.Add(this.labelControl1);
+            this.ptop.Controls.Add(this.fjzrq);
+            this.ptop.Controls.Add(this.labelControl2);
+            this.ptop.Controls.Add(this.fqsrq);
+            this.ptop.Controls.Add(this.lblKeyWords);
+            this.ptop.Controls.Add(this.FKeyWords);
+            this.ptop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ptop.Location = new System.Drawing.Point(3, 32);
+            this.ptop.Name = "ptop";
+            this.ptop.Size = new System.Drawing.Size(998, 38);
+            this.ptop.TabIndex = 4;
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl5.LineVisible = true;
+            this.labelControl5.Location = new System.Drawing.Point(284, 9);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(30, 18);
+            this.labelControl5.TabIndex = 437;
+            this.labelControl5.Text = "摘要";
+            // 
+            // fzy
+            // 
+            this.fzy.EditValue = "";
+            this.fzy.Location = new System.Drawing.Point(317, 6);
+            this.fzy.Name = "fzy";
+            this.fzy.Properties.AccessibleDescription = "";
+            this.fzy.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fzy.Properties.Appearance.Options.UseFont = true;
+            this.fzy.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fzy.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fzy.Properties.NullText = "";
+            this.fzy.Properties.View = this.gridView2;
+            this.fzy.Size = new System.Drawing.Size(116, 24);
+            this.fzy.TabIndex = 436;
+            // 
+            // gridView2
+            // 
+            this.gridView2.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView2.Name = "gridView2";
+            this.gridView2.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView2.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl4.LineVisible = true;
+            this.labelControl4.Location = new System.Drawing.Point(644, 9);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(60, 18);
+            this.labelControl4.TabIndex = 435;
+            this.labelControl4.Text = "收款账户";
+            // 
+            // frzh
+            // 
+            this.frzh.EditValue = "";
+            this.frzh.Location = new System.Drawing.Point(707, 6);
+            this.frzh.Name = "frzh";
+            this.frzh.Properties.AccessibleDescription = "";
+            this.frzh.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.frzh.Properties.Appearance.Options.UseFont = true;
+            this.frzh.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.frzh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.frzh.Properties.NullText = "";
+            this.frzh.Properties.View = this.gridView1;
+            this.frzh.Size = new System.Drawing.Size(116, 24);
+            this.frzh.TabIndex = 434;
+            // 
+            // gridView1
+            // 
+            this.gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl3.LineVisible = true;
+            this.labelControl3.Location = new System.Drawing.Point(826, 9);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(60, 18);
+            this.labelControl3.TabIndex = 355;
+            this.labelControl3.Text = "审核状态";
+            // 
+            // fshzt
+            // 
+            this.fshzt.EditValue = "全部";
+            this.fshzt.EnterMoveNextControl = true;
+            this.fshzt.Location = new System.Drawing.Point(889, 6);
+            this.fshzt.Name = "fshzt";
+            this.fshzt.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fshzt.Properties.Appearance.Options.UseFont = true;
+            this.fshzt.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fshzt.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fshzt.Properties.Items.AddRange(new object[] {
+            "全部",
+            "已审",
+            "未审"});
+            this.fshzt.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.fshzt.Size = new System.Drawing.Size(59, 24);
+            this.fshzt.TabIndex = 354;
+            // 
+            // btnsmlsearch
+            // 
+            this.btnsmlsearch.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.btnsmlsearch.Appearance.Options.UseFont = true;
+            this.btnsmlsearch.Location = new System.Drawing.Point(951, 6);
+            this.btnsmlsearch.Name = "btnsmlsearch";
+            this.btnsmlsearch.Size = new System.Drawing.Size(52, 24);
+            this.btnsmlsearch.TabIndex = 2;
+            this.btnsmlsearch.TabStop = false;
+            this.btnsmlsearch.Text = "查询";
+            this.btnsmlsearch.Click += new System.EventHandler(this.btnsmlsearch_Click);
+            // 
+            // labelControl20
+            // 
+            this.labelControl20.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl20.LineVisible = true;
+            this.labelControl20.Location = new System.Drawing.Point(436, 9);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Size = new System.Drawing.Size(60, 18);
+            this.labelControl20.TabIndex = 433;
+            this.labelControl20.Text = "往来单位";
+            // 
+            // fwldw
+            // 
+            this.fwldw.EditValue = "";
+            this.fwldw.Location = new System.Drawing.Point(502, 6);
+            this.fwldw.Name = "fwldw";
+            this.fwldw.Properties.AccessibleDescription = "";
+            this.fwldw.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fwldw.Properties.Appearance.Options.UseFont = true;
+            this.fwldw.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fwldw.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fwldw.Properties.NullText = "";
+            this.fwldw.Properties.View = this.searchLookUpEdit1View;
+            this.fwldw.Size = new System.Drawing.Size(139, 24);
+            this.fwldw.TabIndex = 432;
+            // 
+            // searchLookUpEdit1View
+            // 
+            this.searchLookUpEdit1View.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
+            this.searchLookUpEdit1View.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.searchLookUpEdit1View.OptionsView.ShowGroupPanel = false;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl1.LineVisible = true;
+            this.labelControl1.Location = new System.Drawing.Point(159, 9);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(15, 18);
+            this.labelControl1.TabIndex = 353;
+            this.labelControl1.Text = "至";
+            // 
+            // fjzrq
+            // 
+            this.fjzrq.EditValue = "1990-01-01";
+            this.fjzrq.EnterMoveNextControl = true;
+            this.fjzrq.Location = new System.Drawing.Point(177, 6);
+            this.fjzrq.Name = "fjzrq";
+            this.fjzrq.Properties.AccessibleDescription = "";
+            this.fjzrq.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fjzrq.Properties.Appearance.Options.UseFont = true;
+            this.fjzrq.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fjzrq.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fjzrq.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fjzrq.Properties.Mask.EditMask = "yyyy-MM-dd";
+            this.fjzrq.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.fjzrq.Size = new System.Drawing.Size(104, 24);
+            this.fjzrq.TabIndex = 352;
+            this.fjzrq.Tag = "";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.labelControl2.LineVisible = true;
+            this.labelControl2.Location = new System.Drawing.Point(8, 9);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(45, 18);
+            this.labelControl2.TabIndex = 351;
+            this.labelControl2.Text = "日期从";
+            // 
+            // fqsrq
+            // 
+            this.fqsrq.EditValue = "1990-01-01";
+            this.fqsrq.EnterMoveNextControl = true;
+            this.fqsrq.Location = new System.Drawing.Point(56, 6);
+            this.fqsrq.Name = "fqsrq";
+            this.fqsrq.Properties.AccessibleDescription = "";
+            this.fqsrq.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.fqsrq.Properties.Appearance.Options.UseFont = true;
+            this.fqsrq.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.fqsrq.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fqsrq.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.fqsrq.Properties.Mask.EditMask = "yyyy-MM-dd";
+            this.fqsrq.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.fqsrq.Size = new System.Drawing.Size(100, 24);
+            this.fqsrq.TabIndex = 350;
+            this.fqsrq.Tag = "";
+            // 
+            // lblKeyWords
+            // 
+            this.lblKeyWords.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblKeyWords.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.lblKeyWords.Location = new System.Drawing.Point(893, 9);
+            this.lblKeyWords.Name = "lblKeyWords";
+            this.lblKeyWords.Size = new System.Drawing.Size(75, 18);
+            this.lblKeyWords.TabIndex = 7;
+            this.lblKeyWords.Text = "列表内查询";
+            this.lblKeyWords.Visible = false;
+            // 
+            // FKeyWords
+            // 
+            this.FKeyWords.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.FKeyWords.EnterMoveNextControl = true;
+            this.FKeyWords.Location = new System.Drawing.Point(985, 6);
+            this.FKeyWords.Name = "FKeyWords";
+            this.FKeyWords.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.FKeyWords.Properties.Appearance.Options.UseFont = true;
+            this.FKeyWords.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Office2003;
+            this.FKeyWords.Size = new System.Drawing.Size(10, 24);
+            this.FKeyWords.TabIndex = 8;
+            this.FKeyWords.Visible = false;
+            // 
+            // grid1
+            // 
+            this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid1.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.grid1.Location = new System.Drawing.Point(3, 70);
+            this.grid1.MainView = this.view1;
+            this.grid1.Name = "grid1";
+            this.grid1.Size = new System.Drawing.Size(998, 352);
+            this.grid1.TabIndex = 8;
+            this.grid1.Tag = "";
+            this.grid1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.view1});
+            // 
+            // view1
+            // 
+            this.view1.GridControl = this.grid1;
+            this.view1.Name = "view1";
+            this.view1.OptionsView.ShowAutoFilterRow = true;
+            this.view1.DoubleClick += new System.EventHandler(this.view1_DoubleClick);
+            // 
+            // simpleButton4
+            // 
+            this.simpleButton4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton4.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton4.Appearance.Options.UseFont = true;
+            this.simpleButton4.Location = new System.Drawing.Point(909, 76);
+            this.simpleButton4.Name = "simpleButton4";
+            this.simpleButton4.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton4.TabIndex = 365;
+            this.simpleButton4.Text = "折叠明细";
+            this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
+            // 
+            // simpleButton3
+            // 
+            this.simpleButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton3.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton3.Appearance.Options.UseFont = true;
+            this.simpleButton3.Location = new System.Drawing.Point(678, 76);
+            this.simpleButton3.Name = "simpleButton3";
+            this.simpleButton3.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton3.TabIndex = 364;
+            this.simpleButton3.Text = "不分组";
+            this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+            // 
+            // simpleButton2
+            // 
+            this.simpleButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton2.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton2.Appearance.Options.UseFont = true;
+            this.simpleButton2.Location = new System.Drawing.Point(832, 76);
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton2.TabIndex = 363;
+            this.simpleButton2.Text = "全部折叠";
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            // 
+            // simpleButton1
+            // 
+            this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButton1.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.simpleButton1.Appearance.Options.UseFont = true;
+            this.simpleButton1.Location = new System.Drawing.Point(755, 76);
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Size = new System.Drawing.Size(69, 24);
+            this.simpleButton1.TabIndex = 362;
+            this.simpleButton1.Text = "全部展开";
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            // 
+            // list_qtsk
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1004, 425);
+            this.Controls.Add(this.simpleButton4);
+            this.Controls.Add(this.simpleButton3);
+            this.Controls.Add(this.simpleButton2);
+            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.grid1);
+            this.Controls.Add(this.ptop);
+            this.Controls.Add(this.toolMain);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "list_qtsk";
+            this.Padding = new System.Windows.Forms.Padding(3);
+            this.Text = "list_qtsk";
+            this.Load += new System.EventHandler(this.list_resetprice_Load);
+            this.toolMain.ResumeLayout(false);
+            this.toolMain.PerformLayout();
+            this.ptop.ResumeLayout(false);
+            this.ptop.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.fzy.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.frzh.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fshzt.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fwldw.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fjzrq.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fqsrq.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FKeyWords.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grid1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.view1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+
+            }
+}
