@@ -6,11 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraCharts;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using WindowsApplication1;
 using FarPoint;
 using DevExpress.XtraGrid.Columns;
 

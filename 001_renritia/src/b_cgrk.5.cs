@@ -8,7 +8,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Data.SqlClient;
 using md;
-using md.all;
+using static md.all;
 using System.Data.SqlTypes;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

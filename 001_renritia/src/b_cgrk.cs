@@ -15,9 +15,7 @@ using FarPoint.Win.Spread.CellType;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using md;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using FastReport;
 using FarPoint.Win;
 

@@ -10,11 +10,9 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using md;
 namespace renritia

@@ -7,7 +7,6 @@ using FarPoint.Win.Spread;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Utils.Controls;
 using System.Linq; //可用max，min,count等函数
 using md;
 

@@ -11,11 +11,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using houser;
 using md;
 using FarPoint.Win.Spread;
 using DevExpress.XtraEditors;
-using ts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

@@ -14,12 +14,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using FastReport;
-using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
 using FastReport.Utils;
-using DevExpress.XtraCharts;
 
 namespace renritia
 {

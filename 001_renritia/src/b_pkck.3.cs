@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using md;
-using DevExpress.XtraPrinting;
 
-using WindowsApplication1.库房窗体;
-using WindowsApplication1.管理窗体;
 using sys = md.all.sys;
 using sql = md.all.sql;
 using bill = md.all.bill;

@@ -7,7 +7,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using md;
-using WindowsApplication1;
 using DevExpress.XtraEditors.Controls;
 namespace renritia
 {

@@ -11,14 +11,12 @@ using System.Data;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
 using md;
-using md.all;
-using md.tool;
+using static md.all;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using FastReport;
-using DevExpress.XtraCharts;
 using FarPoint.Win.Spread;
 using DevExpress.XtraEditors.Controls;
 

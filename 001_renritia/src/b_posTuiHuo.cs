@@ -4,22 +4,17 @@ using System.Data;
 using System.Windows.Forms;
 using md;
 using static md.all;
-using md.dm;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.Grid;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using FastReport;
-using DevExpress.XtraPrinting;
-using md.czkj.da;
 using System.Timers;
-using DevExpress.XtraCharts.Designer;
 
 namespace renritia
 {

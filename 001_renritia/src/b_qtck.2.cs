@@ -7,17 +7,12 @@ using FarPoint.Win.Spread.CellType;
 using md;
 using System.Data.SqlTypes;
 using DevExpress;
-using DevExpress.XtraBars;
 using DevExpress.Utils;
 using System.Drawing.Printing;
-using FastReport.Export.Pdf;
 using FastReport;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Data.Filtering;
 
 using DevExpress.XtraEditors;
 

@@ -10,7 +10,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using md;
-using WindowsApplication1;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;

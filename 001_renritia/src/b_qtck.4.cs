@@ -5,13 +5,10 @@
  * blocks, the rebind runs only after the list closes, so records added there appear in the lookup.
  */
 using md;
-using md.ds;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
@@ -19,8 +16,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.ComponentModel;
 using System.Windows.Forms;
-using md.all;
-using md.all.list;
+using static md.all;
 namespace renritia
 {
     public partial class b_qtck : Form

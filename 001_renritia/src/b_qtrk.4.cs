@@ -9,8 +9,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 
 

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Imaging;
 using md;
 using System.Data.SqlClient;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 
 namespace renritia

@@ -8,10 +8,7 @@
  */
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using FastReport;
-using FastReport.Data;
-using DevExpress.XtraPrinting.Export.Pdf;
 
 namespace renritia
 {

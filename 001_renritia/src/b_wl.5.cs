@@ -15,7 +15,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
-using md.all.enu;
 namespace renritia
 {
     public partial class b_wl : Form

@@ -16,13 +16,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using FastReport;
-using DevExpress.XtraGrid.Views.BandedGrid;
 namespace renritia
 {
     /// <summary>

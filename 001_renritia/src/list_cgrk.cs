@@ -23,7 +23,6 @@ namespace renritia
     using DevExpress.XtraExport;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Repository;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using System.Collections.Generic;

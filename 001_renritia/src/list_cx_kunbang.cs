@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using md;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraExport;
-using DevExpress.XtraPrinting;
 
 
 namespace renritia

@@ -13,7 +13,6 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraExport;
 
 namespace renritia

@@ -5,11 +5,9 @@ using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraExport;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Card;
 using System.Collections.Generic;
 
 namespace renritia

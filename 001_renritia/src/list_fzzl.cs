@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

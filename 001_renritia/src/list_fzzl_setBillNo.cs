@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace renritia {
     public class list_fzzl_setBillNo : Form {

@@ -20,8 +20,6 @@ namespace renritia
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraPrinting;
     using md;
     using System;
     using System.Collections.Generic;
@@ -29,7 +27,6 @@ namespace renritia
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using WindowsApplication1;
 
     public partial class list_fzzl_spys : Form
     {

@@ -25,7 +25,6 @@ namespace renritia
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.Utils;
-    using DevExpress.XtraPrinting;
 
 
     public class list_pfxs : Form

@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 
 namespace renritia
 {

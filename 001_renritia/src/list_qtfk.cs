@@ -14,8 +14,6 @@ using System.ComponentModel;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 
 namespace renritia
 {

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using md;
 using static md.all;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace renritia
 {

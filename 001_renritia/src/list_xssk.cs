@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace renritia

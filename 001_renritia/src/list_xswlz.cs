@@ -15,8 +15,6 @@ using System.Windows.Forms;
 using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraBars;
 namespace renritia
 {
     public class list_xswlz : System.Windows.Forms.Form

@@ -19,17 +19,13 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraExport;
 using System.Data;
 using FastReport;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using WindowsApplication1;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 
 namespace renritia
 {

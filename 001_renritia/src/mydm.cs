@@ -8,7 +8,6 @@
  */
 using System.Data;
 using System.Windows.Forms;
-using WindowsApplication1;
 using md;
 using FastReport;
 
