@@ -17,7 +17,7 @@ namespace renritia
     using System.Drawing;
     using System.Globalization;
     using System.Windows.Forms;
-    using galrarix;
+    using galrarix = md;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;

@@ -1,4 +1,5 @@
 using System;
+using galrarix = md;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

@@ -9,6 +9,7 @@
  * into the baseGroup dialog.
  */
 using System;
+using galrarix = md;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
