@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace renritia
 {
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main()
