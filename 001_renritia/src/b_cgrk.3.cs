@@ -16,7 +16,6 @@ namespace renritia
 {
     public partial class b_cgrk : Form
     {
-        private System.ComponentModel.IContainer components = null;
         private int fid_index = 0;
         string action = "";
         string qxtitle = "采购入库";
@@ -286,7 +285,7 @@ namespace renritia
             view1.FocusedRowHandle = view1.RowCount - 2;
 
             //输入检查
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
             if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01"))
             {
                 md.all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4);

@@ -10,7 +10,7 @@ namespace renritia
     {
         public void toolEdit_Click(object sender, EventArgs e)
         {
-            if (md.all.chkdogrs("t_iostock", "t_iocw") == false) return; 
+            if (md.all.chkdogrs("t_iostock", "t_iocw")) return; 
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.Edit, Convert.ToInt32(fzdr.EditValue),true) == 0) return;
             view1.FocusedRowHandle = view1.RowCount - 2;
 
@@ -233,21 +233,21 @@ namespace renritia
         }
         private void toolsetprint_Click(object sender, EventArgs e)
         {
-            setprint mm = new md.setprint(b);
+            setprint mm = new setprint(b);
             mm.StartPosition = FormStartPosition.CenterScreen;
             mm.ShowDialog(); 
         }
         private void toolAddZL_Click(object sender, EventArgs e)
         {
             if (md.all.sys.getRight(md.all.sys.getRightID("商品资料"), md.all.sys.qxtile.Add, 0, true) == 0) return;
-            md.all.startxc(); md.all.bill ml = new md.all.bill(); ml.loadbill(2002); ml.fid = 0; ml.fsjz = 0; b_wl mk = new md.b_wl(ml); md.all.endxc();
+            md.all.startxc(); md.all.bill ml = new md.all.bill(); ml.loadbill(2002); ml.fid = 0; ml.fsjz = 0; b_wl mk = new b_wl(ml); md.all.endxc();
             mk.ShowDialog();
             view1.Columns["品名/条形码"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
         }
         private void btnselsp_Click(object sender, EventArgs e)
         {
             if (frkc.Text == "") { md.all.alert("先填写入库仓！", 4); frkc.Focus(); return; } 
-            selsp select = new md.selsp();
+            selsp select = new selsp();
             select.dyform = this;
             select.StartPosition = FormStartPosition.CenterScreen;
             select.ShowDialog();
@@ -256,7 +256,7 @@ namespace renritia
         private void btnsm_Click(object sender, EventArgs e)
         {
             if (frkc.Text == "") { md.all.alert("先填写入库仓！", 4); frkc.Focus(); return; } 
-            insert_saoma select = new md.insert_saoma();
+            insert_saoma select = new insert_saoma();
             select.dyform = this;
             select.StartPosition = FormStartPosition.Manual;
             select.ShowDialog();
@@ -327,6 +327,11 @@ namespace renritia
 
         private void view1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
         {
+        }
+        private void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator && e.RowHandle >= 0)
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
         }
     }
 }

@@ -26,8 +26,8 @@ namespace renritia
             dynamic edit = sender;
             if (e.Button.Caption == "Plus" && (edit.Name == "fckc" || edit.Name == "frkc") && !edit.Properties.ReadOnly)
             {
-                // A false result aborts before any bill is loaded.
-                if (!sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.新建分页, 0, true)) return;
+                // A result of 0 (no right) aborts before any bill is loaded.
+                if (sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.新建分页, 0, true) == 0) return;
 
                 all.startxc();
                 md.all.bill oo = new md.all.bill();
@@ -42,7 +42,7 @@ namespace renritia
             }
             else if (e.Button.Caption == "Plus" && edit.Name == "fwldw" && !edit.Properties.ReadOnly)
             {
-                if (!sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.新建分页, 0, true)) return;
+                if (sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.新建分页, 0, true) == 0) return;
 
                 all.startxc();
                 md.all.bill oo = new md.all.bill();
@@ -58,7 +58,7 @@ namespace renritia
             else if (e.Button.Caption == "Plus" && edit.Name == "fjbr" && !edit.Properties.ReadOnly)
             {
                 // This branch checks the 打开单据 right, not 新建分页.
-                if (!sys.getRight(sys.getRightID("职员资料"), sys.qxtile.打开单据, 0, true)) return;
+                if (sys.getRight(sys.getRightID("职员资料"), sys.qxtile.打开单据, 0, true) == 0) return;
 
                 all.startxc();
                 md.all.bill oo = new md.all.bill();

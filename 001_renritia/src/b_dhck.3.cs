@@ -52,7 +52,7 @@ namespace renritia
 
             //结束编辑
             view1.FocusedRowHandle = (view1.RowCount - 2); //最后一行是合计行
-            if (md.all.bill.checkmust(this) == true)
+            if (md.all.bill.checkmust(this) == false)
             {
                 return;
             }
@@ -225,7 +225,7 @@ namespace renritia
 
             //结束编辑
             view1.FocusedRowHandle = (view1.RowCount - 2);  //最后一行是合计行
-            if (md.all.bill.checkmust(this) == true)
+            if (md.all.bill.checkmust(this) == false)
             {
                 return;
             }

@@ -173,7 +173,7 @@ namespace renritia
         public void toolSave_Click(object sender, EventArgs e)
         {
             if (md.all.chkdogrs("t_iostock", "t_iocw")) return;
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
             //检查卡号是否重复
             if (!this.bcq(0))
                 return;
@@ -210,7 +210,7 @@ namespace renritia
         {
             if (md.all.chkdogrs("t_iostock", "t_iocw")) return;
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
             //检查卡号是否重复
             if (!this.bcq(b.fid))
                 return;

@@ -13,8 +13,8 @@ namespace renritia
 		{
 			if (e.Button.Caption == "Plus" && (((dynamic)sender).Name == "fckc" || ((dynamic)sender).Name == "frkc") && !((dynamic)sender).Properties.ReadOnly)
 			{
-				// Proceeds only when getRight returns 0 for the warehouse right at the 读 level.
-				if (md.all.sys.getRight(md.all.sys.getRightID("仓库资料"), md.all.sys.qxtile.读, 0, true) == 0)
+				// Proceeds only when getRight grants the warehouse right at the 读 level (not 0).
+				if (md.all.sys.getRight(md.all.sys.getRightID("仓库资料"), md.all.sys.qxtile.读, 0, true) != 0)
 				{
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();
@@ -30,7 +30,7 @@ namespace renritia
 			}
 			else if (e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fwldw" && !((dynamic)sender).Properties.ReadOnly)
 			{
-				if (md.all.sys.getRight(md.all.sys.getRightID("供应商资料"), md.all.sys.qxtile.读, 0, true) == 0)
+				if (md.all.sys.getRight(md.all.sys.getRightID("供应商资料"), md.all.sys.qxtile.读, 0, true) != 0)
 				{
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();
@@ -44,7 +44,7 @@ namespace renritia
 			else if (e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fjbr" && !((dynamic)sender).Properties.ReadOnly)
 			{
 				// Unlike the other branches, this checks the 写 level.
-				if (md.all.sys.getRight(md.all.sys.getRightID("职员资料"), md.all.sys.qxtile.写, 0, true) == 0)
+				if (md.all.sys.getRight(md.all.sys.getRightID("职员资料"), md.all.sys.qxtile.写, 0, true) != 0)
 				{
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();

@@ -314,7 +314,7 @@ namespace renritia
             }
             #endregion
 
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
             #region 条件审核
             if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01"))
             {

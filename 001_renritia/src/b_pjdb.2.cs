@@ -41,9 +41,9 @@ namespace renritia
         public void toolSave_Click(object sender, System.EventArgs e)
         {
             int i;
-            // A false result from chkdogrs stops the save before anything is read or written, with
-            // no message from this method.
-            if (md.all.chkdogrs("t_iostock", "t_iocw")==false)
+            // A true result from chkdogrs (another connection is writing the tables) stops the save
+            // before anything is read or written, with no message from this method.
+            if (md.all.chkdogrs("t_iostock", "t_iocw"))
                 return;
             // Changing the focused row makes the grid post a pending cell edit before cells are
             // read; with 5 rows the focus moves to handle 3.
@@ -165,7 +165,7 @@ namespace renritia
         public void toolEdit_Click(object sender, System.EventArgs e)
         {
             int i;
-            if (md.all.chkdogrs("t_iostock", "t_iocw")==false)
+            if (md.all.chkdogrs("t_iostock", "t_iocw"))
                 return;
             // Needs the xg right, checked against the slip's creator in fzdr; a result of 0 stops
             // the edit.

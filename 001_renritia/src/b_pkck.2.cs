@@ -17,7 +17,6 @@ namespace renritia
     public partial class b_pkck : Form
     {
         protected override CreateParams CreateParams { get { CreateParams cp = base.CreateParams; cp.ExStyle |= 0x02000000; return cp; } }
-        private System.ComponentModel.IContainer components = null;
         private int fid_index = 0;
         private string action = "";
         private string qxtitle = "采购入库";
@@ -240,7 +239,7 @@ namespace renritia
         {
             if (md.all.chkdogrs("t_iostock", "t_iocw")) return;//验证某人是否正在使用某库
             view1.FocusedRowHandle = view1.RowCount - 2;//FocusedRowHandle = RowCount - 1是最后一行
-            if (md.all.bill.checkmust(this)) return;//验证单据必填内容
+            if (!md.all.bill.checkmust(this)) return;//验证单据必填内容
             if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01")) { md.all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4); frq.Focus(); return; }
             if (this.view1.GetRowCellValue(0, "品名/条形码") == null || this.view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) { md.all.alert("未填写分录行数据！", 1); grid1.Focus(); return; }
             this.b.fid = md.all.bill.getMaxID(1, this.b.ftbl);

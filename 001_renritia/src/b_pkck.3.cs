@@ -14,7 +14,7 @@ namespace renritia
         public void toolEdit_Click(object sender, EventArgs e)
         {
             //判断单据是否损坏
-            if (!all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (all.chkdogrs("t_iostock", "t_iocw")) return;
             if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
 
             view1.FocusedRowHandle = view1.RowCount - 2;
@@ -343,6 +343,11 @@ getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
 
         private void view1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
         {
+        }
+        private void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator && e.RowHandle >= 0)
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
         }
     }
 }

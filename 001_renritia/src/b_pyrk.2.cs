@@ -23,7 +23,7 @@ namespace renritia
         {
 
             
-            if (!all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (all.chkdogrs("t_iostock", "t_iocw")) return;
 
             view1.FocusedRowHandle = view1.RowCount - 2;  //激活底行，如果只有一行，将会出错，是否只在这里加上 一行就可以了
 
@@ -90,7 +90,7 @@ namespace renritia
         //修改单据
         public void toolEdit_Click(object sender, System.EventArgs e)
         {
-            if (!all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (all.chkdogrs("t_iostock", "t_iocw")) return;
 
             if (all.sys.getRight(all.sys.getRightID(qxtitle), md.all.sys.qxtile.dcaozuo, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
 

@@ -23,7 +23,7 @@ namespace renritia
         #region 保存、修改、打印、审核按钮事件
         public void toolSave_Click(object sender, EventArgs e)
         {
-            if (!all.chkdogrs("t_iostock", "t_iocw"))//假设TBL进入此表　
+            if (all.chkdogrs("t_iostock", "t_iocw"))//假设TBL进入此表　
             {
                 return;
             }
@@ -131,7 +131,7 @@ namespace renritia
         }
         public void toolEdit_Click(object sender, EventArgs e)
         {
-            if (!all.chkdogrs("t_iostock", "t_iocw"))//假设TBL进入此表　
+            if (all.chkdogrs("t_iostock", "t_iocw"))//假设TBL进入此表　
             {
                 return;
             }

@@ -274,7 +274,7 @@ namespace renritia {
         public void toolSave_Click(object sender, EventArgs e) {
             if (md.all.chkdogrs("t_iostock", "t_iocw")) return;
             view1.FocusedRowHandle = view1.RowCount - 2;
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
 
             if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01")) {
                 md.all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4);

@@ -16,7 +16,7 @@ namespace renritia
         /// </summary>
         public void toolEdit_Click(object sender, EventArgs e)
         {
-            if (!all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (all.chkdogrs("t_iostock", "t_iocw")) return;
             if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
             view1.FocusedRowHandle = view1.RowCount - 2;
             if (!all.bill.checkmust(this)) return;

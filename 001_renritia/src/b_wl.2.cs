@@ -290,7 +290,7 @@ namespace renritia {
         }
 
         public void toolSave_Click(object sender, EventArgs e) {
-            if (!md.all.chkdogrs("t_iostock", "t_iocw")) return;
+            if (md.all.chkdogrs("t_iostock", "t_iocw")) return;
             if (!md.all.bill.checkmust(this)) return;
             if (!bcq(0)) return;
             b.fid = md.all.bill.getMaxID(1, b.ftbl);

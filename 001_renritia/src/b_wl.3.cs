@@ -18,7 +18,7 @@ namespace renritia
                 return;
             }
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) return;
-            if (md.all.bill.checkmust(this)) return;
+            if (!md.all.bill.checkmust(this)) return;
             if (!bcq(b.fid)) return;
 
             sqlaction = " update " + b.ftbl + " set fname='" + sqlstr(fname.Text.Trim()) + "',fbz='" + sqlstr(fbz.Text) + "',fsjz='" + sqlstr(Convert.ToString(fsjz.EditValue)) + "',fzjm='" + sqlstr(fzjm.Text.Trim()) + "',fpp='" + sqlstr(Convert.ToString(fpp.EditValue)) + "',flsh='" + sqlstr(flsh.Text.Trim()) + "',fhpnf='" + sqlstr(fhpnf.Text.Trim()) + "',fjbtm='" + sqlstr(fjbtm.Text.Trim()) + "',fsyxb='" + sqlstr(Convert.ToString(fsyxb.EditValue)) + "',fsyjj='" + sqlstr(Convert.ToString(fsyjj.EditValue)) + "',fjbdw='" + sqlstr(Convert.ToString(fjbdw.EditValue)) + "',fcd='" + sqlstr(Convert.ToString(fcd.EditValue)) + "',fgys='" + sqlstr(Convert.ToString(fgys.EditValue)) + "',fhpdl='" + sqlstr(Convert.ToString(fhpdl.EditValue)) + "',fhpxl='" + sqlstr(Convert.ToString(fhpxl.EditValue)) + "',fks='" + sqlstr(Convert.ToString(fks.EditValue)) + "',fys='" + sqlstr(Convert.ToString(fys.EditValue)) + "',fcm='" + sqlstr(Convert.ToString(fcm.EditValue)) + "',fmlcf='" + sqlstr(Convert.ToString(fmlcf.EditValue)) + "',fjhj='" + sqlstr(fjhj.Text) + "',fpfj='" + sqlstr(fpfj.Text) + "',flsj='" + sqlstr(flsj.Text) + "' where fid=" + b.fid;

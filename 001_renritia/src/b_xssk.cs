@@ -364,7 +364,7 @@ namespace renritia
             if (md.all.chkdogrs("t_iostock", "t_iocw"))//检测行业库是否投影，投影就不让操作
                 return;
             this.view1.FocusedRowHandle = this.view1.RowCount - 2;
-            if (md.all.bill.checkmust(this))
+            if (!md.all.bill.checkmust(this))
             {
                 return;
             }
@@ -441,7 +441,7 @@ namespace renritia
                 return;
             }
             this.view1.FocusedRowHandle = this.view1.RowCount - 2;
-            if (md.all.bill.checkmust(this))
+            if (!md.all.bill.checkmust(this))
             {
                 return;
             }

@@ -1118,7 +1118,7 @@ namespace renritia
             // passes an existing 内码.
             b.fid = 0;
             b.fsjz = Convert.ToInt32(dataRow[0]);//第一，代表内码
-            b_cangku f = new b_cangku(b);
+            b_bumen f = new b_bumen(b);
             f.Show();
             f.Activate();
             md.all.endxc();
@@ -1130,7 +1130,7 @@ namespace renritia
 
             md.all.startxc();
             b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
-            b_cangku f = new b_cangku(b);
+            b_bumen f = new b_bumen(b);
             // The detail form receives the distinct ids of every row in the current view order,
             // not just the focused one.
             f.fids = getFids();

@@ -306,7 +306,7 @@ namespace renritia
             // of keeping the last focused id.
             b.fid = 0;
 
-            b_fzzl f = new b_fzzl(b);
+            b_setBillNo f = new b_setBillNo(b);
             f.Show();
             f.Activate();
 
@@ -326,7 +326,7 @@ namespace renritia
             // ids of all listed rows from getFids.
             b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
 
-            b_fzzl f = new b_fzzl(b);
+            b_setBillNo f = new b_setBillNo(b);
             f.fids = getFids();
             f.Show();
             f.Activate();

@@ -306,7 +306,7 @@ namespace renritia {
             if(md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.qx_add, 0, true) == 0) return;
             md.all.startxc();
             b.fid = 0;
-            b_fzzl bill = new b_fzzl(b);
+            b_setBillNo bill = new b_setBillNo(b);
             bill.Show(); bill.Activate();
             md.all.endxc();
         }
@@ -320,7 +320,7 @@ namespace renritia {
             if(view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
             md.all.startxc();
             b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
-            b_fzzl bill = new b_fzzl(b);
+            b_setBillNo bill = new b_setBillNo(b);
             bill.fids = getFids();
             bill.Show(); bill.Activate();
             md.all.endxc();

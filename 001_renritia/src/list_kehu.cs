@@ -385,7 +385,7 @@ namespace renritia
 
             // Loads the tree from b.ftbl where fdetails=0: FID is the node key, FName the caption
             // and fsjz the parent key.
-            md.all.dev.bandTreeListEdit(treeList1, "select FID,FName,fsjz from " + b.ftbl+" where fdetails=0 and fzllx in ('供应商') order by fzorder asc", "FID", "FName", "fsjz", "", true);
+            md.all.dev.bandTreeListEdit(treeList1, "select FID,FName,fsjz from " + b.ftbl+" where fdetails=0 and fzllx in ('客户') order by fzorder asc", "FID", "FName", "fsjz", "", true);
     
             // The saved node may belong to the old binding, so restoring it can fail; the empty
             // catch then leaves the tree at its default focus.

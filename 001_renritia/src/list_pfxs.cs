@@ -18,6 +18,7 @@ namespace renritia
     using System.Globalization;
     using System.Windows.Forms;
     using galrarix = md;
+    using md;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;

@@ -206,7 +206,7 @@ namespace renritia
             }
             else
             {
-                md.showrptlist showSheetlist = new md.showrptlist(tempdt);
+                showrptlist showSheetlist = new showrptlist(tempdt);
                 showSheetlist.ShowDialog();
                 if (showSheetlist.pTempName != "")
                 {
@@ -233,7 +233,7 @@ namespace renritia
             if (!md.AppCommon.getUserRight("打印设计", true))
                 return;
 
-            md.setprint frm = new md.setprint(b);
+            setprint frm = new setprint(b);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }
@@ -379,7 +379,7 @@ namespace renritia
                 }
                 
                 //仓库 
-                list_cangku f3 = new list_cangku(md.AppCommon.allBills.仓库资料,md.AppCommon.allFZZLIDS.无);
+                list_cangku f3 = new list_cangku(b);
                 md.AppCommon.endxc();
                 f3.StartPosition = FormStartPosition.CenterScreen;
                 f3.ShowDialog();
@@ -396,7 +396,7 @@ namespace renritia
                     return;
                 }
                 //供应商资料
-                list_gys f1 = new list_gys(md.AppCommon.allBills.供应商资料,md.AppCommon.allFZZLIDS.无);
+                list_gys f1 = new list_gys(b);
                 md.AppCommon.endxc();
                 f1.StartPosition = FormStartPosition.CenterScreen;
                 f1.ShowDialog();
@@ -412,7 +412,7 @@ namespace renritia
                     md.AppCommon.endxc();
                     return;
                 }
-                list_zhiyuan f5 = new list_zhiyuan(md.AppCommon.allBills.职员资料,md.AppCommon.allFZZLIDS.无);
+                list_zhiyuan f5 = new list_zhiyuan(b);
                 md.AppCommon.endxc();
                 f5.StartPosition = FormStartPosition.CenterScreen;
                 f5.ShowDialog();

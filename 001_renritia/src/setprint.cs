@@ -511,7 +511,7 @@ namespace renritia
 
                 if (np.pok == 1)
                 {
-                    dt = md.all.sql.getProcDt("select fid from t_iprint where fitemid=" + it.id + " and fprintType='' and fname='" + fmbmc.Text.Trim().Replace("'", "''") + "'");
+                    dt = md.all.sql.getProcDt("select fid from t_iprint where fitemid=" + it.id + " and fprintType='' and fname='" + np.pnewname.Replace("'", "''") + "'");
                     if (dt.Rows.Count > 0)
                     {
                         md.all.alert("模版名称已经存在！", 1);

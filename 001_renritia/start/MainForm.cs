@@ -19,6 +19,9 @@ namespace renritia
         public MainForm()
         {
             Text = "零售进销存管理系统 - " + md.all.sys.username;
+            Size = Screen.PrimaryScreen.WorkingArea.Size;
+            StartPosition = FormStartPosition.Manual;
+            Location = Screen.PrimaryScreen.WorkingArea.Location;
             WindowState = FormWindowState.Maximized;
             tabs.Dock = DockStyle.Fill;
             Controls.Add(tabs);
