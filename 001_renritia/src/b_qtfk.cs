@@ -1,10 +1,11 @@
 /*
  * 其他付款单 (other payment, registry 6060): the editor list_qtfk opens with new b_qtfk(b), for a
  * new payment (b.fid 0) or the one of b.fid (the report lists list_cgwlz, list_lrfx, list_sztj,
- * list_xsjc … construct it too, from buttons they keep hidden). A money document of b.ftbl /
- * b.ftbl1 (t_iocw / t_iocwentry) in the form of b_xssk: each line pays out of a money account
- * (fczh, fio -1) under an expense item (fzy), to a partner when given; 参与利润分析 (t_iocw.fcylrfx)
- * counts the payment as an expense in the profit analysis. Approving it moves the account balance.
+ * list_xsjc, list_xsmlr, list_xswlz construct it too, behind buttons they hide). A money document
+ * of b.ftbl / b.ftbl1 (t_iocw / t_iocwentry) in the form of b_xssk: each line pays out of a money
+ * account (fczh, fio -1) under an expense item (fzy), to a partner when given; 参与利润分析
+ * (t_iocw.fcylrfx) counts the payment as an expense in the profit analysis. Approving it moves the
+ * account balance.
  */
 using System;
 using System.Collections.Generic;

@@ -16,7 +16,7 @@ namespace renritia.Tests
     public static class Ui
     {
         static Control marshal;
-        static readonly object gate = new object();
+        static readonly object gate = new object(), startGate = new object();
 
         /// <summary>Alerts (md.all.alert) and message-box texts, in the order they appeared.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -30,8 +30,9 @@ namespace renritia.Tests
         /// <summary>The answer given to a message box with Yes/No or OK/Cancel buttons.</summary>
         public static DialogResult Answer = DialogResult.Yes;
 
-        static Ui()
+        static void Start()
         {
+            if (marshal != null) return;
             var ready = new ManualResetEvent(false);
             var t = new Thread(() =>
             {
@@ -75,6 +76,7 @@ namespace renritia.Tests
         /// <summary>Runs code on the UI thread and gives back its result (exceptions are passed on).</summary>
         public static T Run<T>(Func<T> f)
         {
+            lock (startGate) Start();
             Exception error = null;
             T result = default(T);
             marshal.Invoke((MethodInvoker)(() =>
