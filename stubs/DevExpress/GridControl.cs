@@ -334,11 +334,13 @@ namespace DevExpress.XtraGrid
 				if (gv.Appearance.Row.Font != null) DefaultCellStyle.Font = gv.Appearance.Row.Font;
 				if (gv.Appearance.HeaderPanel.Font != null) ColumnHeadersDefaultCellStyle.Font = gv.Appearance.HeaderPanel.Font;
 				ColumnHeadersDefaultCellStyle.WrapMode = gv.Appearance.HeaderPanel.TextOptions.WordWrap == WordWrap.Wrap ? DataGridViewTriState.True : DataGridViewTriState.False;
-				int rh = gv.RowHeight > 0 ? gv.RowHeight : -1;
+				// Rows are never lower than a line of Chinese text in the cell font: under mono a
+				// line that does not fit the row is not drawn at all.
+				int rh = Math.Max(gv.RowHeight > 0 ? gv.RowHeight : 22, TextRenderer.MeasureText("中", DefaultCellStyle.Font ?? Font).Height + 4);
 				if (rh != rowTemplateHeight)
 				{
 					rowTemplateHeight = rh;
-					RowTemplate.Height = rh > 0 ? rh : Math.Max(DefaultCellStyle.Font != null ? DefaultCellStyle.Font.Height + 7 : 22, 22);
+					RowTemplate.Height = rh;
 					RowCount = 0;
 				}
 			}
