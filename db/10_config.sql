@@ -28,8 +28,9 @@ create table t_userright (
     primary key (fuserid, frightid, fkind)
 );
 
--- Running bill numbers (md.all.bill.getno): the last number taken per bill type and day
--- (fdate yyyyMMdd; '' for the goods serial, type 100, which never restarts).
+-- Running bill numbers (md.all.bill.getno): the last number taken per day, one count for all
+-- bill types (fitemid 0, fdate yyyyMMdd), and the goods serial (fitemid 100, fdate '', never
+-- restarts).
 create table t_billno (
     fitemid int not null,
     fdate varchar(8) not null,

@@ -90,7 +90,8 @@ insert into t_huiyuan (fid, fname, fsjz, fdetails, fzdr, fzdrq) values
     (1, '全部会员', 0, 0, 1, localtimestamp);
 
 -- Goods: the root group and the POS pseudo-goods 优惠券 (coupon, 100) and 满减 (spend-and-save, 101).
+-- The coupon sells at -1 a piece: the POS takes "-10" as 10 pieces of it, 10 off.
 insert into t_wl (fid, fname, fsjz, fdetails, fjhj, fpfj, flsj, fzdr, fzdrq) values
     (0, '全部商品', -1, 0, null, null, null, 1, localtimestamp),
-    (100, '优惠券', 0, 1, 0, 0, 0, 1, localtimestamp),
+    (100, '优惠券', 0, 1, 0, 0, -1, 1, localtimestamp),
     (101, '满减', 0, 1, 0, 0, 0, 1, localtimestamp);

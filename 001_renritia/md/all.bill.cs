@@ -169,15 +169,17 @@ namespace md
 
             /// <summary>
             /// The next bill number of a bill type: the server date yyyyMMdd and a running number of
-            /// that day (0001, 0002, …); type 100, the goods serial, has a running number only.
-            /// mode 0 shows the next number, mode 1 takes it.
+            /// that day (0001, 0002, …), one count for all bill types, so that a number names one
+            /// bill (the POS return screen finds a sale by its 单号 alone); type 100, the goods
+            /// serial, has a running number only. mode 0 shows the next number, mode 1 takes it.
             /// </summary>
             public static string getno(int mode, int billTypeId)
             {
                 string day = billTypeId == 100 ? "" : sql.getSqlShortDate().Replace("-", "");
-                if (mode == 1 && SqlDb.Execute("update t_billno set fno=fno+1 where fitemid=@p0 and fdate=@p1", billTypeId, day) == 0)
-                    SqlDb.Execute("insert into t_billno (fitemid,fdate,fno) values (@p0,@p1,1)", billTypeId, day);
-                object last = SqlDb.Scalar("select fno from t_billno where fitemid=@p0 and fdate=@p1", billTypeId, day);
+                int counter = billTypeId == 100 ? 100 : 0;
+                if (mode == 1 && SqlDb.Execute("update t_billno set fno=fno+1 where fitemid=@p0 and fdate=@p1", counter, day) == 0)
+                    SqlDb.Execute("insert into t_billno (fitemid,fdate,fno) values (@p0,@p1,1)", counter, day);
+                object last = SqlDb.Scalar("select fno from t_billno where fitemid=@p0 and fdate=@p1", counter, day);
                 int n = (last == null || last is DBNull ? 0 : Convert.ToInt32(last)) + (mode == 1 ? 0 : 1);
                 return day + n.ToString("0000");
             }
@@ -239,15 +241,16 @@ namespace md
             }
 
             /// <summary>
-            /// true when every required field of the form is filled (an editor whose Tag is
-            /// "1,&lt;label&gt;"); else alerts the first empty one, focuses it and gives false.
+            /// true when every required field of the form is filled (a shown editor whose Tag is
+            /// "1,&lt;label&gt;"; a hidden one cannot be filled); else alerts the first empty one,
+            /// focuses it and gives false.
             /// </summary>
             public static bool checkmust(Form form)
             {
                 foreach (Control c in controls(form))
                 {
                     string tag = c.Tag as string;
-                    if (tag == null || !tag.StartsWith("1,")) continue;
+                    if (tag == null || !tag.StartsWith("1,") || !c.Visible) continue;
                     object v = c is BaseEdit ? ((BaseEdit)c).EditValue : c.Text;
                     if (v != null && !(v is DBNull) && v.ToString().Trim() != "" && c.Text.Trim() != "") continue;
                     alert(tag.Substring(2) + "不能为空！", 4);

@@ -137,6 +137,14 @@ namespace md
                     if (c == null || r["fnumbit"] is DBNull) continue;
                     c.DisplayFormat.FormatType = FormatType.Numeric;
                     c.DisplayFormat.FormatString = "f" + Convert.ToInt32(r["fnumbit"]);
+                    // A column without an editor of its own gets a number editor of the same format,
+                    // which the forms read back (list_possy's total boxes take its display format).
+                    if (c.ColumnEdit == null)
+                    {
+                        c.ColumnEdit = getNumCellEdit(c.DisplayFormat.FormatString);
+                        c.ColumnEdit.DisplayFormat.FormatType = FormatType.Numeric;
+                        c.ColumnEdit.DisplayFormat.FormatString = c.DisplayFormat.FormatString;
+                    }
                 }
             }
 

@@ -126,7 +126,7 @@ namespace renritia
         {
             this.InitializeComponent();
             this.b = _b;
-            md.all.dev.bandTreeListLookUpEdit("仓库组", this.fsjz);
+            md.all.dev.bandTreeListLookUpEdit("部门组", this.fsjz);
             md.all.dev.bandSearchLookUpEdit("用户", this.fzdr);
             md.all.dev.bandSearchLookUpEdit("用户", this.fshr);
             this.Text = this.b.ftitle;

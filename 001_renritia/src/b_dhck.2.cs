@@ -239,8 +239,8 @@ namespace renritia
         fbz.Text = dt.Rows[0]["备注"].ToString();
         fvipid.Text = dt.Rows[0]["VIP卡内码"].ToString();
         fkhtext.Text = dt.Rows[0]["VIP卡号"].ToString();
-        fvipname.Text = dt.Rows[0]["会员手机号"].ToString();
-        fvipsjh.Text = dt.Rows[0]["会员姓名"].ToString();
+        fvipname.Text = dt.Rows[0]["会员姓名"].ToString();
+        fvipsjh.Text = dt.Rows[0]["会员手机号"].ToString();
         fdqjf.Text = dt.Rows[0]["最新积分"].ToString();
             fzdr.EditValue = dt.Rows[0]["制单人内码"] ;
             fzdrq.Text =dt.Rows[0]["制单日期"].ToString();

@@ -479,7 +479,6 @@ namespace renritia
 			this.fkdid.Properties.View = this.gridView2;
 			this.fkdid.Size = new System.Drawing.Size(200, 24);
 			this.fkdid.TabIndex = 3;
-			this.fkdid.Tag = "1,快递";
 			this.fkdid.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.base_ButtonClick);
 			this.gridView2.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
 			this.gridView2.Name = "gridView2";

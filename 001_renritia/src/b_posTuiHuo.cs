@@ -462,7 +462,7 @@ namespace renritia
                         tkje += Convert.ToDouble(view1.GetRowCellValue(i, "金额"));
                 }
                 if (tkje.ToString().IndexOf(".") >= 0)
-                    tkje = Convert.ToDouble(tkje.ToString().Substring(frm.molingNumBit, tkje.ToString().TrimEnd().IndexOf(".")));
+                    tkje = Convert.ToDouble(tkje.ToString().Substring(0, Math.Min(tkje.ToString().Length, tkje.ToString().TrimEnd().IndexOf(".") + 1 + frm.molingNumBit)));
                 fthje.EditValue = tkje;
             }
         }

@@ -893,6 +893,7 @@ namespace renritia
             {
                 md.all.alert("未设置POS基础信息无法打开POS界面！", 4);
                 this.Close();
+                return;
             }
             // setid is passed to setPos later, so the settings dialog edits this same row.
             setid = Convert.ToInt32(dt.Rows[0]["fid"]);
@@ -902,6 +903,7 @@ namespace renritia
             mrjbr = Convert.ToInt32(dt.Rows[0]["fint2"]);
             molingNumBit = Convert.ToInt16(dt.Rows[0]["fint3"]);
             autoPrint = dt.Rows[0]["fstr2"].ToString();
+            mydm.bangdWxPay();
 
 
             lblckName.Text = "出库仓：" + fckc.Text;
@@ -1398,10 +1400,11 @@ namespace renritia
                 }
 
                 String fmlje = "0.00";
-                // fmlje is a cut-down text form of ysje. With molingNumBit 0, ysje 123.45 gives
-                // "123", so mlje is 0.45 and ssje 123. A whole ysje with no "." leaves mlje 0, and
-                // a negative difference is raised to 0.
-                if (ysje.ToString().IndexOf(".") >= 0) fmlje = ysje.ToString().Substring(molingNumBit, ysje.ToString().TrimEnd().IndexOf(".")); else fmlje = ysje.ToString();
+                // fmlje is a cut-down text form of ysje, keeping molingNumBit decimals. With
+                // molingNumBit 0, ysje 123.45 gives "123.", so mlje is 0.45 and ssje 123; with 1 it
+                // gives "123.4". A whole ysje with no "." leaves mlje 0, and a negative difference
+                // is raised to 0.
+                if (ysje.ToString().IndexOf(".") >= 0) fmlje = ysje.ToString().Substring(0, Math.Min(ysje.ToString().Length, ysje.ToString().TrimEnd().IndexOf(".") + 1 + molingNumBit)); else fmlje = ysje.ToString();
                 mlje = Math.Round(ysje - Convert.ToDouble(fmlje), 2);
                 if (mlje < 0) mlje = 0;
                 ssje = ysje - mlje;

@@ -644,7 +644,7 @@ namespace renritia
 			this.fwldw.Properties.View = this.gridView4;
 			this.fwldw.Size = new System.Drawing.Size(203, 24);
 			this.fwldw.TabIndex = 1;
-			this.fwldw.Tag = "1,供应商";
+			this.fwldw.Tag = "";
 			this.fwldw.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.base_ButtonClick);
 			this.gridView4.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
 			this.gridView4.Name = "gridView4";

@@ -140,14 +140,14 @@ namespace renritia
                 return;
             }
             // Here and in the picker branch the code treats RowCount - 2 as the just-added line:
-            // with RowCount 6 after AddNewRow, the barcode goes into row 4.
+            // with RowCount 6 after AddNewRow, the goods id goes into row 4.
             if (dt.Rows.Count == 1)
             {
                 dyform.view1.AddNewRow();
                 dyform.view1.FocusedColumn = dyform.view1.Columns["品名/条形码"];
                 dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
                 dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
-                dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "品名/条形码", ftxm.Text.Trim());
+                dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "品名/条形码", dt.Rows[0]["内码"]);
             }
             else //具有一个以上的条形码，需要进入容器处理
             {
@@ -161,7 +161,7 @@ namespace renritia
                     dyform.view1.FocusedColumn = dyform.view1.Columns["品名/条形码"];
                     dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
                     dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
-                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "品名/条形码", ftxm.Text.Trim());
+                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "品名/条形码", mr.vwlid);
                     dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "颜色", vwlysid);
                     dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "尺码", vwlcmid);
                 }

@@ -56,7 +56,7 @@ namespace renritia
                     if (dt.Rows.Count == 0)
                     {
                         fypdl.EditValue = 0;
-                        dt = md.all.sql.getProcDt("select fsl from t_kcmxb where fwl='" + fdqpm.EditValue + "'");
+                        dt = md.all.sql.getProcDt("select fsl from t_kcmxb where fck='" + fpdck.EditValue + "' and fwl='" + fdqpm.EditValue + "'");
                         if (dt.Rows.Count > 0)
                         {
                             fzmsl.EditValue = dt.Rows[0][0];
@@ -84,7 +84,7 @@ namespace renritia
                         dt = md.all.sql.getProcDt("select fjbdw from t_wl where fid='" + fdqpm.EditValue + "'");
                         int fjbdw = 0;
                         if (dt.Rows.Count > 0) fjbdw = Convert.ToInt32(dt.Rows[0][0]);
-                        md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl+" + fbcsmsl.EditValue + ",fpdbz=1 where ftype=3149 and fwl='" + fdqpm.EditValue + "' and fys=0 and fcm=0");
+                        md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl+" + fbcsmsl.EditValue + ",fpdbz=1 where fid='" + fpddh.EditValue + "' and ftype=3149 and fwl='" + fdqpm.EditValue + "' and fys=0 and fcm=0");
                     }
                     ftxm.Text = "";
                     ftxm.Focus();
@@ -105,7 +105,7 @@ namespace renritia
                         if (dt.Rows.Count == 0)
                         {
                             fypdl.EditValue = 0;
-                            dt = md.all.sql.getProcDt("select fsl from t_kcmxb where fwl='" + fdqpm.EditValue + "' and fys=0 and fcm=0");
+                            dt = md.all.sql.getProcDt("select fsl from t_kcmxb where fck='" + fpdck.EditValue + "' and fwl='" + fdqpm.EditValue + "' and fys=0 and fcm=0");
                             if (dt.Rows.Count > 0)
                             {
                                 fzmsl.EditValue = dt.Rows[0][0];
@@ -134,7 +134,7 @@ namespace renritia
                             dt = md.all.sql.getProcDt("select fjbdw from t_wl where fid='" + fdqpm.EditValue + "'");
                             int fjbdw = 0;
                             if (dt.Rows.Count > 0) fjbdw = Convert.ToInt32(dt.Rows[0][0]);
-                            md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl+" + fbcsmsl.EditValue + ",fpdbz=1 where ftype=3149 and fwl='" + fdqpm.EditValue + "'");
+                            md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl+" + fbcsmsl.EditValue + ",fpdbz=1 where fid='" + fpddh.EditValue + "' and ftype=3149 and fwl='" + fdqpm.EditValue + "'");
                         }
                     }
                     else
@@ -174,7 +174,7 @@ namespace renritia
                     dt = md.all.sql.getProcDt("select fjbdw from t_wl where fid='" + fdqpm.EditValue + "'");
                     int fjbdw = 0;
                     if (dt.Rows.Count > 0) fjbdw = Convert.ToInt32(dt.Rows[0][0]);
-                    md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl-1+" + fbcsmsl.EditValue + ",fpdbz=1 where ftype=3149 and fwl='" + fdqpm.EditValue + "'");
+                    md.all.sql.procUpdate("update t_iostockentry set fpdsl=fpdsl-1+" + fbcsmsl.EditValue + ",fpdbz=1 where fid='" + fpddh.EditValue + "' and ftype=3149 and fwl='" + fdqpm.EditValue + "'");
                 }
             }
         }

@@ -1038,7 +1038,7 @@ namespace renritia
         public void dataBindingsToTreeList()
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode focusNode = this.treeList1.FocusedNode;
-            md.all.dev.bandTreeListEdit(this.treeList1, "select FID,FName,fsjz from " + b.ftbl + " where fdetails=0 and fzllx in ('仓库') order by fzorder asc", "FID", "FName", "fsjz", "", true);
+            md.all.dev.bandTreeListEdit(this.treeList1, "select FID,FName,fsjz from " + b.ftbl + " where fdetails=0 and fzllx in ('部门') order by fzorder asc", "FID", "FName", "fsjz", "", true);
             try
             {
                 canRefreshList = true;
@@ -1366,7 +1366,7 @@ namespace renritia
             DataRowView dataRow = (this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as DataRowView);
             group.groupID = Convert.ToInt32(dataRow[0]);
             group.showType = 0;
-            group.fzllx = "客户";
+            group.fzllx = "部门";
 
             baseGroup f = new baseGroup(this,b,group);
             f.ShowDialog();

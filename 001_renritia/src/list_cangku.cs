@@ -642,14 +642,14 @@ namespace renritia
 
         /// <summary>
         /// Opens baseGroup modally in add mode, showType 0, using the focused tree node's id as
-        /// groupID; fzllx is set to 客户 here.
+        /// groupID; fzllx is set to 仓库 here.
         /// </summary>
         private void btnaddgroup_Click(object sender, EventArgs e)
         {
             DataRowView row = treeList1.GetDataRecordByNode(treeList1.FocusedNode) as DataRowView;
             group.groupID = Convert.ToInt32(row[0]);
             group.showType = 0;
-            group.fzllx = "客户";
+            group.fzllx = "仓库";
             baseGroup form = new baseGroup(this,b, group);
             form.ShowDialog();
         }

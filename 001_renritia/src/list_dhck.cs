@@ -896,7 +896,7 @@ namespace renritia
 			if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.e审核, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
 			md.all.startxc();
 			b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
-			if (!md.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
+			if (md.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
 			{
 				action = " update " + b.ftbl + " set fshr=" + md.all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
 				action = action + " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;

@@ -835,7 +835,7 @@ namespace renritia
             {
                 dynamic aa = this.Parent;
                 dynamic bb = this.Parent.Parent;
-                int tbindex = aa.SelectedTabPageIndex;
+                int tbindex = bb.SelectedTabPageIndex;
                 int ptbindex = tbindex - 1;
                 bb.TabPages.Remove(aa);
                 try

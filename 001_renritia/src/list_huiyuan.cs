@@ -89,6 +89,7 @@ namespace renritia
                 toolUnCheck.Visible = false;
                 toolshi.Visible = false;
             }
+            dataBindingsToTreeList();
             md.all.sys.setFormResize(this);
 
             this.Resize += new EventHandler(md.all.sys.b_Resize);

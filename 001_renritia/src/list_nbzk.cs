@@ -38,7 +38,7 @@ namespace renritia
             qxtitle = b.ftitle;
             fqsrq.Text = all.sql.getSqlShortDate();
             fjzrq.Text =fqsrq.Text;
-            all.dev.bandSearchLookUpEdit("供应商",fczh);
+            all.dev.bandSearchLookUpEdit("账户资料",fczh);
             all.dev.bandSearchLookUpEdit("资金收支摘要_支出", fzy);
             all.dev.bandSearchLookUpEdit("账户资料", frzh);
             view1.IndicatorWidth = 52;

@@ -429,7 +429,7 @@ namespace renritia
 
         /// <summary>
         /// Audits the focused order. The right check passes the order's creator ID, and the update
-        /// runs only when chkshenhe returns false for that order. The header table gets the current
+        /// runs only when chkshenhe returns true for that order. The header table gets the current
         /// user and the server time as auditor and audit date, and ftbl1 gets fshzt=1, in one
         /// batch. The list reloads whether or not the update ran.
         /// </summary>
@@ -441,7 +441,7 @@ namespace renritia
                 {
                     galrarix.all.startxc();
                     this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
-                    if (!galrarix.all.bill.chkshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "单号")))
+                    if (galrarix.all.bill.chkshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "单号")))
                     {
                         this.action = " update " + this.b.ftbl + " set fshr=" + galrarix.all.sys.userid + ",fshrq=getdate() where fid=" + this.b.fid;
                         this.action += " update " + this.b.ftbl1 + " set fshzt=1 where fid=" + this.b.fid;

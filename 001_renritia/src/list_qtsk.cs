@@ -117,8 +117,8 @@ namespace renritia
 
         public void setColSummary()
         {
-            string[] cm = { "本次应付", "本次实付", "抹零金额" };
-            string[] csm = { "本次应付", "本次实付", "抹零金额" };
+            string[] cm = { "本次应收", "本次实收", "抹零金额" };
+            string[] csm = { "本次应收", "本次实收", "抹零金额" };
             b.setColSummary(this.Name, view1, cm, csm, md.all.sys.userid);
         }
 

@@ -877,10 +877,11 @@ namespace renritia
             if (!this.ffyhz.Checked)
             {
                 this.b.searchsqlstr = "";
-                // 销售均价 is sum(金额)/sum(数量) per group; e.g. 3 units for 90 give 30. The outer query
+                // 销售均价 is sum(金额)/sum(数量) per group; e.g. 3 units for 90 give 30, none when sales and
+                // returns of a goods add up to 0 pieces. The outer query
                 // does not read the 0 columns for cost, profit and stock; it computes its own from
                 // t1 and t2. Dates are compared as the editors' yyyy-MM-dd text.
-                this.vtemp = " (select 商品内码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,单位,sum(数量) 数量,sum(金额)/sum(数量) 销售均价,sum(金额) 销售金额,0 成本价,0 成本金额,0 毛利润,0 即时库存 from v_iowl where 表单内码 in (3020,3030) and 日期>='" + this.fqsrq.Text + "' and 日期<='" + this.fjzrq.Text + "' " + str + " group by 商品内码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,单位 ) ";
+                this.vtemp = " (select 商品内码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,单位,sum(数量) 数量,sum(金额)/nullif(sum(数量),0) 销售均价,sum(金额) 销售金额,0 成本价,0 成本金额,0 毛利润,0 即时库存 from v_iowl where 表单内码 in (3020,3030) and 日期>='" + this.fqsrq.Text + "' and 日期<='" + this.fjzrq.Text + "' " + str + " group by 商品内码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,单位 ) ";
                 // Unit cost is the quantity-weighted average of lines with fshr>0 (the field
                 // toolCheck_Click sets), types 3010 or 3170, dated up to the end date, with
                 // positive amount and quantity; e.g. 10 @ 5 and 30 @ 7 give 260/40 = 6.5. Products

@@ -769,8 +769,8 @@ namespace renritia
         }
         public void setColSummary()
         {
-            b.setColSummary(this.Name, view1, new string[] { "本次应付","本次实付","抹零金额" }
-                , new string[] { "本次应付", "本次实付", "抹零金额" }, galrarix.all.sys.userid);
+            b.setColSummary(this.Name, view1, new string[] { "本次应收","本次实收","抹零金额" }
+                , new string[] { "本次应收", "本次实收", "抹零金额" }, galrarix.all.sys.userid);
         }
         #region
         private void setViewStyle()
@@ -1023,7 +1023,7 @@ namespace renritia
             if (galrarix.all.sys.getRight(galrarix.all.sys.getRightID(qxtitle), galrarix.all.sys.qxtile.审核, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             galrarix.all.startxc();
             b.fid = Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码"));
-            if (galrarix.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")) == false)
+            if (galrarix.all.bill.chkshenhe(b.fid, b.ftbl, view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单号")))
             {
                 action = " update " + b.ftbl + " set fshr=" + galrarix.all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
                 action = action + " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;

@@ -843,12 +843,12 @@ namespace renritia
         // The sales subqueries t3 (ftype 3030) and t4 (ftype 3020) feed the 累计POS销量 and 累计批发销量
         // columns, and their sum feeds 累计销量合计. All three are grouped by item, colour and size and
         // then left-joined to v_wl on 内码.
-        this.b.searchsqlstr = "select 内码,商品组别 商品组名,条形码,助记码,品牌,商品编号,品名,单位,供应商,进货价,批发价,零售价,isnull(t3.fsl,0) 累计POS销量,isnull(t4.fsl,0) 累计批发销量,isnull(t3.fsl,0)+isnull(t4.fsl,0) 累计销量合计,isnull(t2.fsl,0) 即时库存,isnull(t2.fyjkc,0) 预警库存 from v_wl t1 left join (select fwl,fys,fcm,isnull(sum(fsl),0) fsl,isnull(sum(fyjkc),0) fyjkc from t_kcmxb " + str2 + "  group by fwl,fys,fcm) t2 on t2.fwl=t1.内码 left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3030) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t3 on t1.内码=t3.fwl left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3020) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t4 on t1.内码=t4.fwl where t1.内码 not in (100,101) " + str3 + str1 + " order by t1.内码 desc";
+        this.b.searchsqlstr = "select 内码,商品组别 商品组名,条形码,助记码,品牌,商品编号,品名,单位,供应商,进货价,批发价,零售价,isnull(t3.fsl,0) 累计POS销量,isnull(t4.fsl,0) 累计批发销量,isnull(t3.fsl,0)+isnull(t4.fsl,0) 累计销量合计,isnull(t2.fsl,0) 即时库存,isnull(t2.fyjkc,0) 预警库存,t2.fys 颜色内码,t2.fcm 尺码内码 from v_wl t1 left join (select fwl,fys,fcm,isnull(sum(fsl),0) fsl,isnull(sum(fyjkc),0) fyjkc from t_kcmxb " + str2 + "  group by fwl,fys,fcm) t2 on t2.fwl=t1.内码 left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3030) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t3 on t1.内码=t3.fwl left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3020) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t4 on t1.内码=t4.fwl where t1.内码 not in (100,101) " + str3 + str1 + " order by t1.内码 desc";
         // For a detail warehouse, this inserts a zero colour/size t_kcmxb row for each item that
-        // passes the same filters and has no row for that warehouse yet. The threshold UPDATEs
+        // passes the disabled filter and has no row for that warehouse yet. The threshold UPDATEs
         // below only touch rows that exist, so this step must come first.
         if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
-          all.sql.procUpdate("insert into t_kcmxb (fck,fwl,fys,fcm) select t1.仓库内码,内码,颜色内码,尺码内码 from (select " + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " 仓库内码,内码,0 颜色内码,0 尺码内码,0 预警库存 from v_wl t1 where t1.内码 not in (100,101) " + str3 + str1 + ") t1 left join t_kcmxb t2 on t1.仓库内码=t2.fck and t1.内码=t2.fwl where t2.fwl is null");
+          all.sql.procUpdate("insert into t_kcmxb (fck,fwl,fys,fcm) select t1.仓库内码,内码,颜色内码,尺码内码 from (select " + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " 仓库内码,内码,0 颜色内码,0 尺码内码,0 预警库存 from v_wl t1 where t1.内码 not in (100,101) " + str1 + ") t1 left join t_kcmxb t2 on t1.仓库内码=t2.fck and t1.内码=t2.fwl where t2.fwl is null");
       }
       // The query runs after the insert above, so newly added items are read back with their fresh
       // t_kcmxb rows.
@@ -879,6 +879,7 @@ namespace renritia
       this.setColSummary();
       // Column 0 is 内码 from the SELECT; it is hidden in the grid but still read by the handlers.
       this.view1.Columns[0].Visible = false;
+      this.view1.Columns["颜色内码"].Visible = this.view1.Columns["尺码内码"].Visible = false;
       all.view.saveColVisible_Init((Form) this, this.view1, all.sys.userid);
       all.view.setColVisible((Form) this, this.view1, all.sys.userid);
       all.view.setViewWidth((object) this, this.view1, all.sys.userid);

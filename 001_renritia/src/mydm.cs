@@ -22,8 +22,9 @@ namespace renritia
         public static DataTable dt;
         /// <summary>
         /// Only the first row is read, and WxPayConfig changes only when fstr1 to fstr4 are all
-        /// non-empty. With no row, or with any blank field, the method returns silently and
-        /// WxPayConfig keeps its earlier values.
+        /// non-empty, and then WeChat Pay is switched on (md.all.sys.wxzfPort) for the POS, which
+        /// calls this when it opens. With no row, or with any blank field, the method returns
+        /// silently and WxPayConfig keeps its earlier values.
         /// </summary>
         public static void bangdWxPay()
         {
@@ -39,6 +40,7 @@ namespace renritia
                     // The certificate password reuses fstr2, the same value assigned to MCHID, so
                     // no separate column feeds it.
                     WxPayAPI.WxPayConfig.SSLCERT_PASSWORD = dt.Rows[0]["fstr2"].ToString();
+                    md.all.sys.wxzfPort = true;
                 }
             }
         }

@@ -7,8 +7,23 @@ namespace DevExpress.XtraTab
 {
 	public class XtraTabPage : TabPage { }
 
+	/// <summary>The pages of a tab control; Remove also takes a page the caller holds as object.</summary>
+	public class XtraTabPageCollection : TabControl.TabPageCollection
+	{
+		public XtraTabPageCollection(TabControl owner) : base(owner) { }
+
+		public void Remove(object page) { base.Remove((TabPage)page); }
+	}
+
 	public class XtraTabControl : TabControl, ISupportInitialize
 	{
+		XtraTabPageCollection pages;
+
+		public new XtraTabPageCollection TabPages
+		{
+			get { return pages ?? (pages = new XtraTabPageCollection(this)); }
+		}
+
 		public XtraTabPage SelectedTabPage
 		{
 			get { return SelectedTab as XtraTabPage; }
