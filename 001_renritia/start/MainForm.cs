@@ -93,7 +93,7 @@ namespace renritia
             Group("系统设置",
                 Dialog("系统参数设置", () => new sysSet()),
                 Dialog("POS设置", () => new setPos(0)),
-                Item("系统资料", () => new list_fzzl(Fzzl(2001, "系统设置"))),
+                Item("系统资料", () => new list_fzzl(Fzzl(2001, "系统资料"))),
                 Item("单据编号设置", () => new list_fzzl_setBillNo(Fzzl(2001, "单据编号"))));
         }
 

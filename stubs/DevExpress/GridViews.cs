@@ -397,7 +397,10 @@ namespace DevExpress.XtraGrid.Views.Base
 			set
 			{
 				if (GridControl != null) GridControl.CommitEdit();
-				SetFocus(IsValidHandle(value) ? value : GridControl.InvalidRowHandle, false);
+				// A handle that names no row leaves the focus where it is (a first list load sets the
+				// handle it saved before the grid had rows, and keeps the first row focused).
+				if (IsValidHandle(value)) SetFocus(value, false);
+				else if (!IsValidHandle(focusedHandle)) SetFocus(GridControl.InvalidRowHandle, false);
 				if (GridControl != null) GridControl.RequestSync();
 			}
 		}
