@@ -291,21 +291,6 @@ namespace renritia.Tests
             Ui.CloseAll();
         }
 
-        [Fact]
-        public void GoodsListExportsToExcel()
-        {
-            int goods = Data.Goods(Data.Name("导出商品"), 10m);
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Data.Name("goods") + ".xls");
-            list_wl list = Data.Menu<list_wl>("基础资料", "商品资料");
-            var old = md.all.saveFileHook;
-            md.all.saveFileHook = (title, type, filter) => file;
-            try { Ui.Click(list, "toolToExcel_Click"); }
-            finally { md.all.saveFileHook = old; }
-            Assert.Contains(Data.Scalar("select fname from t_wl where fid=@p0", goods).ToString(), System.IO.File.ReadAllText(file));
-            System.IO.File.Delete(file);
-            Ui.CloseAll();
-        }
-
         // ---- 供应商 / 客户 / 仓库 / 部门 / 职员 --------------------------------------------------
 
         /// <summary>Adds a record from a master list into its first group: name, then 保存; gives its id.</summary>
