@@ -392,7 +392,7 @@ namespace renritia
             {
 
                 md.all.startxc();
-                b = new md.all.bill(); b.loadbill(md.all.sys.getitemid("供应商资料"));
+                b = new md.all.bill(); b.loadbill(md.all.sys.getitemid("会员管理"));
                 lg = new list_group(b, zllx); md.all.endxc();
                 lg.ShowDialog();
             }
