@@ -183,6 +183,7 @@ namespace renritia.Tests
             Assert.True(Ui.Said("没有发现有打印张数大于0的数据"), string.Join("|", Ui.Messages));
 
             Ui.Run(() => { f.view1.SetRowCellValue(0, "打印张数", 2); f.view1.SetRowCellValue(3, "打印张数", 1); });
+            object ys = Ui.Run(() => f.view1.GetRowCellValue(0, "fysid")), cm = Ui.Run(() => f.view1.GetRowCellValue(0, "fcmid"));
             int template = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iprint"));
             SqlServer.SqlDb.Execute("insert into t_iprint (fid,fname,fitemid,ffabu,ffile) values (@p0,@p1,2002,'已发布',@p2)",
                 template, "标签" + k.n, System.Text.Encoding.UTF8.GetBytes("<Report/>"));
@@ -199,7 +200,7 @@ namespace renritia.Tests
             try { Ui.Click(f, "toolPrintView_Click"); }
             finally { Ui.OnDialog = d => false; }
             Assert.Equal(3, N("select count(*) from t_fzzl where fsjz=102 and fint1=@p0", id));
-            Assert.Equal(2, N("select count(*) from t_fzzl where fsjz=102 and fint1=@p0 and fint2=@p1 and fint3=@p2", id, k.red, k.s));
+            Assert.Equal(2, N("select count(*) from t_fzzl where fsjz=102 and fint1=@p0 and fint2=@p1 and fint3=@p2", id, ys, cm));
             Assert.Contains("标签" + k.n + ".frx", shown);
             Assert.Contains("Table1  3 行", shown);
             System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, "标签" + k.n + ".frx"));
