@@ -19,7 +19,8 @@ namespace renritia.Tests
         /// <summary>A name no other test uses.</summary>
         public static string Name(string prefix) => prefix + Interlocked.Increment(ref seq);
 
-        static int NextId(string table) => Convert.ToInt32(SqlDb.Scalar("select coalesce(max(fid),0)+1 from " + table));
+        /// <summary>The next free fid of a table, as the program allocates it.</summary>
+        public static int NextId(string table) => md.all.bill.getMaxID(1, table);
 
         public static object Scalar(string sql, params object[] args) => SqlDb.Scalar(sql, args);
 
@@ -27,6 +28,14 @@ namespace renritia.Tests
         {
             object v = SqlDb.Scalar(sql, args);
             return v == null || v is DBNull ? 0m : Convert.ToDecimal(v);
+        }
+
+        /// <summary>A record of the auxiliary-data group with that fid (t_fzzl), with its 字符串1 and 整型1.</summary>
+        public static int Fzzl(int group, string name, string str1 = "", int parent = 0)
+        {
+            int id = NextId("t_fzzl");
+            SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fint1,fzdr,fzdrq) values (@p0,@p1,@p2,1,@p3,@p4,1,now())", id, name, group, str1, parent);
+            return id;
         }
 
         public static int Goods(string name, decimal purchase, decimal wholesale = 0, decimal retail = 0, string barcode = null)

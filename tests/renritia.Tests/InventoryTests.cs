@@ -506,7 +506,7 @@ namespace renritia.Tests
             Assert.True(Ui.Said("未设置单据套打"), string.Join("|", Ui.Messages));
 
             string template = Data.Name("盘盈模版");
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iprint"));
+            int id = Data.NextId("t_iprint");
             SqlDb.Execute("insert into t_iprint (fid,fname,fitemid,ffabu,ffile) values (@p0,@p1,3150,'已发布',@p2)", id, template, new byte[] { 60, 47, 62 });
             var shown = new List<string>();
             Ui.OnDialog = f =>

@@ -21,14 +21,6 @@ namespace renritia.Tests
 {
     public class MasterDataTests
     {
-        /// <summary>An auxiliary-data record (t_fzzl) of a group, with its code and parent.</summary>
-        static int Aux(int group, string name, string code = "", int parent = 0)
-        {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_fzzl"));
-            SqlServer.SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fint1,fzdr,fzdrq) values (@p0,@p1,@p2,1,@p3,@p4,1,now())", id, name, group, code, parent);
-            return id;
-        }
-
         /// <summary>A number the database gives back (a count, an id, a flag).</summary>
         static int N(string sql, params object[] args) => Convert.ToInt32(Data.Scalar(sql, args));
 
@@ -94,12 +86,12 @@ namespace renritia.Tests
             public int brand, unit, season, sex, dl, xl, sizeGroup, red, blue, s, m, supplier, staff;
             public Kit()
             {
-                brand = Aux(1159, "品牌" + n); unit = Aux(1023, "件" + n);
-                season = Aux(1105, "春" + n, "1"); sex = Aux(1104, "男" + n, "M");
-                dl = Aux(1103, "上衣" + n); xl = Aux(1155, "T恤" + n, "T", dl);
-                int colourGroup = Aux(1107, "色组" + n); sizeGroup = Aux(1106, "码组" + n);
-                red = Aux(1157, "红" + n, "R", colourGroup); blue = Aux(1157, "蓝" + n, "B", colourGroup);
-                s = Aux(1158, "S" + n, "S", sizeGroup); m = Aux(1158, "M" + n, "M", sizeGroup);
+                brand = Data.Fzzl(1159, "品牌" + n); unit = Data.Fzzl(1023, "件" + n);
+                season = Data.Fzzl(1105, "春" + n, "1"); sex = Data.Fzzl(1104, "男" + n, "M");
+                dl = Data.Fzzl(1103, "上衣" + n); xl = Data.Fzzl(1155, "T恤" + n, "T", dl);
+                int colourGroup = Data.Fzzl(1107, "色组" + n); sizeGroup = Data.Fzzl(1106, "码组" + n);
+                red = Data.Fzzl(1157, "红" + n, "R", colourGroup); blue = Data.Fzzl(1157, "蓝" + n, "B", colourGroup);
+                s = Data.Fzzl(1158, "S" + n, "S", sizeGroup); m = Data.Fzzl(1158, "M" + n, "M", sizeGroup);
                 supplier = Data.Partner("供应商" + n, "供应商"); staff = Data.Staff("经办" + n);
             }
         }
@@ -184,7 +176,7 @@ namespace renritia.Tests
 
             Ui.Run(() => { f.view1.SetRowCellValue(0, "打印张数", 2); f.view1.SetRowCellValue(3, "打印张数", 1); });
             object ys = Ui.Run(() => f.view1.GetRowCellValue(0, "fysid")), cm = Ui.Run(() => f.view1.GetRowCellValue(0, "fcmid"));
-            int template = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iprint"));
+            int template = Data.NextId("t_iprint");
             SqlServer.SqlDb.Execute("insert into t_iprint (fid,fname,fitemid,ffabu,ffile) values (@p0,@p1,2002,'已发布',@p2)",
                 template, "标签" + k.n, System.Text.Encoding.UTF8.GetBytes("<Report/>"));
             string shown = null;
@@ -275,7 +267,7 @@ namespace renritia.Tests
         {
             string n = Data.Name("");
             int used = Data.Goods("已用" + n, 10m), unused = Data.Goods("未用" + n, 10m);
-            int receipt = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iostock"));
+            int receipt = Data.NextId("t_iostock");
             SqlServer.SqlDb.Execute("insert into t_iostock (fid,ftype,fbillno,frq,fzdr,fzdrq) values (@p0,3010,@p1,now(),1,now()) "
                 + "insert into t_iostockentry (fid,fwl,fsl,ftype,fio,fshzt) values (@p0,@p2,1,3010,1,0)", receipt, Data.Name("RK"), used);
             list_wl list = Data.Menu<list_wl>("基础资料", "商品资料");
@@ -528,7 +520,7 @@ namespace renritia.Tests
         public void SubcategoryIsAddedUnderItsCategory()
         {
             string name = Data.Name("小类");
-            int category = Aux(1103, Data.Name("大类"));
+            int category = Data.Fzzl(1103, Data.Name("大类"));
             list_fzzl_spxl list;
             int id = AddAux<list_fzzl_spxl, b_fzzl_spxl>("商品小类", f =>
             {
@@ -547,7 +539,7 @@ namespace renritia.Tests
         public void StyleIsAddedUnderItsSubcategory()
         {
             string name = Data.Name("款式");
-            int category = Aux(1103, Data.Name("大类")), sub = Aux(1155, Data.Name("小类"), "X", category);
+            int category = Data.Fzzl(1103, Data.Name("大类")), sub = Data.Fzzl(1155, Data.Name("小类"), "X", category);
             list_fzzl_spks list;
             int id = AddAux<list_fzzl_spks, b_fzzl_spks>("商品款式", f =>
             {
@@ -566,7 +558,7 @@ namespace renritia.Tests
         public void ColourIsAddedToItsColourGroupAndOfferedByTheColourPicker()
         {
             string name = Data.Name("颜色");
-            int group = Aux(1107, Data.Name("色组"));
+            int group = Data.Fzzl(1107, Data.Name("色组"));
             list_fzzl_spys list;
             int id = AddAux<list_fzzl_spys, b_fzzl_spys>("商品颜色", f =>
             {
@@ -586,7 +578,7 @@ namespace renritia.Tests
         public void SizeIsAddedToItsSizeGroup()
         {
             string name = Data.Name("尺码");
-            int group = Aux(1106, Data.Name("码组"));
+            int group = Data.Fzzl(1106, Data.Name("码组"));
             list_fzzl_spcm list;
             int id = AddAux<list_fzzl_spcm, b_fzzl_spcm>("商品尺码", f =>
             {

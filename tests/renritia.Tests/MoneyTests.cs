@@ -17,18 +17,9 @@ namespace renritia.Tests
 {
     public class MoneyTests
     {
-        /// <summary>A record of the auxiliary-data group of that name (账户资料, 资金收支摘要), with its 字符串1.</summary>
-        static int Fzzl(string name, string group, string str1 = "")
-        {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_fzzl"));
-            SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fzdr,fzdrq) select @p0,@p1,fid,1,@p3,1,now() from t_fzzl where fname=@p2 and fdetails=0",
-                id, name, group, str1);
-            return id;
-        }
+        static int Account() => Data.Fzzl(109, Data.Name("测试账户"));
 
-        static int Account() => Fzzl(Data.Name("测试账户"), "账户资料");
-
-        static int Item(string direction) => Fzzl(Data.Name("测试摘要"), "资金收支摘要", direction);
+        static int Item(string direction) => Data.Fzzl(1109, Data.Name("测试摘要"), direction);
 
         /// <summary>The balance of an account as t_yemxb keeps it.</summary>
         static decimal Balance(int account) => Data.Dec("select fje from t_yemxb where fzh=@p0", account);
@@ -36,7 +27,7 @@ namespace renritia.Tests
         /// <summary>A money document of a type written straight into t_iocw / t_iocwentry: one line into (fio 1) or out of (fio -1) the account.</summary>
         static void Doc(int type, DateTime date, int fio, int account, decimal amount, bool approved = true, int profit = 1)
         {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iocw"));
+            int id = Data.NextId("t_iocw");
             SqlDb.Execute("insert into t_iocw (fid,ftype,fbillno,frq,fcylrfx,fzdr,fzdrq,fshr) values (@p0,@p1,@p2,@p3,@p4,1,now(),@p5)"
                 + " insert into t_iocwentry (fid,ftype,frzh,fczh,fyje,fje,fmlje,fio,frq,fshzt) values (@p0,@p1,@p6,@p7,@p8,@p8,0,@p9,@p3,@p5)",
                 id, type, "T" + id, date, profit, approved ? 1 : 0, fio == 1 ? account : 0, fio == 1 ? 0 : account, amount, fio);

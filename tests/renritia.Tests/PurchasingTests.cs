@@ -23,7 +23,7 @@ namespace renritia.Tests
         /// </summary>
         internal static int StockDoc(int type, int partner, int ck, int goods, decimal qty, decimal price, bool approved, int daysAgo = 0)
         {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iostock"));
+            int id = Data.NextId("t_iostock");
             int io = type == 3010 ? 1 : -1;
             SqlDb.Execute("insert into t_iostock (fid,ftype,fbillno,frq,fwldw,fjbr,fkdid,fzdr,fzdrq,fshr,fshrq) values (@p0,@p1,@p2,current_date-@p3,@p4,0,0,1,now(),@p5,case when @p5>0 then now() end)"
                 + " insert into t_iostockentry (fid,ftype,fwl,fdw,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw,fshzt) values (@p0,@p1,@p6,0,@p7,@p8,@p7*@p8,1,@p9,@p10,'',@p11,current_date-@p3,@p4,@p5)",
@@ -37,19 +37,11 @@ namespace renritia.Tests
         /// </summary>
         internal static int MoneyDoc(int type, int partner, int account, decimal due, decimal paid, bool approved, int daysAgo = 0)
         {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iocw"));
+            int id = Data.NextId("t_iocw");
             int io = type == 6030 ? -1 : 1;
             SqlDb.Execute("insert into t_iocw (fid,ftype,fbillno,frq,fjbr,fzdr,fzdrq,fshr,fshrq) values (@p0,@p1,@p2,current_date-@p3,0,1,now(),@p4,case when @p4>0 then now() end)"
                 + " insert into t_iocwentry (fid,ftype,fzy,fwldw,frzh,fczh,fyje,fje,fmlje,fms,fio,frq,fshzt) values (@p0,@p1,0,@p5,@p6,@p7,@p8,@p9,@p8-@p9,'',@p10,current_date-@p3,@p4)",
                 id, type, "T" + id, daysAgo, approved ? 1 : 0, partner, io > 0 ? account : 0, io < 0 ? account : 0, due, paid, io);
-            return id;
-        }
-
-        /// <summary>A record of an auxiliary-data group (109 账户资料, 1109 资金收支摘要 with fstr1 收入/支出, 111 快递类型).</summary>
-        internal static int Fzzl(string name, int group, string str1 = null)
-        {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_fzzl"));
-            SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fzdr,fzdrq) values (@p0,@p1,@p2,1,@p3,1,now())", id, name, group, str1);
             return id;
         }
 
@@ -251,7 +243,7 @@ namespace renritia.Tests
         public void PurchasePaymentIsSavedAndItsApprovalSettlesThePayable()
         {
             int supplier = Data.Partner(Data.Name("供应商"), "供应商");
-            int account = Fzzl(Data.Name("银行账户"), 109), item = Fzzl(Data.Name("货款支出"), 1109, "支出");
+            int account = Data.Fzzl(109, Data.Name("银行账户")), item = Data.Fzzl(1109, Data.Name("货款支出"), "支出");
             StockDoc(3010, supplier, 2, Data.Goods(Data.Name("付款商品"), 10m), 10, 10, true);
             int staff = Data.Staff(Data.Name("出纳"));
             list_cgfk list = Data.Menu<list_cgfk>("采购管理", "采购付款");

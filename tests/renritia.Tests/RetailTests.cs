@@ -70,7 +70,7 @@ namespace renritia.Tests
 
         internal static int Member(string card, decimal discount = 1, decimal pointsRate = 1, decimal points = 0)
         {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_huiyuan"));
+            int id = Data.NextId("t_huiyuan");
             SqlDb.Execute("insert into t_huiyuan (fid,fkh,fname,fsjh,fdjzk,fjifenval,fsrjifenval,fzxjf,fljjf,fsjz,fdetails,fzdr,fzdrq) values (@p0,@p1,@p2,@p3,@p4,@p5,@p5,@p6,@p6,1,1,1,now())",
                 id, card, Data.Name("会员"), "13" + card, discount, pointsRate, points);
             return id;
@@ -78,7 +78,7 @@ namespace renritia.Tests
 
         static int Unit()
         {
-            int id = Convert.ToInt32(Data.Scalar("select max(fid)+1 from t_fzzl"));
+            int id = Data.NextId("t_fzzl");
             SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails) values (@p0,@p1,@p2,1)", id, Data.Name("件"), md.all.sys.getfzzlid("商品单位"));
             return id;
         }
@@ -367,7 +367,7 @@ namespace renritia.Tests
             int goods = Data.Goods(Data.Name("伞"), 20, 30, 40);
             Terminal(wh, staff, autoPrint: "是");
             string template = Data.Name("银联小票");
-            int tid = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iprint"));
+            int tid = Data.NextId("t_iprint");
             SqlDb.Execute("insert into t_iprint (fid,fname,fitemid,ffabu,fbz,ffile) values (@p0,@p1,3030,'已发布','银联',@p2)", tid, template, System.Text.Encoding.UTF8.GetBytes("<Report/>"));
             Pay("银联");
             Func<Form, bool> pay = Ui.OnDialog;

@@ -101,7 +101,7 @@ namespace renritia.Tests
             Stock(ck, goods, 10);
             string courier = Data.Name("快递");
             int doc = StockDoc(3020, Data.Partner(Data.Name("客户"), "客户"), ck, goods, 4, 5, false);
-            SqlDb.Execute("update t_iostock set fkdid=@p0,fkddh='SF1001' where fid=@p1", Fzzl(courier, 111), doc);
+            SqlDb.Execute("update t_iostock set fkdid=@p0,fkddh='SF1001' where fid=@p1", Data.Fzzl(111, courier), doc);
             list_pfxs list = Data.Menu<list_pfxs>("销售管理", "批发销售");
             Ui.Run(() => Ui.Field<SearchLookUpEdit>(list, "fckc").EditValue = ck);
             Ui.Click(list, "btnsmlsearch_Click");
@@ -124,7 +124,7 @@ namespace renritia.Tests
         public void SalesReceiptIsSavedAndItsApprovalPaysIntoTheAccountAndSettlesTheCustomer()
         {
             int customer = Data.Partner(Data.Name("客户"), "客户");
-            int account = Fzzl(Data.Name("现金账户"), 109), item = Fzzl(Data.Name("货款收入"), 1109, "收入");
+            int account = Data.Fzzl(109, Data.Name("现金账户")), item = Data.Fzzl(1109, Data.Name("货款收入"), "收入");
             StockDoc(3020, customer, 2, Data.Goods(Data.Name("收款商品"), 5m), 10, 10, true);
             int staff = Data.Staff(Data.Name("收款员"));
             list_xssk list = Data.Menu<list_xssk>("销售管理", "销售收款");
@@ -159,7 +159,7 @@ namespace renritia.Tests
         public void SalesReceiptListSearchesByCustomerTotalsAndApprovesFromTheList()
         {
             int customer = Data.Partner(Data.Name("客户"), "客户"), other = Data.Partner(Data.Name("客户"), "客户");
-            int account = Fzzl(Data.Name("账户"), 109);
+            int account = Data.Fzzl(109, Data.Name("账户"));
             int doc = MoneyDoc(6040, customer, account, 40, 40, false);
             MoneyDoc(6040, customer, account, 65, 60, false);
             MoneyDoc(6040, other, account, 7, 7, false);

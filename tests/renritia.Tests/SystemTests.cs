@@ -299,7 +299,7 @@ namespace renritia.Tests
         /// <summary>A record of an auxiliary-data group (t_fzzl), made by user.</summary>
         static int Record(int group, string name, int user, decimal dec1 = 0)
         {
-            int id = Convert.ToInt32(Data.Scalar("select max(fid)+1 from t_fzzl"));
+            int id = Data.NextId("t_fzzl");
             Data.Scalar("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fdec1,fzdr,fzdrq) values (@p0,@p1,@p2,1,'CG',@p3,@p4,now())", id, name, group, dec1, user);
             return id;
         }
@@ -426,7 +426,7 @@ namespace renritia.Tests
         public void RightsGiveAllOwnOrNoDocuments()
         {
             string no = Data.Name("clerk"), mine = Data.Name("本人单号"), others = Data.Name("他人单号");
-            int user = Convert.ToInt32(Data.Scalar("select max(fid)+1 from t_user"));
+            int user = Data.NextId("t_user");
             Data.Scalar("insert into t_user (fid,fno,fname) values (@p0,@p1,@p1)", user, no);
             // 辅助资料: view own documents only, change own documents only, add nothing.
             Data.Scalar("insert into t_userright (fuserid,frightid,fkind,flevel) values (@p0,1,0,1),(@p0,1,1,1),(@p0,1,2,0)", user);
@@ -469,7 +469,7 @@ namespace renritia.Tests
         [Fact]
         public void BillNumbersFollowEachOtherAndIdsTakeTheNextFree()
         {
-            int id = Convert.ToInt32(Data.Scalar("select coalesce(max(fid),0)+1 from t_iostock"));
+            int id = Data.NextId("t_iostock");
 
             b_cgrk first = SavedReceipt();
             string no = Ui.Run(() => Ui.Field<TextEdit>(first, "fbillno").Text);
@@ -531,7 +531,7 @@ namespace renritia.Tests
             int terminal = 0;
             if (Data.Scalar("select fid from t_fzzl where fsjz=104 and fstr1=@p0", md.all.GetNetwork()) == null)
             {
-                terminal = Convert.ToInt32(Data.Scalar("select max(fid)+1 from t_fzzl"));
+                terminal = Data.NextId("t_fzzl");
                 Data.Scalar("insert into t_fzzl (fid,fname,fsjz,fdetails,fstr1,fstr2,fint1,fint2,fint3) values (@p0,@p1,104,1,@p2,'否',2,@p3,0)",
                     terminal, Data.Name("收款机"), md.all.GetNetwork(), Data.Staff(Data.Name("收银员")));
             }
