@@ -92,8 +92,8 @@ namespace renritia
 
         /// <summary>
         /// Four subqueries rebuilt by getlist from the current dates; each sums approved
-        /// (fshr&gt;0) entries grouped by account and ftype, "out" using fczh with fio=-1 and "in"
-        /// using frzh with fio=1.
+        /// (fshr&gt;0) entries grouped by account (the period ones also by ftype), "out" using fczh
+        /// with fio=-1 and "in" using frzh with fio=1.
         /// </summary>
         private string vqcoutTable = "";
         private string vqcinTable = "";
@@ -226,9 +226,9 @@ namespace renritia
             string jzrq = dateText(fjzrq);
 
             // Opening figures: entries dated strictly before the start date, paid out of (fczh) or
-            // paid into (frzh) each account, summed per ftype.
-            vqcoutTable = "select t2.fczh fzh,t1.ftype,sum(t2.fje) fje from t_iocw t1 inner join t_iocwentry t2 on t1.fid=t2.fid where t2.fczh>0 and t2.fio=-1 and t1.fshr>0 and t1.frq<'" + qsrq + "' group by t2.fczh,t1.ftype";
-            vqcinTable = "select t2.frzh fzh,t1.ftype,sum(t2.fje) fje from t_iocw t1 inner join t_iocwentry t2 on t1.fid=t2.fid where t2.frzh>0 and t2.fio=1 and t1.fshr>0 and t1.frq<'" + qsrq + "' group by t2.frzh,t1.ftype";
+            // paid into (frzh) each account, summed per account.
+            vqcoutTable = "select t2.fczh fzh,sum(t2.fje) fje from t_iocw t1 inner join t_iocwentry t2 on t1.fid=t2.fid where t2.fczh>0 and t2.fio=-1 and t1.fshr>0 and t1.frq<'" + qsrq + "' group by t2.fczh";
+            vqcinTable = "select t2.frzh fzh,sum(t2.fje) fje from t_iocw t1 inner join t_iocwentry t2 on t1.fid=t2.fid where t2.frzh>0 and t2.fio=1 and t1.fshr>0 and t1.frq<'" + qsrq + "' group by t2.frzh";
 
 
             // Period figures: start and end dates both inclusive.

@@ -233,6 +233,20 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void IncomeExpenseSummaryShowsAnAccountOnceWhateverKindsMadeItsOpening()
+        {
+            int a = Account();
+            Doc(6050, new DateTime(2000, 1, 10), 1, a, 100);
+            Doc(6040, new DateTime(2000, 1, 11), 1, a, 40);
+            Doc(6060, new DateTime(2000, 1, 12), -1, a, 15);
+            Doc(6030, new DateTime(2000, 1, 13), -1, a, 10);
+            list_sztj list = Data.Menu<list_sztj>("资金管理", "收支统计");
+            Assert.Equal(new[] { 115m }, Ui.Run(() => Enumerable.Range(0, list.view1.DataRowCount)
+                .Where(i => Convert.ToInt32(list.view1.GetRowCellValue(i, "内码")) == a).Select(i => Cell(list.view1, i, "期初存额")).ToArray()));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void ProfitAnalysisCountsFlaggedOtherIncomeAndExpensePerMonthOrOverTheRange()
         {
             int a = Account();
