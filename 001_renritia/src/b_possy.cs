@@ -1638,9 +1638,9 @@ namespace renritia
                         view1.SetRowCellValue(view1.FocusedRowHandle, "品名", dtsp.Rows[0]["品名"]);
                         view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", dtsp.Rows[0]["商品编号"]);
                         view1.SetRowCellValue(view1.FocusedRowHandle, "单位", dtsp.Rows[0]["单位内码"]);
-                        // A goods listed in an approved 特价商品 promotion takes that promotion's
-                        // fxlsj as 单价 instead of 零售价; the newest fid wins.
-                        dtdanjia = md.all.sql.getProcDt("select top 1 t2.fxlsj from t_cuxiao t1 inner join t_cuxiaoentry t2 on t1.fid=t2.fid where t2.fsp=" +view1.GetRowCellValue(view1.FocusedRowHandle, "商品内码") + " and t1.fshr>0 and t1.ftype='特价商品' order by t1.fid desc");
+                        // A goods in an approved 特价商品 promotion running now for this warehouse
+                        // takes that promotion's fxlsj as 单价 instead of 零售价; the newest fid wins.
+                        dtdanjia = md.all.sql.getProcDt("select top 1 t2.fxlsj from t_cuxiao t1 inner join t_cuxiaoentry t2 on t1.fid=t2.fid where t1.fqssj<=getdate() and t1.fjzsj>=getdate() and t2.fsp=" +view1.GetRowCellValue(view1.FocusedRowHandle, "商品内码") + " and t1.fshr>0 and t1.ftype='特价商品' and (t1.fckc=0 or t1.fckc=" + fckc.EditValue + ") order by t1.fid desc");
                         if (dtdanjia.Rows.Count > 0)
                         {
                             view1.SetRowCellValue(e.RowHandle, "单价", dtdanjia.Rows[0]["fxlsj"]);                            

@@ -188,6 +188,32 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void SpecialPriceThatHasEndedIsNotCharged()
+        {
+            int wh = Data.Warehouse(Data.Name("门店"));
+            int scarf = Data.Goods(Data.Name("围巾"), 20, 30, 50);
+            try
+            {
+                var f = Add<list_cx_tjsp, b_cx_tjsp>("特价商品", Data.Name("上月特价"));
+                Ui.Run(() =>
+                {
+                    Ui.Field<DateEdit>(f, "fqssj").EditValue = DateTime.Today.AddMonths(-2);
+                    Ui.Field<DateEdit>(f, "fjzsj").EditValue = DateTime.Today.AddMonths(-1);
+                });
+                Line(f, 0, "品名/条形码", scarf.ToString(), "现零售价", 35m);
+                SaveAndApprove(f);
+
+                b_possy pos = Pos(wh);
+                RetailTests.Scan(pos, RetailTests.Barcode(scarf));
+                Assert.Equal(50m, (decimal)pos.ssje);
+            }
+            finally
+            {
+                Ui.CloseAll();
+            }
+        }
+
+        [Fact]
         public void ApprovedPriceAdjustmentIsTheDefaultPriceOfANewBill()
         {
             int towel = Data.Goods(Data.Name("毛巾"), 20, 30, 50);
