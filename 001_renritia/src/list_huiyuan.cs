@@ -147,7 +147,7 @@ namespace renritia
 
             // The SQL aliases become the grid column names, and the rest of the class reads cells
             // by these names (内码, 制单人内码, 审核人内码, 停用). 审核人内码 is always the constant 0 here.
-            b.searchsqlstr = "select fid 内码,fzdr 制单人内码,0 审核人内码,fty 停用,fkh 卡号,frq 登记日期,fname 会员姓名,fzjm 助记码,fsr 会员生日,fsjh 手机号,fqq QQ号,fwx 微信号,fmail 邮箱,fadd 联系地址,fhydj 会员等级,fdjzk 等级折扣,fljxf 累计消费,fljjf 累计积分,fdhjf 兑换积分,fzxjf 最新积分,fbz 备注 from t_huiyuan ";
+            b.searchsqlstr = "select fid 内码,fzdr 制单人内码,0 审核人内码,fty 停用,fkh 卡号,frq 登记日期,fname 会员姓名,fzjm 助记码,fsr 会员生日,fsjh 手机号,fqq QQ号,fwx 微信号,fmail 邮箱,fadd 联系地址,fhydj 会员等级,fdjzk 等级折扣,fljxf 累计消费,fljjf 累计积分,fdhjf 兑换积分,fzxjf 最新积分,fbz 备注 from t_huiyuan where fdetails=1 ";
             b.searchsqlstr += " order by frq asc";
 
             dt = md.all.sql.getProcDt(b.searchsqlstr);

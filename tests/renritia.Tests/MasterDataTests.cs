@@ -381,6 +381,16 @@ namespace renritia.Tests
             Ui.CloseAll();
         }
 
+        [Fact]
+        public void MembersListShowsMembersButNotTheirRootGroup()
+        {
+            int member = RetailTests.Member(Data.Name("卡"));
+            list_huiyuan list = Data.Menu<list_huiyuan>("零售管理", "会员管理");
+            Assert.NotEqual(-1, Row(list.view1, member));
+            Assert.Equal(-1, Row(list.view1, N("select fid from t_huiyuan where fname='全部会员' and fdetails=0")));
+            Ui.CloseAll();
+        }
+
         // ---- the group trees ---------------------------------------------------------------------
 
         [Fact]
