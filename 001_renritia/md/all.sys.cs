@@ -174,45 +174,47 @@ namespace md
                 sysobj = new object[] { s == "" ? "0" : s };
             }
 
-            /// <summary>The size of each form and its controls' bounds when setFormResize recorded them.</summary>
+            /// <summary>The client size of each form and container and its controls' bounds when setFormResize recorded them.</summary>
             static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Form, Dictionary<Control, Rectangle>> layouts =
                 new System.Runtime.CompilerServices.ConditionalWeakTable<Form, Dictionary<Control, Rectangle>>();
-            static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Form, object> sizes =
-                new System.Runtime.CompilerServices.ConditionalWeakTable<Form, object>();
+            static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Form, Dictionary<Control, Size>> sizes =
+                new System.Runtime.CompilerServices.ConditionalWeakTable<Form, Dictionary<Control, Size>>();
 
             /// <summary>Records the layout of a form, so that b_Resize can scale it.</summary>
             public static void setFormResize(Form form)
             {
                 Dictionary<Control, Rectangle> d = new Dictionary<Control, Rectangle>();
-                record(form, d);
+                Dictionary<Control, Size> s = new Dictionary<Control, Size>();
+                record(form, d, s);
                 layouts.Remove(form);
                 layouts.Add(form, d);
                 sizes.Remove(form);
-                sizes.Add(form, form.ClientSize);
+                sizes.Add(form, s);
             }
 
-            static void record(Control parent, Dictionary<Control, Rectangle> d)
+            static void record(Control parent, Dictionary<Control, Rectangle> d, Dictionary<Control, Size> s)
             {
+                s[parent] = parent.ClientSize;
                 foreach (Control c in parent.Controls)
                 {
                     d[c] = c.Bounds;
-                    record(c, d);
+                    record(c, d, s);
                 }
             }
 
-            /// <summary>Resize handler of a form given to setFormResize: moves and widens its controls in proportion (heights stay).</summary>
+            /// <summary>Resize handler of a form given to setFormResize: moves and widens each control in proportion to its own container (heights stay).</summary>
             public static void b_Resize(object sender, EventArgs e)
             {
                 Form form = sender as Form;
                 Dictionary<Control, Rectangle> d;
-                object s;
+                Dictionary<Control, Size> s;
                 if (form == null || !layouts.TryGetValue(form, out d) || !sizes.TryGetValue(form, out s)) return;
-                Size old = (Size)s;
-                if (old.Width == 0 || old.Height == 0 || form.ClientSize.Width == 0 || form.ClientSize.Height == 0) return;
-                float x = (float)form.ClientSize.Width / old.Width, y = (float)form.ClientSize.Height / old.Height;
+                if (form.ClientSize.Width == 0 || form.ClientSize.Height == 0) return;
                 foreach (KeyValuePair<Control, Rectangle> p in d)
                 {
-                    if (p.Key.Dock != DockStyle.None) continue;
+                    Size old;
+                    if (p.Key.Dock != DockStyle.None || p.Key.Parent == null || !s.TryGetValue(p.Key.Parent, out old) || old.Width == 0 || old.Height == 0) continue;
+                    float x = (float)p.Key.Parent.ClientSize.Width / old.Width, y = (float)p.Key.Parent.ClientSize.Height / old.Height;
                     Rectangle r = p.Value;
                     p.Key.Bounds = new Rectangle((int)(r.X * x), (int)(r.Y * y), (int)(r.Width * x), r.Height);
                 }

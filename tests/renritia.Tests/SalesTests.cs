@@ -205,7 +205,7 @@ namespace renritia.Tests
         }
 
         [Fact]
-        public void SalesStatisticsSumApprovedSalesPerCustomerAndDocumentType()
+        public void SalesStatisticsGroupingIsChosenInItsPanelAndSumsApprovedSalesPerCustomerAndDocumentType()
         {
             int customer = Data.Partner(Data.Name("客户"), "客户");
             string name = Data.Name("统计商品");
@@ -214,6 +214,9 @@ namespace renritia.Tests
             StockDoc(3030, customer, 2, goods, 1, 20, true);
             StockDoc(3020, customer, 2, goods, 50, 15, false);
             list_xstj list = Data.Menu<list_xstj>("销售管理", "销售统计");
+            System.Windows.Forms.Panel top = Ui.Field<System.Windows.Forms.Panel>(list, "ptop");
+            foreach (string c in new[] { "fackhz", "fasphz", "fawldwhz", "fdjlx", "btnsmlsearch" })
+                Assert.True(Ui.Run(() => top.ClientRectangle.Contains(Ui.Field<System.Windows.Forms.Control>(list, c).Bounds)), c);
             Ui.Run(() => Ui.Field<SearchLookUpEdit>(list, "fwldw").EditValue = customer);
             Ui.Click(list, "btnsmlsearch_Click");
             Assert.Equal(5m, Convert.ToDecimal(Cell(list.view1, "品名", name, "数量")));
