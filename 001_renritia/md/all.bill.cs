@@ -88,12 +88,42 @@ namespace md
             }
 
             /// <summary>
-            /// Last step of a bill form's constructor: binds the form to this descriptor and hides
-            /// the approve buttons of a bill that needs no approval.
+            /// Last step of a bill form's constructor: binds the form to this descriptor, hides
+            /// the approve buttons of a bill that needs no approval and adds to the form's 设置
+            /// drop-down (toolSet) the bill's options the forms read: 审核方式 (fshbz), 保存后自动打印,
+            /// 保存后自动新增, 修改后自动审核. A choice is written to t_bill at once and kept here.
             /// </summary>
             public void addbillset(Form form, bool flag1, bool flag2, bool flag3, bool flag4)
             {
                 billform = form;
+                settoolenable(null);
+                ToolStripDropDownItem set = tool(form, "toolSet") as ToolStripDropDownItem;
+                if (set == null) return;
+                ToolStripMenuItem sh = new ToolStripMenuItem("审核方式");
+                ToolStripMenuItem print = new ToolStripMenuItem("保存后自动打印");
+                ToolStripMenuItem autonew = new ToolStripMenuItem("保存后自动新增");
+                ToolStripMenuItem editsh = new ToolStripMenuItem("修改后自动审核");
+                Action show = () =>
+                {
+                    foreach (ToolStripMenuItem m in sh.DropDownItems)
+                        m.Checked = m.Text == fshbz || (m.Text == "手工审核" && fshbz != "自动审核" && fshbz != "无需审核");
+                    print.Checked = fsavetoautoprint == 1;
+                    autonew.Checked = fsavetoautonew == 1;
+                    editsh.Checked = fedittoautosh == 1;
+                };
+                foreach (string mode in new[] { "自动审核", "手工审核", "无需审核" })
+                    sh.DropDownItems.Add(new ToolStripMenuItem(mode, null, (s, e) => { fshbz = mode; savebillset("fshbz", mode); show(); }));
+                print.Click += (s, e) => { fsavetoautoprint = 1 - fsavetoautoprint; savebillset("fsavetoautoprint", fsavetoautoprint); show(); };
+                autonew.Click += (s, e) => { fsavetoautonew = 1 - fsavetoautonew; savebillset("fsavetoautonew", fsavetoautonew); show(); };
+                editsh.Click += (s, e) => { fedittoautosh = 1 - fedittoautosh; savebillset("fedittoautosh", fedittoautosh); show(); };
+                set.DropDownItems.AddRange(new ToolStripItem[] { new ToolStripSeparator(), sh, print, autonew, editsh });
+                show();
+            }
+
+            /// <summary>Writes one option of this bill to its registry row and sets the toolbar for it.</summary>
+            void savebillset(string col, object value)
+            {
+                SqlDb.Execute("update t_bill set " + col + "=@p0 where fid=@p1", value, id);
                 settoolenable(null);
             }
 
@@ -103,7 +133,7 @@ namespace md
             /// Sets the bill form's toolbar for a state: "新增" / "复制" (unsaved: add, save),
             /// "保存" / "修改" / "反审" (saved, not approved: add, copy, edit, approve, print),
             /// "审核" (approved: add, copy, un-approve, print), "查看" (no right to change it: add,
-            /// copy, print). With fshbz "无需审核" the approve buttons are hidden.
+            /// copy, print). With fshbz "无需审核" the approve buttons are hidden, else shown.
             /// </summary>
             public void settoolenable(string state)
             {
@@ -122,10 +152,10 @@ namespace md
                     ToolStripItem t = tool(billform, name);
                     if (t == null) continue;
                     if (on != null) t.Enabled = on.Contains(name);
-                    if (fshbz == "无需审核" && (name == "toolCheck" || name == "toolUnCheck")) t.Visible = false;
+                    if (name == "toolCheck" || name == "toolUnCheck") t.Visible = fshbz != "无需审核";
                 }
                 ToolStripItem sep = tool(billform, "toolCheckI");
-                if (sep != null && fshbz == "无需审核") sep.Visible = false;
+                if (sep != null) sep.Visible = fshbz != "无需审核";
             }
 
             /// <summary>A toolbar item of a form by name: its field, else an item of one of its tool strips.</summary>

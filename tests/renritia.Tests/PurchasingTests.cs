@@ -151,6 +151,37 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void ReceiptIsApprovedOnSaveOnceItsSettingsMenuSaysAutomaticApproval()
+        {
+            int goods = Data.Goods(Data.Name("自动审核商品"), 8m);
+            int ck = Data.Warehouse(Data.Name("仓库"));
+            int supplier = Data.Partner(Data.Name("供应商"), "供应商"), staff = Data.Staff(Data.Name("采购员"));
+            b_cgrk bill = NewReceipt(out _);
+            Action<string> mode = m => Ui.Run(() => ((ToolStripMenuItem)bill.toolSet.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "审核方式"))
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == m).PerformClick());
+            mode("自动审核");
+            try
+            {
+                Assert.Equal("自动审核", Data.Scalar("select fshbz from t_bill where fid=3010"));
+                Ui.Run(() =>
+                {
+                    Ui.Field<SearchLookUpEdit>(bill, "fwldw").EditValue = supplier;
+                    Ui.Field<SearchLookUpEdit>(bill, "frkc").EditValue = ck;
+                    Ui.Field<SearchLookUpEdit>(bill, "fjbr").EditValue = staff;
+                });
+                AddLine(bill, goods, 5);
+                Ui.Click(bill, "toolSave_Click");
+                Assert.True(Ui.Said("审核成功"), string.Join("|", Ui.Messages));
+                Assert.Equal(5m, Data.Stock(goods, ck));
+            }
+            finally
+            {
+                mode("手工审核");
+                Ui.CloseAll();
+            }
+        }
+
+        [Fact]
         public void DocumentListApprovesAndUnApprovesAndDeletesOnlyWhatIsNotApproved()
         {
             int goods = Data.Goods(Data.Name("列表商品"), 5m);
