@@ -206,6 +206,7 @@ namespace renritia
             this.fckc.Size = new System.Drawing.Size(200, 24);
             this.fckc.TabIndex = 11;
             this.fckc.Tag = "1,出库仓";
+            this.fckc.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.base_ButtonClick);
             // 
             // gridView1
             // 
@@ -288,6 +289,7 @@ namespace renritia
             this.fmrxsy.Size = new System.Drawing.Size(200, 24);
             this.fmrxsy.TabIndex = 12;
             this.fmrxsy.Tag = "1,默认销售员";
+            this.fmrxsy.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.base_ButtonClick);
             // 
             // gridView2
             // 
