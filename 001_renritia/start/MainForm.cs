@@ -92,7 +92,8 @@ namespace renritia
                 Item("商品尺码", () => new list_fzzl_spcm(Fzzl(2001, "商品尺码"))));
             Group("系统设置",
                 Dialog("系统参数设置", () => new sysSet()),
-                Dialog("POS设置", () => new setPos(0)),
+                Dialog("POS设置", () => new setPos(Convert.ToInt32(SqlServer.SqlDb.Scalar(
+                    "select fid from t_fzzl where fsjz=104 and fstr1=@p0", md.all.GetNetwork())))),
                 Item("系统资料", () => new list_fzzl(Fzzl(2001, "系统资料"))),
                 Item("单据编号设置", () => new list_fzzl_setBillNo(Fzzl(2001, "单据编号"))));
         }

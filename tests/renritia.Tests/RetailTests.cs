@@ -161,6 +161,27 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void PosSettingsFromTheMenuShowThisMachinesTerminal()
+        {
+            int wh = Data.Warehouse(Data.Name("门店"));
+            int staff = Data.Staff(Data.Name("收银员"));
+            Terminal(wh, staff, "是", 1);
+            string name = (string)Data.Scalar("select fname from t_fzzl where fsjz=104 and fstr1=@p0", Mac);
+            object[] shown = null;
+            Ui.OnDialog = f =>
+            {
+                if (!(f is setPos)) return false;
+                shown = new object[] { Ui.Field<TextEdit>(f, "fname").Text, Ui.Field<SearchLookUpEdit>(f, "fckc").EditValue,
+                    Ui.Field<SearchLookUpEdit>(f, "fmrxsy").EditValue, Ui.Field<SpinEdit>(f, "fmolingbit").EditValue, Ui.Field<ComboBoxEdit>(f, "fsaveToPrint").EditValue };
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            };
+            try { Data.Menu<setPos>("系统设置", "POS设置"); }
+            finally { Ui.OnDialog = f => false; Ui.CloseAll(); }
+            Assert.Equal(new object[] { name, wh.ToString(), staff.ToString(), "1", "是" }, shown.Select(Convert.ToString).ToArray());
+        }
+
+        [Fact]
         public void CashSaleIsSavedApprovedAndCountsForTheMember()
         {
             int wh = Data.Warehouse(Data.Name("门店"));
