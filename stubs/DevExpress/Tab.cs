@@ -7,12 +7,25 @@ namespace DevExpress.XtraTab
 {
 	public class XtraTabPage : TabPage { }
 
-	/// <summary>The pages of a tab control; Remove also takes a page the caller holds as object.</summary>
+	/// <summary>
+	/// The pages of a tab control; Remove also takes a page the caller holds as object. A page that
+	/// is gone already is left alone; the selected page first hands the selection (and the focus) to
+	/// its neighbour, or to none, so that the control never keeps the index of a removed page.
+	/// </summary>
 	public class XtraTabPageCollection : TabControl.TabPageCollection
 	{
-		public XtraTabPageCollection(TabControl owner) : base(owner) { }
+		readonly TabControl owner;
 
-		public void Remove(object page) { base.Remove((TabPage)page); }
+		public XtraTabPageCollection(TabControl owner) : base(owner) { this.owner = owner; }
+
+		public void Remove(object page)
+		{
+			TabPage p = (TabPage)page;
+			int i = IndexOf(p);
+			if (i < 0) return;
+			if (owner.SelectedIndex == i) owner.SelectedIndex = i > 0 ? i - 1 : Count > 1 ? 1 : -1;
+			base.Remove(p);
+		}
 	}
 
 	public class XtraTabControl : TabControl, ISupportInitialize

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -573,6 +574,33 @@ namespace renritia.Tests
             finally
             {
                 if (terminal != 0) Data.Scalar("delete from t_fzzl where fid=@p0", terminal);
+                Ui.CloseAll();
+            }
+        }
+
+        [Fact]
+        public void ClosingTheLastTabLeavesTheProgramRunning()
+        {
+            list_cgrk list = Data.Menu<list_cgrk>("采购管理", "采购入库");
+            MainForm main = Ui.Open<MainForm>();
+            var errors = new List<Exception>();
+            ThreadExceptionEventHandler caught = (s, e) => errors.Add(e.Exception);
+            Ui.Run(() =>
+            {
+                Application.ThreadException += caught;
+                list.grid1.Focus();
+            });
+            try
+            {
+                Ui.Click(list, "toolExit_Click");
+                Ui.Pump();
+                Ui.Run(() => main.Refresh());
+                Assert.Empty(errors);
+                Assert.Equal(0, Ui.Run(() => main.tabs.TabPages.Count));
+            }
+            finally
+            {
+                Ui.Run(() => Application.ThreadException -= caught);
                 Ui.CloseAll();
             }
         }
