@@ -40,7 +40,14 @@ namespace DevExpress.XtraEditors
 			Form owner = anchor.TopLevelControl as Form;
 			if (!Visible)
 			{
-				if (owner != null && owner != this && Owner != owner) Owner = owner;
+				if (owner != null && owner != this && Owner != owner)
+				{
+					// Mono moves the window of a form that leaves its owner (or whose owner closes)
+					// under a hidden parent: a popup passed to another form gets a new window.
+					bool made = IsHandleCreated;
+					Owner = owner;
+					if (made) RecreateHandle();
+				}
 				Show();
 			}
 			Activate();

@@ -1,13 +1,15 @@
 /*
  * Jobs of the system menu (系统参数设置, POS设置, 系统资料, 单据编号设置), print templates and
- * printing, the lists' export and saved layouts, the main window's menu, and the rules of md that
- * every job rests on (rights, bill numbers, required fields, ids, the bill registry, the busy-table
- * guard), each through the first commit's own forms as the program joins them.
+ * printing, the lists' export and saved layouts, the main window's menu and tabs, drop-down lists
+ * that open again in a later form, and the rules of md that every job rests on (rights, bill
+ * numbers, required fields, ids, the bill registry, the busy-table guard), each through the first
+ * commit's own forms as the program joins them.
  */
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -603,6 +605,42 @@ namespace renritia.Tests
                 Ui.Run(() => Application.ThreadException -= caught);
                 Ui.CloseAll();
             }
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11")] static extern int XGetWindowAttributes(IntPtr display, IntPtr window, byte[] attributes);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Presses an editor's drop-down button; true when its list is then on the screen (X map state IsViewable).</summary>
+        static bool ListShows(ComboBoxEdit edit)
+        {
+            Ui.Run(() => edit.Controls.OfType<Button>().First(b => b.Text == "▼").PerformClick());
+            Ui.Pump();
+            return Ui.Run(() =>
+            {
+                Form list = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ListPopup");
+                IntPtr display = XOpenDisplay(null);
+                byte[] attributes = new byte[256];
+                XGetWindowAttributes(display, list.Handle, attributes);
+                XCloseDisplay(display);
+                bool shown = list.Visible && BitConverter.ToInt32(attributes, 92) == 2;
+                list.Hide();
+                return shown;
+            });
+        }
+
+        [Fact]
+        public void DropDownListOpensAgainAfterItsFirstFormClosed()
+        {
+            list_szzy list = Data.Menu<list_szzy>("资金管理", "资金收支摘要");
+            Ui.Click(list, "toolAdd_Click");
+            b_szzy first = Ui.Open<b_szzy>();
+            Assert.True(ListShows(Ui.Field<ComboBoxEdit>(first, "fstr1")));
+            Ui.Click(first, "toolexit_Click");
+            Ui.Click(list, "toolAdd_Click");
+            b_szzy second = Ui.Open<b_szzy>();
+            Assert.True(ListShows(Ui.Field<ComboBoxEdit>(second, "fstr1")));
+            Ui.CloseAll();
         }
     }
 }
