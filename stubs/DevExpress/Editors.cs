@@ -279,12 +279,16 @@ namespace DevExpress.XtraEditors
 				if (eb.Kind == ButtonPredefines.Glyph && eb.Caption != "" && eb.Width <= 0)
 					w = TextRenderer.MeasureText(eb.Caption, b.Font).Width + 10;
 				b.Width = w;
+				StyleButton(b, eb);
 				EditorButton pressed = eb;
 				b.Click += (s, e) => { if (Enabled) PressButton(pressed); };
 				buttons.Add(b);
 				Controls.Add(b);
 			}
 		}
+
+		/// <summary>Lets an editor draw one of its buttons its own way.</summary>
+		internal virtual void StyleButton(Button b, EditorButton eb) { }
 
 		internal override int LayoutButtons()
 		{
@@ -465,11 +469,26 @@ namespace DevExpress.XtraEditors
 
 		internal override void EditorKeyDown(KeyEventArgs e)
 		{
-			if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !box.ReadOnly)
+			if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !IsReadOnly)
 			{
 				e.Handled = true;
 				Value = Limit(Value + (e.KeyCode == Keys.Up ? 1 : -1));
 			}
+		}
+
+		/// <summary>The spin button shows ▲ over ▼.</summary>
+		internal override void StyleButton(Button b, EditorButton eb)
+		{
+			if (eb.Kind != ButtonPredefines.Combo) return;
+			b.Font = new Font(b.Font.FontFamily, 5.5f);
+			b.Text = "▲\n▼";
+		}
+
+		/// <summary>A press of the spin button steps up in its upper half, down in its lower half.</summary>
+		internal override void PressButton(EditorButton button)
+		{
+			if (button.Kind != ButtonPredefines.Combo) { base.PressButton(button); return; }
+			if (!IsReadOnly) Value = Limit(Value + (PointToClient(MousePosition).Y < Height / 2 ? 1 : -1));
 		}
 	}
 
