@@ -14,8 +14,12 @@ using DevExpress.XtraTreeList;
 
 namespace DevExpress.XtraEditors
 {
-	/// <summary>A borderless window shown under an editor; it hides itself when it loses activation or on Esc.</summary>
-	internal class PopupForm : Form
+	/// <summary>
+	/// A borderless window shown under an editor; it hides itself when it loses activation, when a mouse
+	/// button is pressed outside it (mono raises no Deactivate for a click on another window of the
+	/// program, and the keys typed next would still come here) or on Esc.
+	/// </summary>
+	internal class PopupForm : Form, IMessageFilter
 	{
 		Control anchor;
 
@@ -49,6 +53,7 @@ namespace DevExpress.XtraEditors
 					if (made) RecreateHandle();
 				}
 				Show();
+				Application.AddMessageFilter(this);
 			}
 			Activate();
 		}
@@ -65,6 +70,23 @@ namespace DevExpress.XtraEditors
 		{
 			base.OnDeactivate(e);
 			if (Visible) Hide();
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (!Visible) Application.RemoveMessageFilter(this);
+		}
+
+		/// <summary>A mouse button pressed (WM_LBUTTONDOWN, WM_RBUTTONDOWN, WM_MBUTTONDOWN) outside the window closes it.</summary>
+		public bool PreFilterMessage(ref Message m)
+		{
+			if (m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207)
+			{
+				Control c = FromChildHandle(m.HWnd);
+				if (c == null || c.TopLevelControl != this) Close_();
+			}
+			return false;
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
