@@ -155,14 +155,9 @@ namespace renritia
             page.Controls.Add(f);
             tabs.TabPages.Add(page);
             tabs.SelectedTabPage = page;
-            // A form that closes itself without removing its page (POS收银 on Esc) has it removed here;
-            // the focus leaves the page first, as the tab control cannot take it back from a removed page.
-            f.FormClosed += (s, e) =>
-            {
-                if (!tabs.TabPages.Contains(page)) return;
-                ActiveControl = tabs;
-                tabs.TabPages.Remove(page);
-            };
+            // A form that closes itself without removing its page (POS收银 on Esc) has it removed here
+            // (a page its form removed already is left alone).
+            f.FormClosed += (s, e) => tabs.TabPages.Remove(page);
             f.Show();
             return f;
         }
