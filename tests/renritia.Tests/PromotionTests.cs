@@ -166,35 +166,17 @@ namespace renritia.Tests
         }
 
         [Fact]
-        public void SpecialPriceReplacesTheRetailPrice()
+        public void SpecialPriceReplacesTheRetailPriceOnlyWhileItsPromotionRuns()
         {
             int wh = Data.Warehouse(Data.Name("门店"));
             int hat = Data.Goods(Data.Name("帽子"), 20, 30, 50);
+            int scarf = Data.Goods(Data.Name("围巾"), 20, 30, 50);
             try
             {
                 var f = Add<list_cx_tjsp, b_cx_tjsp>("特价商品", Data.Name("特价"));
                 Line(f, 0, "品名/条形码", hat.ToString(), "现零售价", 35m);
                 SaveAndApprove(f);
-
-                b_possy pos = Pos(wh);
-                RetailTests.Scan(pos, RetailTests.Barcode(hat));
-                Assert.Equal(35m, (decimal)pos.ssje);
-                Assert.Equal("特价商品", Ui.Run(() => pos.view1.GetRowCellValue(0, "促销类型")));
-            }
-            finally
-            {
-                Ui.CloseAll();
-            }
-        }
-
-        [Fact]
-        public void SpecialPriceThatHasEndedIsNotCharged()
-        {
-            int wh = Data.Warehouse(Data.Name("门店"));
-            int scarf = Data.Goods(Data.Name("围巾"), 20, 30, 50);
-            try
-            {
-                var f = Add<list_cx_tjsp, b_cx_tjsp>("特价商品", Data.Name("上月特价"));
+                f = Add<list_cx_tjsp, b_cx_tjsp>("特价商品", Data.Name("上月特价"));
                 Ui.Run(() =>
                 {
                     Ui.Field<DateEdit>(f, "fqssj").EditValue = DateTime.Today.AddMonths(-2);
@@ -204,8 +186,11 @@ namespace renritia.Tests
                 SaveAndApprove(f);
 
                 b_possy pos = Pos(wh);
+                RetailTests.Scan(pos, RetailTests.Barcode(hat));
+                Assert.Equal(35m, (decimal)pos.ssje);
+                Assert.Equal("特价商品", Ui.Run(() => pos.view1.GetRowCellValue(0, "促销类型")));
                 RetailTests.Scan(pos, RetailTests.Barcode(scarf));
-                Assert.Equal(50m, (decimal)pos.ssje);
+                Assert.Equal(85m, (decimal)pos.ssje);
             }
             finally
             {
