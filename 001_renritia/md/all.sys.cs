@@ -202,7 +202,11 @@ namespace md
                 }
             }
 
-            /// <summary>Resize handler of a form given to setFormResize: moves and widens each control in proportion to its own container (heights stay).</summary>
+            /// <summary>
+            /// Resize handler of a form given to setFormResize: moves and widens each control in proportion to its own
+            /// container; heights stay, and so does the top of a control anchored to its container's top (the list
+            /// buttons over a grid's group panel stay in it).
+            /// </summary>
             public static void b_Resize(object sender, EventArgs e)
             {
                 Form form = sender as Form;
@@ -216,7 +220,7 @@ namespace md
                     if (p.Key.Dock != DockStyle.None || p.Key.Parent == null || !s.TryGetValue(p.Key.Parent, out old) || old.Width == 0 || old.Height == 0) continue;
                     float x = (float)p.Key.Parent.ClientSize.Width / old.Width, y = (float)p.Key.Parent.ClientSize.Height / old.Height;
                     Rectangle r = p.Value;
-                    p.Key.Bounds = new Rectangle((int)(r.X * x), (int)(r.Y * y), (int)(r.Width * x), r.Height);
+                    p.Key.Bounds = new Rectangle((int)(r.X * x), (p.Key.Anchor & AnchorStyles.Top) != 0 ? r.Y : (int)(r.Y * y), (int)(r.Width * x), r.Height);
                 }
             }
         }
