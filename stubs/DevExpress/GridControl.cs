@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraGrid.GridControl: shows its main view in a System.Windows.Forms
 // DataGridView (virtual mode: the view holds the rows, the DataGridView only draws and edits them),
-// with the row indicator, group rows, the new item row at the bottom, cell editors and the footer
-// with the column summaries.
+// with the row indicator, group rows, the new item row at the bottom, cell editors, the footer
+// with the column summaries and, while the view's OptionsView.ShowGroupPanel is true, the group
+// panel above the column headers as an empty strip.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -45,6 +46,7 @@ namespace DevExpress.XtraGrid
 
 		readonly GridDisplay grid;
 		readonly FooterPanel footer;
+		readonly Panel groupPanel = new Panel { Dock = DockStyle.Top, Height = 36, BackColor = SystemColors.ControlDark };
 		object dataSource;
 		BaseView mainView;
 		bool syncPending;
@@ -62,6 +64,7 @@ namespace DevExpress.XtraGrid
 			footer.Visible = false;
 			Controls.Add(grid);
 			Controls.Add(footer);
+			Controls.Add(groupPanel);
 			grid.KeyDown += (s, e) => OnKeyDown(e);
 			Size = new Size(400, 200);
 		}
@@ -163,6 +166,7 @@ namespace DevExpress.XtraGrid
 			finally { syncing = false; }
 			GridView gv = View as GridView;
 			footer.Visible = gv != null && gv.OptionsView.ShowFooter;
+			groupPanel.Visible = gv != null && gv.OptionsView.ShowGroupPanel;
 			if (gv != null && gv.Appearance.FooterPanel.Font != null) footer.Font = gv.Appearance.FooterPanel.Font;
 			footer.Height = footer.Font.Height + 8;
 			footer.Invalidate();

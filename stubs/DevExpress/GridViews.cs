@@ -776,7 +776,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 	public class GridOptionsView
 	{
 		readonly GridView view;
-		bool showGroupedColumns, columnAutoWidth = true, showFooter, showIndicator = true;
+		bool showGroupedColumns, columnAutoWidth = true, showFooter, showIndicator = true, showGroupPanel = true;
 		NewItemRowPosition newItemRowPosition;
 
 		internal GridOptionsView(GridView view) { this.view = view; }
@@ -786,7 +786,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool ShowFooter { get { return showFooter; } set { showFooter = value; view.LayoutChanged(); } }
 		public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; view.LayoutChanged(); } }
 		public NewItemRowPosition NewItemRowPosition { get { return newItemRowPosition; } set { newItemRowPosition = value; view.Rebuild(); } }
-		public bool ShowGroupPanel { get; set; } = true;
+		public bool ShowGroupPanel { get { return showGroupPanel; } set { showGroupPanel = value; view.LayoutChanged(); } }
 		public bool AllowHtmlDrawHeaders { get; set; }
 		public bool ShowAutoFilterRow { get; set; }
 		public bool RowAutoHeight { get; set; }

@@ -5,6 +5,7 @@
  * export and print preview.
  */
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -268,6 +269,21 @@ namespace renritia.Tests
                 File.Delete(file);
                 Ui.CloseAll();
             }
+        }
+
+        [Fact]
+        public void DocumentListKeepsItsGroupButtonsInTheStripAboveTheColumnHeaders()
+        {
+            list_cgrk list = Data.Menu<list_cgrk>("采购管理", "采购入库");
+            Ui.Pump();
+            var (grid, rows, buttons) = Ui.Run(() =>
+            {
+                DataGridView headersAndRows = list.grid1.Controls.OfType<DataGridView>().Single();
+                return (list.grid1.RectangleToScreen(list.grid1.ClientRectangle), headersAndRows.RectangleToScreen(headersAndRows.ClientRectangle),
+                    new[] { "simpleButton1", "simpleButton2", "simpleButton3", "simpleButton4" }.Select(n => Ui.Field<SimpleButton>(list, n)).Select(b => b.Parent.RectangleToScreen(b.Bounds)).ToList());
+            });
+            Assert.All(buttons, b => Assert.True(b.Top >= grid.Top && b.Bottom <= rows.Top, b + " lies over the headers or rows from " + rows.Top));
+            Ui.CloseAll();
         }
 
         [Fact]
