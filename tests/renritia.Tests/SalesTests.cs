@@ -4,6 +4,7 @@
  * main window as a user opens it.
  */
 using System;
+using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SqlServer;
@@ -217,6 +218,14 @@ namespace renritia.Tests
             System.Windows.Forms.Panel top = Ui.Field<System.Windows.Forms.Panel>(list, "ptop");
             foreach (string c in new[] { "fackhz", "fasphz", "fawldwhz", "fdjlx", "btnsmlsearch" })
                 Assert.True(Ui.Run(() => top.ClientRectangle.Contains(Ui.Field<System.Windows.Forms.Control>(list, c).Bounds)), c);
+            System.Windows.Forms.DataGridView rows = Ui.Run(() => list.grid1.Controls.OfType<System.Windows.Forms.DataGridView>().Single());
+            foreach (string c in new[] { "simpleButton1", "simpleButton2", "simpleButton3", "simpleButton4" })
+                Assert.True(Ui.Run(() =>
+                {
+                    System.Windows.Forms.Control b = Ui.Field<System.Windows.Forms.Control>(list, c);
+                    System.Drawing.Rectangle r = b.Parent.RectangleToScreen(b.Bounds);
+                    return r.Top >= list.grid1.RectangleToScreen(list.grid1.ClientRectangle).Top && r.Bottom <= rows.RectangleToScreen(rows.ClientRectangle).Top;
+                }), c + " over the headers or rows");
             Ui.Run(() => Ui.Field<SearchLookUpEdit>(list, "fwldw").EditValue = customer);
             Ui.Click(list, "btnsmlsearch_Click");
             Assert.Equal(5m, Convert.ToDecimal(Cell(list.view1, "品名", name, "数量")));
