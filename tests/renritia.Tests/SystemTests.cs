@@ -583,22 +583,23 @@ namespace renritia.Tests
         [Fact]
         public void ClosingTheLastTabLeavesTheProgramRunning()
         {
-            list_cgrk list = Data.Menu<list_cgrk>("采购管理", "采购入库");
-            MainForm main = Ui.Open<MainForm>();
             var errors = new List<Exception>();
             ThreadExceptionEventHandler caught = (s, e) => errors.Add(e.Exception);
-            Ui.Run(() =>
-            {
-                Application.ThreadException += caught;
-                list.grid1.Focus();
-            });
+            Ui.Run(() => Application.ThreadException += caught);
             try
             {
-                Ui.Click(list, "toolExit_Click");
-                Ui.Pump();
-                Ui.Run(() => main.Refresh());
-                Assert.Empty(errors);
-                Assert.Equal(0, Ui.Run(() => main.tabs.TabPages.Count));
+                // 采购入库 removes its page through dynamic, 仓库资料 through reflection (InvokeMember)
+                foreach (string[] item in new[] { new[] { "采购管理", "采购入库" }, new[] { "基础资料", "仓库资料" } })
+                {
+                    Form list = Data.Menu<Form>(item[0], item[1]);
+                    MainForm main = Ui.Open<MainForm>();
+                    Ui.Run(() => Ui.Field<Control>(list, "grid1").Focus());
+                    Ui.Click(list, "toolExit_Click");
+                    Ui.Pump();
+                    Ui.Run(() => main.Refresh());
+                    Assert.Empty(errors);
+                    Assert.Equal(0, Ui.Run(() => main.tabs.TabPages.Count));
+                }
             }
             finally
             {
