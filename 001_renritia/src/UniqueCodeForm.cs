@@ -191,7 +191,10 @@ namespace renritia
             // their current data.
             if (frmm.IsConfirmed == 1)      //只有保存过，返回值=1，才去刷新
             {
+                vwymstrs = Convert.ToString(((dynamic)ParentForm).fsx2.EditValue);
                 AppCommon.bandCheckedComboBoxEdit(((dynamic)ParentForm).fsx2, "select fid,fname 唯一码名称,fstr1 唯一码编号 from t_fzzl where fsjz=" + Convert.ToInt32(AppCommon.allFZZLIDS.唯一码) + " and " + AppCommon.getSjzStr("fgroupid", "", AppCommon.sys.sjzGroupID), "fid", "唯一码名称");
+                ((dynamic)ParentForm).fsx2.EditValue = vwymstrs;
+                ((dynamic)ParentForm).fsx2.RefreshEditValue();
                 getlist();
             }
         }
@@ -212,8 +215,17 @@ namespace renritia
                 {
                     // After the delete, fsx2 is rebound and the list is reloaded, so the removed
                     // id drops out of both.
+                    string vdelid = Convert.ToString(view1.GetRowCellValue(view1.FocusedRowHandle, "唯一码内码"));
+                    string vcur = Convert.ToString(((dynamic)ParentForm).fsx2.EditValue);
+                    string vkeep = "";
+                    foreach (string s in vcur.Split(','))
+                    {
+                        if (s.Trim() != "" && s.Trim() != vdelid) vkeep += (vkeep == "" ? "" : ",") + s.Trim();
+                    }
                     AppCommon.sql.procUpdate("delete from t_fzzl where fid=" + view1.GetRowCellValue(view1.FocusedRowHandle, "唯一码内码"));
                     AppCommon.bandCheckedComboBoxEdit(((dynamic)ParentForm).fsx2, "select fid,fname 唯一码名称,fstr1 唯一码编号 from t_fzzl where fsjz=" + Convert.ToInt32(AppCommon.allFZZLIDS.唯一码) + " and " + AppCommon.getSjzStr("fgroupid", "", AppCommon.sys.sjzGroupID), "fid", "唯一码名称");
+                    ((dynamic)ParentForm).fsx2.EditValue = vkeep;
+                    ((dynamic)ParentForm).fsx2.RefreshEditValue();
                     getlist();
                 }
             }
