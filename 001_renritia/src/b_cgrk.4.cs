@@ -33,7 +33,7 @@ namespace renritia
             action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid;
             for (int i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") != null && view1.GetRowCellValue(0, "品名/条形码") != DBNull.Value)
+                if (view1.GetRowCellValue(i, "品名/条形码") != null && view1.GetRowCellValue(i, "品名/条形码") != DBNull.Value)
                 {
                     if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
                     if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
@@ -49,7 +49,6 @@ namespace renritia
                     action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw) values(" +
                     b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + Convert.ToString(vms).Replace("'", "''") + "',1,'" + frq.Text + "','" + fwldw.EditValue + "') ";
                 }
-                else break;
 
             }
 
@@ -321,7 +320,7 @@ namespace renritia
                 {
                     view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
                 }
-                catch { }
+                catch { view1.SetRowCellValue(e.RowHandle, "金额", 0); }
             }
         }
 
