@@ -38,6 +38,7 @@ namespace renritia
                 // ShowDialog blocks until the list closes, so the rebind below sees entries added
                 // there.
                 li.ShowDialog();
+                li.Dispose();
                 all.dev.bandSearchLookUpEdit("仓库", edit);
             }
             else if (e.Button.Caption == "Plus" && edit.Name == "fwldw" && !edit.Properties.ReadOnly)
@@ -51,6 +52,7 @@ namespace renritia
                 list_gys li = new list_gys(oo);
                 all.endxc();
                 li.ShowDialog();
+                li.Dispose();
 
                 // Rebinds the fwldw field itself rather than the dynamic sender.
                 all.dev.bandSearchLookUpEdit("供应商", fwldw);
@@ -67,6 +69,7 @@ namespace renritia
                 list_zhiyuan li = new list_zhiyuan(oo);
                 all.endxc();
                 li.ShowDialog();
+                li.Dispose();
 
                 all.dev.bandSearchLookUpEdit("职员", fjbr);
             }
