@@ -23,7 +23,7 @@ namespace renritia
                 {
                     try
                     {
-                        if (System.Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) <= 0 && System.Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)  //不能负数出库
+                        if (System.Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0 && System.Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) < System.Convert.ToDouble(view1.GetRowCellValue(i, "数量")))  //不能负数出库
                         {
                             md.all.alert("发现有负库存商品要出库，系统不让负库存出库的！");
                             return;
@@ -82,9 +82,9 @@ namespace renritia
             //插入分录
             for (int i = 0;  i <(view1.DataRowCount); i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value))
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value))
                 {
-                    break;
+                    continue;
                 }
                 if (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
                 {
@@ -252,9 +252,9 @@ namespace renritia
             //插入分录
             for (int i = 0; i < (view1.DataRowCount); i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value))
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value))
                 {
-                    break;
+                    continue;
                 }
                 if (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
                 {
