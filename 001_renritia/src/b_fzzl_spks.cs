@@ -137,6 +137,8 @@ public class b_fzzl_spks : Form {
 		fint3.EditValue = dt.Rows[0]["fint3"].ToString() ; 
 		fzdr.EditValue = dt.Rows[0]["fzdr"]  ;  //zhidanren
 		fzdrq.Text = dt.Rows[0]["fzdrq"].ToString() ; //制单日期
+		fshr.EditValue = dt.Rows[0]["fshr"]  ;  //审核人
+		fshrq.Text = dt.Rows[0]["fshrq"].ToString() ; //审核日期
 		
 		b.showdataing = 1 ;
 
