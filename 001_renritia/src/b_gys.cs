@@ -202,6 +202,8 @@ namespace renritia
             this.fzjm.Text = this.dt.Rows[0]["fzjm"].ToString();
             this.fzdr.EditValue = this.dt.Rows[0]["fzdr"];
             this.fzdrq.Text = this.dt.Rows[0]["fzdrq"].ToString();
+            this.fshr.EditValue = this.dt.Rows[0]["fshr"];
+            this.fshrq.Text = this.dt.Rows[0]["fshrq"].ToString();
             this.fsjz.EditValue = this.dt.Rows[0]["fsjz"];
             this.b.showdataing = 1;
             this.fallname.Text = this.dt.Rows[0]["fallname"].ToString();
@@ -245,6 +247,7 @@ namespace renritia
                 list_group group = new list_group(bill, this.zllx);
                 md.all.endxc();
                 group.ShowDialog();
+                group.Dispose();
                 md.all.dev.bandTreeListLookUpEdit("供应商组", this.fsjz);
             }
         }
@@ -1169,6 +1172,7 @@ namespace renritia
             setprint print = new setprint(this.b);
             print.StartPosition = FormStartPosition.CenterScreen;
             print.ShowDialog();
+            print.Dispose();
         }
 
         public void toolUnCheck_Click(object sender, EventArgs e)
