@@ -55,6 +55,8 @@ namespace renritia
             fzdr.EditValue = dt.Rows[0]["fzdr"];
             fzdrq.Text = dt.Rows[0]["fzdrq"].ToString();
             fbz.EditValue = dt.Rows[0]["fbz"];
+            fshr.EditValue = dt.Rows[0]["fshr"];
+            fshrq.Text = dt.Rows[0]["fshrq"].ToString();
 
             b.showdataing = 1;
             fkh.EditValue = dt.Rows[0]["fkh"].ToString();//卡号
