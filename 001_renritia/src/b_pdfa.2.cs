@@ -76,7 +76,7 @@ namespace renritia
             if (fckc.Text == "") { md.all.alert("先填写盘点仓库！", 4); fckc.Focus(); return; }
             // Gets the ids of products found in stock-movement lines matching fckc or frkc, skips
             // ids 100 and 101, and orders them by flsh, newest first.
-            DataTable dt = md.all.sql.getProcDt("select t1.fid from t_wl t1 inner join (select distinct t2.fwl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t2.fckc=" + fckc.EditValue + " or t2.frkc=" + frkc.EditValue + ") t2 on t1.fid=t2.fwl and t1.fid not in (100,101) order by t1.flsh desc");
+            DataTable dt = md.all.sql.getProcDt("select t1.fid from t_wl t1 inner join (select distinct t2.fwl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t2.fckc=" + fckc.EditValue + (Convert.ToString(frkc.EditValue) == "" ? "" : " or t2.frkc=" + frkc.EditValue) + ") t2 on t1.fid=t2.fwl and t1.fid not in (100,101) order by t1.flsh desc");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 view1.AddNewRow();
@@ -104,7 +104,7 @@ namespace renritia
             // While b.showdataing is 1, values written to the grid trigger no lookups or
             // recalculation.
             if (b.showdataing == 1) return;
-            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) return;
+            if (view1.GetRowCellValue(e.RowHandle, "品名/条形码") == DBNull.Value && (e.Column.FieldName != "品名/条形码" || fckc.Text == "")) return;
             // With no warehouse, the edited cell is put back to null, so no row is kept without a
             // warehouse.
             if (fckc.Text == "") { md.all.alert("先填写盘点库仓！", 4); view1.SetRowCellValue(e.RowHandle, e.Column, null); fckc.Focus(); return; }
@@ -112,7 +112,7 @@ namespace renritia
             {
                 // Clearing the product empties the descriptive fields and sets the id and both
                 // quantities to 0.
-                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null) { view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0); view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null); view1.SetRowCellValue(view1.FocusedRowHandle, "品名", null); view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", null); view1.SetRowCellValue(view1.FocusedRowHandle, "单位", null); view1.SetRowCellValue(view1.FocusedRowHandle, "账面数量", 0); view1.SetRowCellValue(view1.FocusedRowHandle, "盘点数量", 0); return; }
+                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null || view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) { view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0); view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null); view1.SetRowCellValue(view1.FocusedRowHandle, "品名", null); view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", null); view1.SetRowCellValue(view1.FocusedRowHandle, "单位", null); view1.SetRowCellValue(view1.FocusedRowHandle, "账面数量", 0); view1.SetRowCellValue(view1.FocusedRowHandle, "盘点数量", 0); return; }
                 // Single quotes are doubled so the value stays inside the SQL literal, and colour
                 // and size ids come back as constant 0.
                 dt = md.all.sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,进货价 from v_wl where 内码='" + Convert.ToString(view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码")).Replace("'", "''") + "'");
