@@ -24,6 +24,7 @@ namespace renritia
 					// bill and building the list.
 					md.all.endxc();
 					f18.ShowDialog();
+					f18.Dispose();
 					// Rebinds the sender, since either warehouse field may have raised the event.
 					md.all.dev.bandSearchLookUpEdit("仓库", (dynamic)sender);
 				}
@@ -38,6 +39,7 @@ namespace renritia
 					list_gys f18 = new list_gys(bills);
 					md.all.endxc();
 					f18.ShowDialog();
+					f18.Dispose();
 					md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
 				}
 			}
@@ -52,6 +54,7 @@ namespace renritia
 					list_zhiyuan f18 = new list_zhiyuan(bills);
 					md.all.endxc();
 					f18.ShowDialog();
+					f18.Dispose();
 					md.all.dev.bandSearchLookUpEdit("职员", fjbr);
 				}
 			}
