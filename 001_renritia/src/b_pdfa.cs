@@ -235,7 +235,7 @@ namespace renritia
         /// </summary>
         public void setColSummary()
         {
-            b.setColSummary(this.Name, this.view1, new string[] { "数量", "金额", "即时库存" }, new string[] { "数量", "金额", "即时库存" }, all.sys.userid);
+            b.setColSummary(this.Name, this.view1, new string[] { "账面数量", "盘点数量", "盈亏", "即时库存" }, new string[] { "账面数量", "盘点数量", "盈亏", "即时库存" }, all.sys.userid);
         }
         /// <summary>
         /// Pairs with setViewWidth in the constructor, so column widths the user changes are
