@@ -122,6 +122,7 @@ namespace renritia
             if (_wlid == null)
             {
                 view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", null);
+                return;
             }
             double kc;
             try
@@ -305,7 +306,8 @@ namespace renritia
                 {
                     try
                     {
-                        if (Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) <= 0 && Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)
+                        object vkc = view1.GetRowCellValue(i, "即时库存");
+                        if ((vkc == DBNull.Value ? 0 : Convert.ToDouble(vkc)) <= 0 && Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)
                         { md.all.alert("发现有负库存商品要出库，系统不让负库存出库的！", md.all.imgtype.warn); return; }
                     }
                     catch { }
@@ -337,7 +339,7 @@ namespace renritia
                     #region 循环
                     for (int i = 0; i < view1.DataRowCount; i++)
                     {
-                        if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) break;
+                        if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) continue;
                         if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
                         if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
                         if (view1.GetRowCellValue(i, "数量") == DBNull.Value) vsl = "0"; else vsl = Convert.ToDouble(view1.GetRowCellValue(i, "数量"));
