@@ -45,8 +45,8 @@ namespace renritia
                 action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid;
                 for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
                 {
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == DBNull.Value)
-                        break;
+                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
+                        continue;
                     if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
                         vwl = "0";
                     else
@@ -356,7 +356,7 @@ namespace renritia
                         ((ColumnView)view1).SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "数量")));
 
                     }
-                    catch { }
+                    catch { ((ColumnView)view1).SetRowCellValue(e.RowHandle, "金额", 0); }
                 }
             }
         }
