@@ -82,8 +82,8 @@ namespace renritia
             quote(fzdrq.Text) + "'," + fwldw.EditValue + "," + fjbr.EditValue + ")";
             for (i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value))
-                    break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value))
+                    continue;
                 // A DBNull cell becomes the string "0" and a filled cell a number, so each v field
                 // always prints into the SQL as a literal; the item id itself is read from the
                 // 商品内码 column.
@@ -195,8 +195,8 @@ namespace renritia
             // pattern as save.
             for (i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value))
-                    break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value))
+                    continue;
                 if (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
                     vwl = "0";
                 else
