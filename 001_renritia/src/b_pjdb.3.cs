@@ -132,8 +132,9 @@ namespace renritia
         public void view1_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             if (b.showdataing == 1) return;//如果正在加载单据不执行此函数
-            // Rows with no product value are ignored.
-            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) return;//如果品名条形码为空则不执行此函数
+            // Rows with no product value are ignored, unless the product cell itself was cleared
+            // with both stores filled (the store checks below clear it again, which would loop).
+            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value && (e.Column.FieldName != "品名/条形码" || fckc.Text == "" || frkc.Text == "")) return;//如果品名条形码为空则不执行此函数
             if (fckc.Text == "")
             {
                 all.alert("先填写出库仓！");
@@ -153,7 +154,7 @@ namespace renritia
             if (e.Column.FieldName == "品名/条形码")
             {
                 //如果删除了条形码，清空数据
-                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null)
+                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null || view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value)
                 {
                     view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
                     view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
