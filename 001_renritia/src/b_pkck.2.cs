@@ -111,7 +111,7 @@ namespace renritia
         #region///查商品即时库存
         private void getjskc(object _ckid, object _wlid, object _ysid, object _cmid, object _row)
         {
-            if (_wlid == null) { this.view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", null); }
+            if (_wlid == null) { this.view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", null); return; }
             double vkc;
             try
             {
@@ -248,7 +248,7 @@ namespace renritia
             this.action = " insert into " + this.b.ftbl + " (fid,fbillno,ftype,frq,fbz,fzdr,fzdrq,fwldw,fjbr) values(" + this.b.fid + ",'" + this.fbillno.Text + "'," + this.b.id + ",'" + frq.Text + "','" + fbz.Text.Replace("'", "''") + "'," + this.fzdr.EditValue + ",'" + this.fzdrq.Text + "'," + this.fwldw.EditValue + "," + this.fjbr.EditValue + ")";
             for (var i = 0; i < this.view1.DataRowCount; i++)//添加分录表行数据
             {
-                if (this.view1.GetRowCellValue(i, "品名/条形码") == null || this.view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) break;
+                if (this.view1.GetRowCellValue(i, "品名/条形码") == null || this.view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) continue;
                 if (this.view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(this.view1.GetRowCellValue(i, "商品内码"));
                 if (this.view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(this.view1.GetRowCellValue(i, "单位"));
                 if (this.view1.GetRowCellValue(i, "数量") == DBNull.Value) vsl = "0"; else vsl = Convert.ToDouble(this.view1.GetRowCellValue(i, "数量"));
