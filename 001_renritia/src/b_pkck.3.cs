@@ -337,6 +337,7 @@ getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
                 }
                 catch
                 {
+                    view1.SetRowCellValue(e.RowHandle, "金额", 0);
                 }
             }
         }
