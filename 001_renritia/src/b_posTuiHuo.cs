@@ -273,6 +273,8 @@ namespace renritia
             }
             else
             {
+                if (tkje != Convert.ToDouble(fthje.EditValue) && System.Windows.Forms.MessageBox.Show("退款金额与当时收款金额不符，如果继续可能会产生应收款账务错误，是否继续？", md.all.sys.msg, System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+                    return;
                 tuihuo();
             }
             #endregion
@@ -296,6 +298,7 @@ namespace renritia
                 report1.RegisterData(ds);
                 report1.Load(System.Windows.Forms.Application.StartupPath + "\\" + dt.Rows[0][0].ToString() + ".frx");
                 report1.Print();
+                report1.Dispose();
             }
             else
             {
@@ -311,9 +314,14 @@ namespace renritia
                     report1.RegisterData(ds);
                     report1.Load(System.Windows.Forms.Application.StartupPath + "\\" + frm.pTempName + ".frx");
                     report1.Print();
+                    report1.Dispose();
+                    frm.Dispose();
                 }
                 else
+                {
+                    frm.Dispose();
                     return;
+                }
             }
         }
 
@@ -358,8 +366,7 @@ namespace renritia
             for (int i = 0; i < view2.DataRowCount; i++)
             {
                 sqlaction = sqlaction + " insert into t_iostockentry (ftype,fid,fshzt,frq,fxsy,ftxm,fwl,fys,fcm,fdw,fckc,fsl,fdj,fzk,fvipzk,fzkje,fje,fms,fio,fshow) select 3030,'" + b.fid + "',1,convert(varchar(20),getdate(),23)," + fjbr.EditValue + ",'" + Convert.ToString(view2.GetRowCellValue(i, "品名/条形码")).Replace("'", "''") + "'," + view2.GetRowCellValue(i, "商品内码") + "," + 0 + "," + 0 + "," + view2.GetRowCellValue(i, "单位") + "," + fckc.EditValue + ","
-                    + view2.GetRowCellValue(i, "数量") + ",0,1,1,0,0,'退货商品[" + fydh.Text.Replace("'", "''") + "]',-1,1 from t_iostockentry where fentryid=" +
-                    view1.GetRowCellValue(i, "分录索引");
+                    + view2.GetRowCellValue(i, "数量") + ",0,1,1,0,0,'退货商品[" + fydh.Text.Replace("'", "''") + "]',-1,1";
             }
             sql.procUpdate(sqlaction);
             alert("换货成功了！", 1);
@@ -383,6 +390,7 @@ namespace renritia
                 report1.RegisterData(ds);
                 report1.Load(System.Windows.Forms.Application.StartupPath + "\\" + dt.Rows[0][0].ToString() + ".frx");
                 report1.Print();
+                report1.Dispose();
             }
             else
             {
@@ -398,9 +406,14 @@ namespace renritia
                     report1.RegisterData(ds);
                     report1.Load(System.Windows.Forms.Application.StartupPath + "\\" + frm.pTempName + ".frx");
                     report1.Print();
+                    report1.Dispose();
+                    frm.Dispose();
                 }
                 else
+                {
+                    frm.Dispose();
                     return;
+                }
             }
         }
 
@@ -420,12 +433,12 @@ namespace renritia
 
         public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == System.DBNull.Value)
+            if (e.Column.FieldName != "品名/条形码" && this.view2.GetRowCellValue(this.view2.FocusedRowHandle, "品名/条形码") == System.DBNull.Value)
                 return;
 
             if (e.Column.FieldName == "品名/条形码")
             {
-                if (this.view2.GetRowCellValue(this.view2.FocusedRowHandle, "品名/条形码") == null)
+                if (Convert.ToString(this.view2.GetRowCellValue(this.view2.FocusedRowHandle, "品名/条形码")) == "")
                 {
                     this.view2.SetRowCellValue(this.view2.FocusedRowHandle, "商品内码", 0);
                     this.view2.SetRowCellValue(this.view2.FocusedRowHandle, "品牌", null);
