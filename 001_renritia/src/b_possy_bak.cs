@@ -54,8 +54,8 @@ namespace renritia
         /// </summary>
         public double mlje = 0;
         /// <summary>
-        /// Spend-and-save amount set by cuxiao when its query returns a row. It keeps that value
-        /// until clearbill or the next matching query, and sums subtracts it on every
+        /// Spend-and-save amount set by cuxiao when its query returns a row, and 0 when none is
+        /// returned. It keeps that value until clearbill or the next cuxiao call, and sums subtracts it on every
         /// recalculation.
         /// </summary>
         public double mjje = 0;
@@ -244,6 +244,14 @@ namespace renritia
             dt.Columns.Add("品牌", typeof(string));
             dt.Columns.Add("品名", typeof(string));
             dt.Columns.Add("商品编号", typeof(string));
+            dt.Columns.Add("年份", typeof(string));
+            dt.Columns.Add("季节", typeof(string));
+            dt.Columns.Add("性别", typeof(string));
+            dt.Columns.Add("大类", typeof(string));
+            dt.Columns.Add("小类", typeof(string));
+            dt.Columns.Add("款式", typeof(string));
+            dt.Columns.Add("颜色", typeof(int));
+            dt.Columns.Add("尺码", typeof(int));
             dt.Columns.Add("单位", typeof(string));
             dt.Columns.Add("数量", typeof(decimal));
             dt.Columns.Add("单价", typeof(decimal));
@@ -301,6 +309,7 @@ namespace renritia
             {
                 md.all.alert("未设置POS基础信息无法打开POS界面！", 4);
                 this.Close();
+                return;
             }
             // fint1 is the stock-out warehouse, fint2 the default salesperson, fint3 the rounding
             // start index and fstr2 the auto-print flag.
@@ -832,9 +841,13 @@ namespace renritia
                     {
                         fylsj = Convert.ToDouble(dtxszk.Rows[0]["fylsj"]);
                         fzk = Convert.ToDouble(dtxszk.Rows[0]["fzk"]);
-                        // fzk, for example 0.8, goes into the focused row's 折扣; the catch reports
+                        // fzk, for example 0.8, goes into 折扣 of every row holding _wlid; the catch reports
                         // a promotion whose values cannot be read as numbers.
-                        this.view1.SetRowCellValue(this.view1.FocusedRowHandle, "折扣", fzk);
+                        for (int i = 0; i < this.view1.DataRowCount; i++)
+                        {
+                            if (this.view1.GetRowCellDisplayText(i, "商品内码") == _wlid.ToString())
+                                this.view1.SetRowCellValue(i, "折扣", fzk);
+                        }
                     }
                     catch
                     {
@@ -941,12 +954,17 @@ namespace renritia
             }
 
             // 满就减计算
-            dtmj = md.all.sql.getProcDt("select t2.fsje from t_cuxiao t1 inner join t_cuxiaoentry t2 on t1.fid=t2.fid where t1.fqssj<=getdate() and t1.fjzsj>=getdate() and t2.fstart>=" + ysje + " and t2.fend<" + ysje + " and t1.ftype='满就减' and t1.fshr>0 order by t1.forder desc");
+            dtmj = md.all.sql.getProcDt("select t2.fsje from t_cuxiao t1 inner join t_cuxiaoentry t2 on t1.fid=t2.fid where t1.fqssj<=getdate() and t1.fjzsj>=getdate() and t2.fstart<=" + ysje + " and t2.fend>" + ysje + " and t1.ftype='满就减' and t1.fshr>0 order by t1.forder desc");
             // The query compares fstart and fend with ysje. When it returns a row, mjje takes fsje
-            // and sums runs again so ssje includes it; otherwise mjje keeps its earlier value.
+            // and sums runs again so ssje includes it; otherwise mjje is set to 0 and sums runs again.
             if (dtmj.Rows.Count > 0)
             {
                 mjje = Convert.ToDouble(dtmj.Rows[0][0]);
+                sums();
+            }
+            else
+            {
+                mjje = 0;
                 sums();
             }
         }
@@ -1128,8 +1146,8 @@ namespace renritia
                                 + this.fjbr.EditValue + "','"
                                 + sqlstr(this.view1.GetRowCellValue(i, "条形码")) + "','"
                                 + this.view1.GetRowCellValue(i, "商品内码") + "','"
-                                + 0 + "','"
-                                + 0 + "','"
+                                + this.view1.GetRowCellValue(i, "颜色") + "','"
+                                + this.view1.GetRowCellValue(i, "尺码") + "','"
                                 + this.view1.GetRowCellValue(i, "单位") + "','"
                                 + this.fckc.EditValue + "','"
                                 + this.view1.GetRowCellValue(i, "数量") + "','"
