@@ -59,9 +59,9 @@ namespace renritia
 
             for (int i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value)
                 {
-                    break;
+                    continue;
                 }
                 if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
                 if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
@@ -123,9 +123,9 @@ namespace renritia
 
             for (int i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value)
                 {
-                    break;
+                    continue;
                 }
                 if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0"; else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
                 if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0"; else vdw = Convert.ToInt32(view1.GetRowCellValue(i, "单位"));
@@ -138,9 +138,9 @@ namespace renritia
                 if (view1.GetRowCellValue(i, "描述") == DBNull.Value) vms = ""; else vms = (view1.GetRowCellDisplayText(i, "描述") ?? "").Replace("'", "''");
 
                 
-                action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fshow) values(" 
+                action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fshow,fwldw) values(" 
                     + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," 
-                    + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + vms + "',1,'" + frq.Text + "',1) ";
+                    + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + vms + "',1,'" + frq.Text + "',1,'" + fwldw.EditValue + "') ";
 
 
             }
