@@ -26,7 +26,7 @@ namespace renritia
             if (b.showdataing == 1){
                 return;
             }
-            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value)
+            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value && (e.Column.FieldName != "品名/条形码" || frkc.Text == ""))
             {
                 return;
             }
@@ -43,7 +43,7 @@ namespace renritia
             {
                 // Clearing the item resets the whole row, with zeros for the ids, quantity, price
                 // and amount and nulls for the text columns.
-                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null)
+                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null || view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value)
                 {
                         view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
                         view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
