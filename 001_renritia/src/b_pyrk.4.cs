@@ -57,6 +57,7 @@ namespace renritia
                     // ShowDialog blocks until the list closes, so the rebind below sees any rows
                     // added there.
                     list_cangku.ShowDialog();
+                    list_cangku.Dispose();
                     // Rebinds sender itself, so whichever of the two warehouse pickers was clicked
                     // gets the refreshed choices.
                     dev.bandSearchLookUpEdit("仓库", (dynamic)sender);
@@ -76,6 +77,7 @@ namespace renritia
                         list_gys list_gys = new list_gys(bill2);
                         endxc();
                         list_gys.ShowDialog();
+                        list_gys.Dispose();
                         // fwldw is the control the name test just matched, so rebinding it
                         // refreshes the clicked picker.
                         dev.bandSearchLookUpEdit("供应商", fwldw);
@@ -86,9 +88,9 @@ namespace renritia
                     bool flag5 = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fjbr" && !((dynamic)sender).Properties.ReadOnly;
                     if (flag5)
                     {
-                        // This branch asks for the 修改 right on 职员资料, where the other two branches
-                        // ask for 添加.
-                        bool flag6 = sys.getRight(sys.getRightID("职员资料"), sys.qxtile.修改, 0, true) == 0;
+                        // This branch asks for the 添加 right on 职员资料, as the other two branches
+                        // do.
+                        bool flag6 = sys.getRight(sys.getRightID("职员资料"), sys.qxtile.添加, 0, true) == 0;
                         if (!flag6)
                         {
                             startxc();
@@ -97,6 +99,7 @@ namespace renritia
                             list_zhiyuan list_zhiyuan = new list_zhiyuan(bill3);
                             endxc();
                             list_zhiyuan.ShowDialog();
+                            list_zhiyuan.Dispose();
                             dev.bandSearchLookUpEdit("职员", fjbr);
                         }
                     }
