@@ -341,6 +341,7 @@ namespace renritia
             if (_wlid == null  )
             {
                 view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存",null);
+                return;
             }
 
             double jskc;
