@@ -74,8 +74,8 @@ namespace renritia
             for (int i = 0; i < view1.DataRowCount; i++)
             {
 
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value)
-                    break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
+                    continue;
                 if (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
                     vwl = "0";
                 else
@@ -160,8 +160,8 @@ namespace renritia
             for (int i = 0; i < view1.DataRowCount; i++)
             {
 
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == System.DBNull.Value)
-                    break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
+                    continue;
                 if (view1.GetRowCellValue(i, "品名/条形码") == System.DBNull.Value)
                     vwl = "0";
                 else
