@@ -144,12 +144,12 @@ namespace renritia
                 try
                 {
                     // For example, a price of 12.5 and a quantity of 4 give 50. A conversion
-                    // failure, such as one caused by DBNull, is swallowed and leaves the old
-                    // amount unchanged.
+                    // failure, such as one caused by DBNull, sets the amount to 0.
                     this.view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(this.view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(this.view1.GetRowCellValue(e.RowHandle, "数量")));
                 }
                 catch
                 {
+                    this.view1.SetRowCellValue(e.RowHandle, "金额", 0);
                 }
             }
         }
