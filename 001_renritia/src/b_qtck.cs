@@ -302,7 +302,10 @@ namespace renritia
         void getjskc(object _ckid, object _wlid, object _ysid, object _cmid, object _row)
         {
             if (_wlid == null)
+            {
                 view1.SetRowCellValue(Convert.ToInt32(_row), "即时库存", null);
+                return;
+            }
             double _kc;
             // An empty result (Rows[0] throws), a DBNull quantity or any conversion error is
             // caught here, so a warehouse/goods/colour/size combination with no stock record shows
