@@ -293,7 +293,7 @@ namespace renritia {
             action = " insert into " + b.ftbl + " (fid,fbillno,ftype,frq,fbz,fzdr,fzdrq,fwldw,fjbr) values(" + b.fid + ",'" + fbillno.Text.Replace("'", "''") + "'," + b.id + ",'" + frq.Text.Replace("'", "''") + "','" + fbz.Text.Replace("'", "''") + "'," + fzdr.EditValue + ",'" + fzdrq.Text.Replace("'", "''") + "'," + fwldw.EditValue + "," + fjbr.EditValue + ")";
 
             for (int i = 0; i < view1.DataRowCount; i++) {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) continue;
 
                 if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0";
                 else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
