@@ -36,7 +36,7 @@ namespace renritia
             action += " delete from " + b.ftbl1 + " where fid=" + b.fid;
             for (int i=0;i<view1.DataRowCount;i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value) break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) continue;
                 if (view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) vwl = "0";
                 else vwl = Convert.ToInt32(view1.GetRowCellValue(i, "商品内码"));
                 if (view1.GetRowCellValue(i, "单位") == DBNull.Value) vdw = "0";
@@ -304,7 +304,7 @@ namespace renritia
                     view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
                 }
                 catch
-                { }
+                { view1.SetRowCellValue(e.RowHandle, "金额", 0); }
             }
         }
         private void view1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
