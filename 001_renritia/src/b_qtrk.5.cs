@@ -34,6 +34,7 @@ namespace renritia
                 list_cangku k = new list_cangku(d);
                 md.all.endxc();
                 k.ShowDialog();
+                k.Dispose();
                 // Runs after the dialog closes and rebinds whichever warehouse editor was clicked.
                 md.all.dev.bandSearchLookUpEdit("仓库", edit);
             }
