@@ -136,6 +136,8 @@ namespace renritia
             fint3.EditValue = dt.Rows[0]["fint3"].ToString();
             fzdr.EditValue = dt.Rows[0]["fzdr"];
             fzdrq.Text = dt.Rows[0]["fzdrq"].ToString();
+            fshr.EditValue = dt.Rows[0]["fshr"];
+            fshrq.Text = dt.Rows[0]["fshrq"].ToString();
             b.showdataing = 1; b.showdataing = 0;
             // A nonblank approver marks the record approved: editors lock, the stamp image shows
             // and the toolbar switches to its approved state.
