@@ -174,6 +174,7 @@ namespace renritia {
             fzjm.Text = dtloadbill.Rows[0]["fzjm"].ToString();
             fzdr.EditValue = dtloadbill.Rows[0]["fzdr"];
             fzdrq.Text = dtloadbill.Rows[0]["fzdrq"].ToString();
+            fshr.EditValue = dtloadbill.Rows[0]["fshr"];
 
             fsjz.EditValue = dtloadbill.Rows[0]["fsjz"];
             b.showdataing = 1;
