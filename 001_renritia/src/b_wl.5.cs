@@ -23,10 +23,10 @@ namespace renritia
         {
             try{
                 // Convert.ToInt32 turns a null EditValue into 0, so an unset lookup fails the
-                // check. A null fcm.EditValue throws instead, and the catch below swallows it.
-                if (fhpnf.Text.Trim() != "" && flsh.Text.Trim() != "" && Convert.ToInt32(fsyjj.EditValue) > 0 && Convert.ToInt32(fsyxb.EditValue) > 0 && Convert.ToInt32(fhpxl.EditValue) > 0 && fcm.EditValue.ToString() != "")
+                // check. A null fcm or fys EditValue reads as an empty string and also fails it.
+                if (fhpnf.Text.Trim() != "" && flsh.Text.Trim() != "" && Convert.ToInt32(fsyjj.EditValue) > 0 && Convert.ToInt32(fsyxb.EditValue) > 0 && Convert.ToInt32(fhpxl.EditValue) > 0 && Convert.ToString(fcm.EditValue) != "")
                 {
-                    if (fys.EditValue.ToString() != "")
+                    if (Convert.ToString(fys.EditValue) != "")
                     {
                         // The edit values are refreshed before they are split, so the split reads
                         // the current checked items.
@@ -93,7 +93,8 @@ namespace renritia
                     }
                 }
             }
-            catch {            
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
