@@ -140,6 +140,7 @@ namespace renritia
             if (_zhid == null)
             {
                 this.view1.SetRowCellValue(Convert.ToInt32(_row), "frzhye", null);
+                return;
             }
 
             vjskc = 0;
