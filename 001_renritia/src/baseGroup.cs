@@ -88,9 +88,9 @@ namespace renritia
                 this.inti();
                 if (this.group.CheckEdit())
                 {
-                    // Choosing the group itself as its parent would make it its own ancestor, so
-                    // this is refused before Edit runs.
-                    if (this.group.id == this.group.groupID)
+                    // Choosing the group itself or one of its descendants as its parent would make
+                    // it its own ancestor, so this is refused before Edit runs.
+                    if (this.group.id == this.group.groupID || this.isOwnDescendant(this.group.groupID))
                     {
                         alert("上级分组不能为编辑对象自己哦！", msgType.Error);
                         return;
@@ -111,6 +111,20 @@ namespace renritia
             ((dynamic)this.d).dataBindingsToTreeList();
             // Rebinding lets a newly added group appear as a parent choice.
             this.DataBindingsToTreeListLookUpEdit();
+        }
+
+        private bool isOwnDescendant(int parentID)
+        {
+            TreeListNode node = this.FSJZ.Properties.TreeList.FindNodeByKeyID(parentID);
+            while (node != null)
+            {
+                if (Convert.ToInt32(node.GetValue("FID")) == this.group.id)
+                {
+                    return true;
+                }
+                node = node.ParentNode;
+            }
+            return false;
         }
 
         public void clear()

@@ -37,7 +37,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		public bool HasChildren { get { return Nodes.Count > 0; } }
 
 		/// <summary>The value of a column (a TreeListColumn, a field name or a column index).</summary>
-		internal object GetValue(object column)
+		public object GetValue(object column)
 		{
 			if (column is int) return ValueAt((int)column);
 			string field = column is TreeListColumn ? ((TreeListColumn)column).FieldName : column as string;
@@ -405,6 +405,8 @@ namespace DevExpress.XtraTreeList
 		{
 			return n != null && n.row != null && n.row.RowState != DataRowState.Deleted && n.row.RowState != DataRowState.Detached && n.row.Table.Columns.Contains(KeyFieldName) ? n.row[KeyFieldName] : null;
 		}
+
+		public TreeListNode FindNodeByKeyID(object keyID) { return FindByKey(KeyFieldName, keyID); }
 
 		internal TreeListNode FindByKey(string field, object key)
 		{
