@@ -25,8 +25,8 @@ namespace renritia
                     string[] sx2ids = SizeCheckedCombo.EditValue.ToString().Split(new char[] { ',' });
                     string[] sx1Names = ColorCheckedCombo.Text.ToString().Split(new char[] { ',' });
                     string[] sx2Names = SizeCheckedCombo.Text.ToString().Split(new char[] { ',' });
-                    // An empty year text makes Substring throw. The catch below absorbs it, so the
-                    // result is only the delete.
+                    // An empty year text makes Substring throw, and the exception reaches the
+                    // caller.
                     string hpnf = YearEdit.Text.Trim().Substring(YearEdit.Text.Trim().Length - 1, 1);
                     string hpcode = fnumber.Text.Trim();
                     DataTable dt = AppCommon.sql.getProcDt("select fid,fname,fstr1,fint1 from t_fzzl where fid in (" + ToIdList(SizeCheckedCombo.EditValue) + ") and fsjz=1158 and fdetails=1 ");
@@ -59,8 +59,8 @@ namespace renritia
                         for (int i = 0; i < sx1ids.Length; i++)
                         {
                             // Rows[0] throws when a colour id has no t_fzzl row. A non-numeric id
-                            // makes long.Parse throw. Either way the catch keeps the inserts
-                            // already built for earlier colours.
+                            // makes long.Parse throw. Either way the exception reaches the
+                            // caller.
                             string fsx1Name = AppCommon.sql.getProcDt("select fstr1 from t_fzzl where fid=" + long.Parse(sx1ids[i].Trim()).ToString()).Rows[0][0].ToString();
                             // fjbtm joins the year, the number and the colour's fstr1. For
                             // example, year "2024", number "A01" and fstr1 "RD" give "2024A01RD".
@@ -77,10 +77,9 @@ namespace renritia
                     }
                 }
             }
-            catch { }
-            // The delete is prefixed even when nothing was built or an exception stopped the
-            // build. Running the batch therefore always clears the product's rows first, then adds
-            // whatever inserts were collected before any failure.
+            catch { throw; }
+            // The delete is prefixed to the built inserts. Running the batch therefore always
+            // clears the product's rows first, then adds the collected inserts.
             sqls = " delete from t_wlsx where fwl=" + _billFID + " " + sqls;
 
             return sqls;
@@ -115,10 +114,17 @@ namespace renritia
         //载入图片
         private void button1_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "*.bmp;*.jpg;*.png|*.bmp;*.jpg;*.png";
-            if (dialog.ShowDialog() == DialogResult.OK)
-                fpic.Image = Image.FromFile(dialog.FileName);
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "*.bmp;*.jpg;*.png|*.bmp;*.jpg;*.png";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    Image old = fpic.Image;
+                    using (Image img = Image.FromFile(dialog.FileName))
+                        fpic.Image = new Bitmap(img);
+                    if (old != null) old.Dispose();
+                }
+            }
         }
 
         //网络图片
