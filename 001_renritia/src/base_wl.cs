@@ -221,12 +221,9 @@ namespace renritia
             this.fks.ButtonClick  += new ButtonPressedEventHandler(this.base_ButtonClick);
             this.fsyjj.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
             this.fsyxb.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
-            this.fpp.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
-            this.fcd.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
             this.fmlcf.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
             
             this.fgys.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
-            this.fjbdw.ButtonClick += new ButtonPressedEventHandler(this.base_ButtonClick);
         }
 
         /// <summary>
