@@ -66,9 +66,8 @@ namespace renritia
 
         private void ftxm_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // This check runs before any key test, so on an empty box Escape also returns here
-            // without asking to close.
-            if (ftxm.Text.Trim() == "")
+            // On an empty box every key except Escape returns here; Escape goes on to ask about closing.
+            if (ftxm.Text.Trim() == "" && e.KeyCode != Keys.Escape)
             {
                 ftxm.Text = "";
                 ftxm.Focus();
@@ -91,13 +90,14 @@ namespace renritia
                     }
                     try
                     {
-                        // Any grid error in this block is swallowed and the box is still cleared.
+                        // A grid error in this block is reported and the box is cleared.
                         dyform.view1.FocusedRowHandle = dyform.view1.DataRowCount - 1;
                         dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
                         dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "数量", vsl);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        all.alert(ex.Message, 1);
                     }
                     ftxm.Text = "";
                 }
@@ -155,7 +155,9 @@ namespace renritia
                 // The picker runs modally; a vwlid other than the string "0" afterwards is taken
                 // as a choice, anything else discards the scan.
                 mr.ShowDialog();
-                if (mr.vwlid != "0")
+                bool picked = mr.vwlid != "0";
+                mr.Dispose();
+                if (picked)
                 {
                     dyform.view1.AddNewRow();
                     dyform.view1.FocusedColumn = dyform.view1.Columns["品名/条形码"];
