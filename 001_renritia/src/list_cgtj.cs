@@ -79,10 +79,9 @@ namespace renritia {
             // months before the server's current date, so the default range starts at the
             // beginning of that month.
             fqsrq.Text = md.all.sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // Adds one month to the server date, then subtracts the current day number; on the
-            // 15th of a month, one month ahead minus 15 days lands on the last day of the current
-            // month.
-            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // Takes the first day of the month after the server date, then subtracts one day, so
+            // the default range ends on the last day of the current month.
+            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-1,dateadd(mm,datediff(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
             md.all.dev.bandSearchLookUpEdit("仓库", frkc);
             md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
             md.all.dev.bandSearchLookUpEdit("职员", fjbr);
