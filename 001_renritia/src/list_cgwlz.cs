@@ -190,7 +190,7 @@ namespace renritia
             {
                 if (view2.DataRowCount > 0)
                     md.all.view.saveViewWidth(this, view2, all.sys.userid);
-                vselRow = view2.FocusedRowHandle;
+                int vselRow = view2.FocusedRowHandle;
 
                 string qsrq = dateText(fqsrq);
                 string jzrq = dateText(fjzrq);
