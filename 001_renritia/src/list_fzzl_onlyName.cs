@@ -513,8 +513,9 @@ namespace renritia
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.查看, 0, false) == 1)
                 cnd += " and 制单人内码=" + md.all.sys.userid;
             // The name column is aliased as the group name followed by 名称, so group X gets a
-            // column X名称; 审核人内码 is the constant 0 on every row.
-            b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,名称 "
+            // column X名称; 审核人内码 is the stored fshr when approval applies, otherwise 0.
+            string shr = b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)";
+            b.searchsqlstr = "select 内码,制单人内码," + shr + " 审核人内码,名称 "
                                 + b.fzzlGroupName
                                 + "名称,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + cnd + " order by 排序 desc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
@@ -584,7 +585,7 @@ namespace renritia
                 toolPrint.Enabled = true;
 
                 // An entry whose approver id is above 0 can only be unapproved; otherwise it can
-                // be approved or deleted. Because the query gives 0 here, rows of this list take
+                // be approved or deleted. Groups that need no approval always give 0 here and take
                 // the second branch. A value that fails to convert leaves all buttons enabled.
                 try
                 {
