@@ -177,13 +177,13 @@ namespace renritia
             if (view1.DataRowCount > 0) md.all.view.saveViewWidth(this, view1, md.all.sys.userid); //保存宽度
             vselRow = view1.FocusedRowHandle;
             string qx = "";
-            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.qxck, 0, false) == 1) qx += " and 制单人内码=" + md.all.sys.userid;
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.qxck, 0, false) == 1) qx += " and t1.fzdr=" + md.all.sys.userid;
             // t1 is the style row, t2 is its parent found through t1.fint1 (the subcategory) and
             // t4 is t2's parent (the category). t4 is left-joined, so a style whose subcategory
             // has no parent still appears with an empty category. The inner join to t_user drops
             // styles whose fzdr matches no user. The first three columns must stay 内码, 制单人内码 and
             // 审核人内码, because they are hidden by index below.
-            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t4.fname 所属商品大类,t2.fname 所属商品小类,t1.fname 款式名称,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid left join t_fzzl t4 on t2.fint1=t4.fid where t1.fsjz=1279 order by t1.fzorder asc,t1.forder asc";
+            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t4.fname 所属商品大类,t2.fname 所属商品小类,t1.fname 款式名称,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid left join t_fzzl t4 on t2.fint1=t4.fid where t1.fsjz=1279" + qx + " order by t1.fzorder asc,t1.forder asc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
 
