@@ -159,10 +159,10 @@ namespace renritia
 			vselRow=view1.FocusedRowHandle;
 			string sqlstr1="";
 			int dpq=md.all.sys.getRight(md.all.sys.getRightID (qxtitle),md.all.sys.qxtile.dpq,0,false);
-			if (dpq==1) sqlstr1+=" and 制单人内码="+md.all.sys.userid;
+			if (dpq==1) sqlstr1+=" and t1.fzdr="+md.all.sys.userid;
             // The column order of this select is fixed: the code below hides columns 0 to 2 by
             // index, so 内码, 制单人内码 and 审核人内码 must stay first. 审核人内码 is always the constant 0 here.
-            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 商品大类,t1.fname 商品小类名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1155 order by t1.fzorder asc,t1.forder asc";
+            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 商品大类,t1.fname 商品小类名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1155" + sqlstr1 + " order by t1.fzorder asc,t1.forder asc";
             int i;
 			dt=md.all.sql.getProcDt(b.searchsqlstr);
 			grid1.DataSource=dt;
