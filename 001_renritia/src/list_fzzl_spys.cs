@@ -151,12 +151,12 @@ namespace renritia
             string str = "";
             if (md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.查询, 0, false) == 1)
             {
-                str = str + " and 制单人内码=" + md.all.sys.userid;
+                str = str + " and t1.fzdr=" + md.all.sys.userid;
             }
             // The table is joined to itself through fint1 to get each entry's colour group name,
             // and to t_user on the creator. Ordering by fzorder and then forder fixes the order of
             // rows within each group.
-            this.b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 颜色组名称,t1.fname 颜色名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1157 order by t1.fzorder asc,t1.forder asc";
+            this.b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 颜色组名称,t1.fname 颜色名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1157" + str + " order by t1.fzorder asc,t1.forder asc";
             this.dt = md.all.sql.getProcDt(this.b.searchsqlstr);
             // Rebinding creates the columns in the query's order, and the fixed column indexes
             // below depend on that order.
