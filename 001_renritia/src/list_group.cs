@@ -270,7 +270,7 @@ namespace renritia
             try
             {
                 // groupID takes the parent's FID and id takes the focused node's FID, with
-                // showType 1 meaning edit. On a root node ParentNode is null, the catch swallows
+                // showType 1 meaning edit. On a root node ParentNode is null, the catch reports
                 // the error, and no dialog opens.
                 DataRowView html = (DataRowView)this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode.ParentNode);
                 group.groupID = Convert.ToInt32(html[0]);
@@ -281,8 +281,9 @@ namespace renritia
                 baseGroup fGroup = new baseGroup(this,b,group);     //资料分组
                 fGroup.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                all.alert(ex.Message, 1);
             }
         }
 
