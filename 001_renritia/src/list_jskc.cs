@@ -1021,15 +1021,17 @@ namespace renritia
 
         private void treeList1_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
-            // Any exception from the reload is swallowed, and the grid keeps its previous
-            // contents.
+            // If the reload fails, endxc still runs, the grid is cleared and the error is shown.
             if (!canRefreshList) return;
             try
             {
                 btnsmlsearch_Click(null, null);
             }
-            catch
+            catch (Exception ex)
             {
+                md.all.endxc();
+                grid1.DataSource = null;
+                md.all.alert(ex.Message, 4);
             }
         }
 
@@ -1111,7 +1113,7 @@ namespace renritia
                 {
                     // Only for audited bills. No row means the record is already gone; fshr above
                     // 0 means it is audited, so the list reloads and the delete stops. Any
-                    // exception here is swallowed, and the flow continues to the rights check.
+                    // exception here is shown and the delete stops.
                     dt = md.all.sql.getProcDt("select fshr from " + this.b.ftbl + " where fid=" + Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码")));
                     if (dt.Rows.Count == 0)
                     {
@@ -1126,8 +1128,10 @@ namespace renritia
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                md.all.alert(ex.Message, 4);
+                return;
             }
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.m_delete, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码"))) == 0) return;
 
