@@ -95,10 +95,9 @@ namespace renritia
             // DATEDIFF/DATEADD against 0 truncate to the 1st of that month, and style 23 formats
             // it as yyyy-mm-dd. So on any day of month M the start becomes the 1st of month M-2.
             fqsrq.Text = md.all.sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // Default end date: one month is added to today, then as many days as today's
-            // day-of-month are subtracted. On day 15 this lands on the last day of the current
-            // month.
-            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // Default end date: the 1st of next month, less one day, which is the last day of the
+            // current month.
+            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
 
             // Width 52 leaves room for the row numbers that view1_CustomDrawRowIndicator draws
             // into the indicator column; view2 shares the same handler and width.
