@@ -1456,6 +1456,7 @@ namespace renritia
         {
             md.setListColNumBit f = new md.setListColNumBit(this.Name, view1.Name, md.all.sys.userid);
             f.ShowDialog();
+            f.Dispose();
             md.all.view.setColNumBit(this, view1, md.all.sys.userid);
             setColSummary();
         }
@@ -1534,7 +1535,6 @@ namespace renritia
                     did = System.Convert.ToInt32(view1.GetRowCellValue(index, "内码"));
                     if (!ids.Contains(did))
                     {
-                        ids[index] = did;
                         he1 = he1 + System.Convert.ToDouble(view1.GetRowCellValue(index, "金额合计"));
                         he2 = he2 + System.Convert.ToDouble(view1.GetRowCellValue(index, "折扣合计"));
                         he3 = he3 + System.Convert.ToDouble(view1.GetRowCellValue(index, "应收金额"));
@@ -1542,6 +1542,7 @@ namespace renritia
                         he5 = he5 + System.Convert.ToDouble(view1.GetRowCellValue(index, "满减金额"));
                         he6 = he6 + System.Convert.ToDouble(view1.GetRowCellValue(index, "优惠券金额"));
                         he7 = he7 + System.Convert.ToDouble(view1.GetRowCellValue(index, "实收金额"));
+                        ids[index] = did;
                     }
                 }
                 catch
@@ -1559,8 +1560,8 @@ namespace renritia
             fssje.EditValue = he7;
             fjehj.Properties.Mask.EditMask = view1.Columns["吊牌金额"].ColumnEdit.DisplayFormat.FormatString;
             fzkhj.Properties.Mask.EditMask = view1.Columns["折扣金额"].ColumnEdit.DisplayFormat.FormatString;
-            fmjje.Properties.Mask.EditMask = view1.Columns["实收金额"].ColumnEdit.DisplayFormat.FormatString;
-            fyhq.Properties.Mask.EditMask = view1.Columns["实收金额"].ColumnEdit.DisplayFormat.FormatString;
+            fmjje.Properties.Mask.EditMask = view1.Columns["满减金额"].ColumnEdit.DisplayFormat.FormatString;
+            fyhq.Properties.Mask.EditMask = view1.Columns["优惠券金额"].ColumnEdit.DisplayFormat.FormatString;
             fysje.Properties.Mask.EditMask = view1.Columns["应收金额"].ColumnEdit.DisplayFormat.FormatString;
             fmlje.Properties.Mask.EditMask = view1.Columns["抹零金额"].ColumnEdit.DisplayFormat.FormatString;
             fssje.Properties.Mask.EditMask = view1.Columns["实收金额"].ColumnEdit.DisplayFormat.FormatString;
