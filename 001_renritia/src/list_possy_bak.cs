@@ -1272,9 +1272,10 @@ namespace renritia
                     view1.SetRowCellValue(i, "数量", null);
                     view1.SetRowCellValue(i, "吊牌金额", null);
                 }
-                if (i > 0)
+                int ds = view1.GetDataSourceRowIndex(i);
+                if (ds > 0)
                 {
-                    if (view1.GetRowCellDisplayText(i, "内码") == view1.GetRowCellDisplayText(i - 1, "内码"))
+                    if (Convert.ToString(dt.Rows[ds]["内码"]) == Convert.ToString(dt.Rows[ds - 1]["内码"]))
                     {
                         view1.SetRowCellValue(i, "整单抹零", null);
                         view1.SetRowCellValue(i, "整单实收", null);
