@@ -124,9 +124,9 @@ namespace renritia
             // two months back and DATEADD turns that back into day 1, so any day in month M yields
             // day 1 of month M−2; style 23 gives yyyy-mm-dd text.
             this.fqsrq.Text = sql.getProcDt(@"select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // Adds one month and then subtracts the current day number; on the 15th, for example,
-            // that is the 15th of next month minus 15 days, the last day of this month.
-            this.fjzrq.Text = sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // Takes day 1 of next month and steps back one day, which is the last day of this
+            // month whatever the current day number.
+            this.fjzrq.Text = sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
 
             
 
@@ -220,6 +220,7 @@ namespace renritia
         {
             if (view1.DataRowCount > 0) view.saveViewWidth(this, view1, sys.userid);
             vselRow = view1.FocusedRowHandle;
+            int selRow = vselRow;
 
             // Both bounds come from dateText, so the SQL below compares against yyyy-MM-dd text.
             string qsrq = dateText(fqsrq);
@@ -285,8 +286,8 @@ namespace renritia
             }
             // Stepping away and back forces a focus change even when the handle is unchanged, so
             // FocusedRowChanged fires and the detail grid reloads.
-            view1.FocusedRowHandle=vselRow-1;
-            view1.FocusedRowHandle=vselRow;
+            view1.FocusedRowHandle=selRow-1;
+            view1.FocusedRowHandle=selRow;
 
         }
 
