@@ -980,8 +980,8 @@ namespace renritia
                     sqlstr +=" and 总库存<=0 ";
             }
             // The first four selected columns are hidden below by index, so the column order here
-            // must not change. 审核人内码 is the literal 0 for every row.
-            b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,停用,商品组别 商品组名,条形码,品牌,商品编号,品名,助记码,总库存,单位,产地,供应商,进货价,批发价,零售价,备注,制单人,制单日期 from " + b.fvw + " " + sqlstr + " order by 内码 desc";
+            // must not change. 审核人内码 is read from fshr of the record in b.ftbl, 0 when missing.
+            b.searchsqlstr = "select 内码,制单人内码,isnull((select fshr from " + b.ftbl + " where fid=内码),0) 审核人内码,停用,商品组别 商品组名,条形码,品牌,商品编号,品名,助记码,总库存,单位,产地,供应商,进货价,批发价,零售价,备注,制单人,制单日期 from " + b.fvw + " " + sqlstr + " order by 内码 desc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
             md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);
@@ -1075,8 +1075,8 @@ namespace renritia
                 toolUnStop.Enabled = true;
                 try
                 {
-                    // The query fills 审核人内码 with 0 for every row, so this test takes the else
-                    // branch: audit and delete are enabled and un-audit is disabled.
+                    // An audited row (审核人内码 above 0) offers only un-audit. Otherwise audit and
+                    // delete are enabled and un-audit is disabled.
                     if (Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "审核人内码")) > 0)
                     {
                         toolCheck.Enabled = false;
