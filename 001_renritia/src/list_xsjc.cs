@@ -397,7 +397,7 @@ namespace renritia
         {
             try
             {
-                if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+                if (view1.DataRowCount == 0) return;
             }
             catch
             { }
