@@ -94,9 +94,9 @@ namespace renritia
             // style 23; for any day in the fifth month this gives the first day of the third
             // month.
             fqsrq.Text = md.all.sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // Subtracts today's day number from the same day next month; from day 17 of the fifth
-            // month that lands on day 31 of the fifth month.
-            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // Subtracts one day from the first day of next month; from any day of the fifth month
+            // that lands on day 31 of the fifth month.
+            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
             
             // The three lookups are bound before getlist, which reads their EditValue as integer
             // ids.
