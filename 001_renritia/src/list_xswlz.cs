@@ -99,9 +99,9 @@ namespace renritia
             // Start date is day 1 of the month two months back, formatted yyyy-MM-dd (style 23),
             // so the default range covers the current month and the two before it.
             fqsrq.Text = md.all.sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // End date is the last day of the current month: on the 10th, adding one month and
-            // subtracting 10 days lands on the current month's final day.
-            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // End date is the last day of the current month: one day before the first day of the
+            // next month.
+            fjzrq.Text = md.all.sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
             // Fills the customer selector; getlist later reads its EditValue as the customer id.
             md.all.dev.bandSearchLookUpEdit("客户", fwldw);
             view1.IndicatorWidth = 52;
@@ -186,6 +186,7 @@ namespace renritia
         {
             if (view1.DataRowCount > 0) md.all.view.saveViewWidth(this, view1, md.all.sys.userid);
             vselRow = view1.FocusedRowHandle;
+            int selRow1 = vselRow;
             string fendje = "";
             // An empty customer box adds no condition, so every customer is listed; otherwise the
             // query is limited to t1.fid equal to the selected EditValue.
@@ -232,8 +233,8 @@ namespace renritia
             }
             // Assigning a different handle first makes the next assignment a real change, so
             // FocusedRowChanged fires and getwlmx reloads grid2 for the restored row.
-            view1.FocusedRowHandle = vselRow - 1;
-            view1.FocusedRowHandle = vselRow;
+            view1.FocusedRowHandle = selRow1 - 1;
+            view1.FocusedRowHandle = selRow1;
         }
         /// <summary>
         /// Lists the focused customer's audited documents in the range by combining receipts from
