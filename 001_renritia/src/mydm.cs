@@ -105,6 +105,7 @@ namespace renritia
                 // With a single template, row 0 of dt supplies the file name.
                 r.Load(Application.StartupPath + "\\" + dt.Rows[0][0].ToString() + ".frx");
                 r.Print();
+                r.Dispose();
             }
             else
             {
@@ -152,6 +153,7 @@ namespace renritia
                     }
                     r.Load(Application.StartupPath + "\\" + a.pTempName + ".frx");
                     r.Print();
+                    r.Dispose();
                 }
             }
         }
@@ -202,6 +204,7 @@ namespace renritia
                 r.Load(Application.StartupPath + "\\" + dt.Rows[0][0].ToString() + ".frx");
                 // With a single template, the report built from row 0 of dt is previewed.
                 r.Show();
+                r.Dispose();
             }
             else
             {
@@ -246,6 +249,7 @@ namespace renritia
                     // The preview shows the template the user picked, filled with the views
                     // registered above.
                     r.Show();
+                    r.Dispose();
                 }
             }
         }

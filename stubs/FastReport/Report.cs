@@ -16,7 +16,7 @@ using System.Windows.Forms;
 
 namespace FastReport
 {
-    public class Report
+    public class Report : System.ComponentModel.Component
     {
         private readonly List<KeyValuePair<string, DataTable>> data = new List<KeyValuePair<string, DataTable>>();
         private string fileName = "";
