@@ -201,8 +201,13 @@ namespace renritia
                     report1.RegisterData(frDataSet);
                     report1.Load(Application.StartupPath + "\\" + Convert.ToString(tempdt.Rows[0][0]) + ".frx");
                     report1.Show();
+                    report1.Dispose();
+                    frDataSet.Dispose();
                 }
-                catch { ;}
+                catch (Exception ex)
+                {
+                    md.AppCommon.alert(ex.Message);
+                }
             }
             else
             {
