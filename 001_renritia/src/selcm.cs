@@ -255,7 +255,7 @@ namespace renritia
         private void getlist()
         {
             // An empty selection becomes 0 so that Convert.ToInt64 below does not throw on "".
-            if (fcmz.EditValue.ToString() == "") fcmz.EditValue = 0;
+            if (fcmz.EditValue == null || fcmz.EditValue.ToString() == "") fcmz.EditValue = 0;
             // The tick column is a bit cast from 0, so every row starts unticked; each group
             // change rebuilds dt and drops earlier ticks.
             dt = md.all.sql.getProcDt("select fid 尺码内码,convert(bit,0) 选择,fname 尺码名称 from t_fzzl where fsjz=1158 and fint1=" + Convert.ToInt64(fcmz.EditValue) + " order by fzorder asc,forder asc");
