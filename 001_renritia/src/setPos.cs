@@ -281,7 +281,7 @@ namespace renritia
                 // Inserts when no matching row exists; otherwise the row is updated by the fid
                 // found above. Each value is trimmed and quote-doubled inline rather than passed
                 // through sqlText.
-                md.all.sql.procUpdate("insert into t_fzzl (fid,fsjz,fname,fstr1,fstr2,fstr3,fstr4) values('" + md.all.bill.getMaxID(1, "t_fzzl") + "',103,'绑定微信支付','"
+                md.all.sql.procUpdate("insert into t_fzzl (fid,fsjz,fname,fdetails,fstr1,fstr2,fstr3,fstr4) values('" + md.all.bill.getMaxID(1, "t_fzzl") + "',103,'绑定微信支付',1,'"
                    + fgzhappid.Text.Trim().Replace("'", "''") + "','" + fzfshh.Text.Trim().Replace("'", "''") + "','" + fzfmy.Text.Trim().Replace("'", "''") + "','" + fzslj.Text.Trim().Replace("'", "''") + "')");
             }
             else
