@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Billing
 {
-    public class BillForm
+    public partial class BillForm
     {
         public BillingData.bills Document;
 
