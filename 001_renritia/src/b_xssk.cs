@@ -824,6 +824,7 @@ namespace renritia
                 list_cangku list_cangku = new list_cangku(bill);
                 md.all.endxc();
                 list_cangku.ShowDialog();
+                list_cangku.Dispose();
                 md.all.dev.bandSearchLookUpEdit("仓库", edit);
                 return;
             }
@@ -837,6 +838,7 @@ namespace renritia
                 list_kehu list_kehu = new list_kehu(bill);
                 md.all.endxc();
                 list_kehu.ShowDialog();
+                list_kehu.Dispose();
                 md.all.dev.bandSearchLookUpEdit("客户", fwldw);
                 return;
             }
@@ -850,6 +852,7 @@ namespace renritia
                 list_zhiyuan list_zhiyuan = new list_zhiyuan(bill);
                 md.all.endxc();
                 list_zhiyuan.ShowDialog();
+                list_zhiyuan.Dispose();
                 md.all.dev.bandSearchLookUpEdit("职员", fjbr);
                 return;
             }
