@@ -164,6 +164,7 @@ namespace renritia
             if (_wldwid == null)
             {
                 this.view1.SetRowCellValue(Convert.ToInt32(_row), "fwlz", null);
+                return;
             }
 
             vjskc = 0;
