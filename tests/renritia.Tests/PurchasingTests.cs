@@ -152,6 +152,35 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void PurchaseReceiptLeavesOutABlankLineAndKeepsTheLinesAfterIt()
+        {
+            int a = Data.Goods(Data.Name("采购甲"), 10m), b = Data.Goods(Data.Name("采购乙"), 3.5m);
+            int ck = Data.Warehouse(Data.Name("仓库"));
+            int supplier = Data.Partner(Data.Name("供应商"), "供应商"), staff = Data.Staff(Data.Name("采购员"));
+            b_cgrk bill = NewReceipt(out _);
+            Ui.Run(() =>
+            {
+                Ui.Field<SearchLookUpEdit>(bill, "fwldw").EditValue = supplier;
+                Ui.Field<SearchLookUpEdit>(bill, "frkc").EditValue = ck;
+                Ui.Field<SearchLookUpEdit>(bill, "fjbr").EditValue = staff;
+            });
+            AddLine(bill, a, 4);
+            Ui.Run(() => { bill.view1.AddNewRow(); bill.view1.SetRowCellValue(bill.view1.FocusedRowHandle, "数量", 3); });
+            AddLine(bill, b, 2);
+            Ui.Click(bill, "toolSave_Click");
+            Assert.True(Ui.Said("保存成功"), string.Join("|", Ui.Messages));
+            Assert.Equal(0m, Data.Dec("select count(*) from t_iostockentry where frkc=@p0 and fwl=0", ck));
+            Assert.Equal(47m, Data.Dec("select sum(fje) from t_iostockentry where frkc=@p0", ck));
+
+            Ui.Run(() => { bill.view1.FocusedRowHandle = 2; bill.view1.SetRowCellValue(2, "数量", null); });
+            Ui.Click(bill, "toolEdit_Click");
+            Assert.True(Ui.Said("修改成功"), string.Join("|", Ui.Messages));
+            Assert.Equal(2m, Data.Dec("select count(*) from t_iostockentry where frkc=@p0", ck));
+            Assert.Equal(40m, Data.Dec("select sum(fje) from t_iostockentry where frkc=@p0", ck));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void ReceiptIsApprovedOnSaveOnceItsSettingsMenuSaysAutomaticApproval()
         {
             int goods = Data.Goods(Data.Name("自动审核商品"), 8m);

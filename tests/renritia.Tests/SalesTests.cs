@@ -95,6 +95,29 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void WholesaleSaleLeavesOutABlankLineAndKeepsTheLinesAfterIt()
+        {
+            int a = Data.Goods(Data.Name("批发甲"), 10m, 15m), b = Data.Goods(Data.Name("批发乙"), 3m, 5m);
+            int ck = Data.Warehouse(Data.Name("仓库"));
+            int customer = Data.Partner(Data.Name("客户"), "客户");
+            b_pfxs bill = NewSale(customer, ck);
+            AddLine(bill, a, 4);
+            Ui.Run(() => { bill.view1.AddNewRow(); bill.view1.SetRowCellValue(bill.view1.FocusedRowHandle, "数量", 3); });
+            AddLine(bill, b, 2);
+            Ui.Click(bill, "toolSave_Click");
+            Assert.True(Ui.Said("保存成功"), string.Join("|", Ui.Messages));
+            Assert.Equal(0m, Data.Dec("select count(*) from t_iostockentry where fckc=@p0 and fwl=0", ck));
+            Assert.Equal(70m, Data.Dec("select sum(fje) from t_iostockentry where fckc=@p0", ck));
+
+            Ui.Run(() => { bill.view1.FocusedRowHandle = 2; bill.view1.SetRowCellValue(2, "数量", null); });
+            Ui.Click(bill, "toolEdit_Click");
+            Assert.True(Ui.Said("修改成功"), string.Join("|", Ui.Messages));
+            Assert.Equal(2m, Data.Dec("select count(*) from t_iostockentry where fckc=@p0", ck));
+            Assert.Equal(60m, Data.Dec("select sum(fje) from t_iostockentry where fckc=@p0", ck));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void WholesaleSaleListShowsTheCourierAndApprovesFromTheList()
         {
             int goods = Data.Goods(Data.Name("快递商品"), 3m, 5m);
