@@ -29,6 +29,7 @@ namespace renritia
                 md.all.endxc();
                 // ShowDialog blocks, so the rebinding below runs only after the list is closed.
                 fc.ShowDialog();
+                fc.Dispose();
                 // Passing sender refreshes whichever of the two warehouse fields was pressed.
                 md.all.dev.bandSearchLookUpEdit("仓库", sender);
             }
@@ -41,6 +42,7 @@ namespace renritia
                 list_gys fc = new list_gys(bi);
                 md.all.endxc();
                 fc.ShowDialog();
+                fc.Dispose();
                 md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
             }
             else if (e.Button.Caption == "Plus" && sender.Name == "fjbr" && !sender.Properties.ReadOnly)
@@ -52,6 +54,7 @@ namespace renritia
                 list_zhiyuan fc = new list_zhiyuan(bi);
                 md.all.endxc();
                 fc.ShowDialog();
+                fc.Dispose();
                 md.all.dev.bandSearchLookUpEdit("职员", fjbr);
             }
         }
