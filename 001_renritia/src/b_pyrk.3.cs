@@ -94,11 +94,10 @@ namespace renritia
                 try
                 {
                     // For example, a price of 12.5 and a quantity of 4 give 50. If either value
-                    // cannot be converted, the exception is swallowed and "金额" keeps its old
-                    // value.
+                    // cannot be converted, "金额" becomes 0.
                     view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
                 }
-                catch { }
+                catch { view1.SetRowCellValue(e.RowHandle, "金额", 0); }
             }
 
             
