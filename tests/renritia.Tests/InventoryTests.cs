@@ -195,6 +195,52 @@ namespace renritia.Tests
             Ui.CloseAll();
         }
 
+        [Fact]
+        public void CountPlanResetsALineWhoseGoodsIsClearedAndZeroesEveryCountFromThatLine()
+        {
+            int g1 = Data.Goods(Data.Name("清空甲"), 10m), g2 = Data.Goods(Data.Name("清空乙"), 3m);
+            int staff = Data.Staff(Data.Name("经办人")), wh = Data.Warehouse(Data.Name("盘点仓"));
+            Put(g1, wh, 5); Put(g2, wh, 4);
+            b_pdfa bill = NewBill<list_pdfa, b_pdfa>("盘点方案", out list_pdfa list);
+            Ui.ClearMessages();
+            Ui.Run(() => { bill.view1.AddNewRow(); bill.view1.SetRowCellValue(0, "品名/条形码", g1); });
+            Assert.True(Ui.Said("先填写盘点库仓"), string.Join("|", Ui.Messages));
+            Head(bill, "fckc", wh, "fjbr", staff);
+            Ui.Run(() => { bill.view1.SetRowCellValue(0, "品名/条形码", g1); bill.view1.SetRowCellValue(0, "盘点数量", 7); });
+            Lines(bill, "盘点数量", g2, 1);
+            Ui.Run(() => { bill.view1.FocusedRowHandle = 1; bill.view1.SetRowCellValue(1, "品名/条形码", null); });
+            Assert.Equal(0m, Ui.Run(() => Convert.ToDecimal(bill.view1.GetRowCellValue(1, "账面数量"))));
+            Ui.Click(bill, "btnClearPDSL_Click");
+            Assert.Equal(-5m, Ui.Run(() => Convert.ToDecimal(bill.view1.GetRowCellValue(0, "盈亏"))));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void CountSurplusSkipsALineWhoseGoodsIsClearedAndKeepsItsPartnerOnSaveAndEdit()
+        {
+            int g1 = Data.Goods(Data.Name("盘盈甲"), 8m), g2 = Data.Goods(Data.Name("盘盈乙"), 5m), g3 = Data.Goods(Data.Name("盘盈丙"), 2m);
+            int supplier = Data.Partner(Data.Name("供应商"), "供应商"), staff = Data.Staff(Data.Name("经办人"));
+            int wh = Data.Warehouse(Data.Name("入库仓"));
+            b_pyrk bill = NewBill<list_pyrk, b_pyrk>("盘盈入库", out list_pyrk list);
+            Ui.ClearMessages();
+            Ui.Run(() => { bill.view1.AddNewRow(); bill.view1.SetRowCellValue(0, "品名/条形码", g1); });
+            Assert.True(Ui.Said("先填写入库仓"), string.Join("|", Ui.Messages));
+            Head(bill, "fwldw", supplier, "frkc", wh, "fjbr", staff);
+            Ui.Run(() => bill.view1.SetRowCellValue(0, "品名/条形码", g1));
+            Lines(bill, "数量", g2, 2, g3, 3);
+            Ui.Run(() => { bill.view1.FocusedRowHandle = 1; bill.view1.SetRowCellValue(1, "品名/条形码", null); });
+            Action saved = () =>
+            {
+                Assert.Equal(2m, Data.Dec("select count(*) from t_iostockentry where fid=@p0", bill.b.fid));
+                Assert.Equal(14m, Data.Dec("select sum(fje) from t_iostockentry where fid=@p0 and fwl in (@p1,@p2) and fwldw=@p3", bill.b.fid, g1, g3, supplier));
+            };
+            Ui.Click(bill, "toolSave_Click");
+            saved();
+            Ui.Click(bill, "toolEdit_Click");
+            saved();
+            Ui.CloseAll();
+        }
+
         /// <summary>Saves a count plan of one warehouse with one line (goods, counted qty) and gives its id.</summary>
         static int Plan(int wh, int staff, int goods, int counted)
         {
