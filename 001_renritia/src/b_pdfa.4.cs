@@ -71,15 +71,15 @@ namespace renritia
         }
 
         /// <summary>
-        /// One insert per grid line up to the first line without goods: book quantity 账面数量 as
-        /// fsl, counted quantity 盘点数量 as fpdsl, both warehouses the count warehouse.
+        /// One insert per grid line with goods (a line without goods is skipped): book quantity
+        /// 账面数量 as fsl, counted quantity 盘点数量 as fpdsl, both warehouses the count warehouse.
         /// </summary>
         string lines(List<object> args)
         {
             string s = "";
             for (int i = 0; i < view1.DataRowCount; i++)
             {
-                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) break;
+                if (view1.GetRowCellValue(i, "品名/条形码") == null || view1.GetRowCellValue(i, "品名/条形码") == DBNull.Value) continue;
                 vwl = toint(view1.GetRowCellValue(i, "商品内码"));
                 vdw = toint(view1.GetRowCellValue(i, "单位"));
                 vsl = todec(view1.GetRowCellValue(i, "账面数量"));
