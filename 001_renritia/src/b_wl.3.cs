@@ -131,7 +131,15 @@ namespace renritia
                     {
                         for (int j = 0; j <= Convert.ToInt32(view1.GetRowCellValue(i, "打印张数")) - 1; j++)
                         {
-                            md.all.sql.procUpdate("insert into t_fzzl (fint1,fint2,fint3,fsjz,fid) values(" + b.fid + "," + view1.GetRowCellValue(i, "fysid") + "," + view1.GetRowCellValue(i, "fcmid") + ",102," + md.all.bill.getMaxID(1, "t_fzzl") + ")");
+                            try
+                            {
+                                md.all.sql.procUpdate("insert into t_fzzl (fint1,fint2,fint3,fsjz,fid) values(" + b.fid + "," + view1.GetRowCellValue(i, "fysid") + "," + view1.GetRowCellValue(i, "fcmid") + ",102," + md.all.bill.getMaxID(1, "t_fzzl") + ")");
+                            }
+                            catch (Exception ex)
+                            {
+                                md.all.alert("标签数据生成失败：" + ex.Message, 4);
+                                return;
+                            }
                         }
                     }
                 }
