@@ -263,6 +263,50 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void GoodsListApprovesARecordThatThenOpensApprovedAndIsUnapproved()
+        {
+            Kit k = new Kit();
+            b_wl f = NewGoods(k, "审核衬衫" + k.n);
+            Ui.Click(f, "toolSave_Click");
+            int goods = Fid(f);
+            list_wl list = Data.Menu<list_wl>("基础资料", "商品资料");
+            GridView v = Ui.Field<GridView>(list, "view1");
+            Ui.Click(list, "btnsmlsearch_Click");
+            Focus(v, goods);
+            Ui.Click(list, "toolCheck_Click");
+            Assert.Equal(1, N("select fshr from t_wl where fid=@p0", goods));
+            Focus(v, goods);
+            Assert.False(Ui.Run(() => Ui.Field<ToolStripButton>(list, "toolCheck").Enabled));
+            Assert.True(Ui.Run(() => Ui.Field<ToolStripButton>(list, "toolUnCheck").Enabled));
+            Ui.Click(list, "toolShow_Click");
+            f = Ui.Open<b_wl>();
+            Assert.True(Ui.Run(() => Ui.Field<TextEdit>(f, "fname").Properties.ReadOnly));
+            Ui.Click(list, "toolUnCheck_Click");
+            Assert.Equal(0, N("select fshr from t_wl where fid=@p0", goods));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void GoodsWithoutASupplierRaisesItsReceiptFromTheChosenInboundSupplier()
+        {
+            Kit k = new Kit();
+            b_wl f = NewGoods(k, "无供应商衬衫" + k.n);
+            Ui.Run(() => Ui.Field<SearchLookUpEdit>(f, "fgys").EditValue = null);
+            Ui.Click(f, "toolSave_Click");
+            int id = Fid(f);
+            Ui.Run(() =>
+            {
+                Ui.Field<SearchLookUpEdit>(f, "frkgys").EditValue = k.supplier;
+                Ui.Field<SearchLookUpEdit>(f, "frkc").EditValue = 2;
+                Ui.Field<SearchLookUpEdit>(f, "frkjbr").EditValue = k.staff;
+                Ui.Field<TextEdit>(f, "frksl").Text = "5";
+            });
+            Ui.Click(f, "btnAutoSaveCGRK_Click");
+            Assert.Equal(k.supplier, N("select fwldw from t_iostockentry where fwl=@p0", id));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void ARecordInUseIsNotDeletedAndAnUnusedOneIs()
         {
             string n = Data.Name("");
