@@ -459,6 +459,32 @@ namespace renritia.Tests
             Ui.CloseAll();
         }
 
+        [Fact]
+        public void ScanEntryAsksWhetherToCloseWhenEscapeIsPressedOnTheEmptyBox()
+        {
+            b_qtrk bill = NewBill<list_qtrk, b_qtrk>("其他入库", out list_qtrk list);
+            Head(bill, "frkc", 2);
+            insert_saoma scan = null;
+            Ui.ClearMessages();
+            Ui.OnDialog = f =>
+            {
+                if (!(f is insert_saoma)) return false;
+                if (scan != null) return true;
+                scan = (insert_saoma)f;
+                f.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try { Call(f, "ftxm_PreviewKeyDown", Ui.Field<TextBox>(f, "ftxm"), new PreviewKeyDownEventArgs(Keys.Escape)); }
+                    finally { f.Close(); }
+                }));
+                return true;
+            };
+            try { Ui.Click(bill, "btnsm_Click"); }
+            finally { Ui.OnDialog = f => false; }
+            Ui.Run(() => scan.Dispose());
+            Assert.True(Ui.Said("是否关闭自动扫码录入方式"), string.Join("|", Ui.Messages));
+            Ui.CloseAll();
+        }
+
         /// <summary>Presses the "+" button of a header lookup and gives the dialog it opened ("" when none).</summary>
         static string Plus(Form bill, string lookup)
         {
