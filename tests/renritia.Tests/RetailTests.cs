@@ -538,6 +538,51 @@ namespace renritia.Tests
             }
         }
 
+        [Fact]
+        public void ExchangeMayGiveMoreGoodsThanWereSoldAndAClearedLineDropsItsGoods()
+        {
+            int wh = Data.Warehouse(Data.Name("门店"));
+            int staff = Data.Staff(Data.Name("收银员"));
+            int unit = Unit();
+            int shirt = Data.Goods(Data.Name("衬衫"), 50, 60, 100);
+            int socks = Data.Goods(Data.Name("袜子"), 3, 4, 8);
+            int tie = Data.Goods(Data.Name("领带"), 10, 20, 30);
+            SqlDb.Execute("update t_wl set fjbdw=@p0 where fid in (@p1,@p2,@p3)", unit, shirt, socks, tie);
+            Terminal(wh, staff);
+            Pay("现金");
+            try
+            {
+                b_possy pos = OpenPos();
+                Scan(pos, Barcode(shirt));
+                Scan(pos, "");
+                string billno = (string)LastSale()["fbillno"];
+                var th = Modal<b_posTuiHuo>(() => Call(pos, "ftxm_ButtonClick", null,
+                    new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(Ui.Field<ButtonEdit>(pos, "ftxm").Properties.Buttons[2])));
+                Ui.Run(() => Ui.Field<TextEdit>(th, "fsrcno").EditValue = billno);
+                Ui.Click(th, "btnsearch_Click");
+                var lines = Ui.Field<GridView>(th, "view1");
+                Ui.Run(() => lines.SetRowCellValue(0, "选择", true));
+                var swap = Ui.Field<GridView>(th, "view2");
+                Ui.Run(() => { swap.AddNewRow(); swap.SetRowCellValue(swap.FocusedRowHandle, "品名/条形码", socks.ToString()); });
+                Ui.Run(() => swap.SetRowCellValue(swap.FocusedRowHandle, "品名/条形码", null));
+                Assert.Equal("0", Ui.Run(() => Convert.ToString(swap.GetRowCellValue(swap.FocusedRowHandle, "商品内码"))));
+                Ui.Run(() => swap.SetRowCellValue(swap.FocusedRowHandle, "品名/条形码", tie.ToString()));
+                Ui.Run(() => { swap.AddNewRow(); swap.SetRowCellValue(swap.FocusedRowHandle, "品名/条形码", socks.ToString()); });
+                Ui.ClearMessages();
+                Ui.Click(th, "btnHH_Click");
+                Assert.True(Ui.Said("换货成功了！"), string.Join("|", Ui.Messages));
+                Assert.Equal(0m, Data.Stock(shirt, wh));
+                Assert.Equal(-1m, Data.Stock(tie, wh));
+                Assert.Equal(-1m, Data.Stock(socks, wh));
+                CloseModal(th);
+            }
+            finally
+            {
+                Ui.OnDialog = f => false;
+                Ui.CloseAll();
+            }
+        }
+
         // ---- POS销售记录 ----
 
         [Fact]
