@@ -764,5 +764,49 @@ namespace renritia.Tests
                 Ui.CloseAll();
             }
         }
+
+        [Fact]
+        public void RedemptionOfMoreThanTheStockIsRefusedWhileNegativeStockIsBarred()
+        {
+            int wh = Data.Warehouse(Data.Name("门店"));
+            int staff = Data.Staff(Data.Name("经办人"));
+            int goods = Data.Goods(Data.Name("水杯"), 5, 8, 10);
+            SqlDb.Execute("insert into t_fzzl (fid,fname,fsjz,fdetails,fint1,fint2) values ((select max(fid)+1 from t_fzzl),@p0,@p1,1,@p2,30)",
+                Data.Name("兑换"), md.all.sys.getfzzlid("兑换商品资料"), goods);
+            SqlDb.Execute("select kcmxb_add(@p0,@p1,0,0,2)", wh, goods);
+            string card = Data.Name("DH");
+            Member(card, points: 100);
+            object setting = Data.Scalar("select fstr1 from t_fzzl where fsjz=99 and fdetails=1 and fint1=0 order by fid");
+            SqlDb.Execute("update t_fzzl set fstr1='1' where fsjz=99 and fdetails=1 and fint1=0");
+            md.all.sys.getsysObj();
+            try
+            {
+                list_dhck list = Data.Menu<list_dhck>("零售管理", "积分兑换出库");
+                Ui.Click(list, "toolAdd_Click");
+                b_dhck bill = Ui.Open<b_dhck>();
+                Ui.ClearMessages();
+                Ui.Run(() =>
+                {
+                    Ui.Field<TextEdit>(bill, "fkhtext").Text = card;
+                    Ui.Field<SearchLookUpEdit>(bill, "fckc").EditValue = wh;
+                    Ui.Field<SearchLookUpEdit>(bill, "frkc").EditValue = wh;
+                    Ui.Field<SearchLookUpEdit>(bill, "fjbr").EditValue = staff;
+                    bill.view1.AddNewRow();
+                    bill.view1.SetRowCellValue(bill.view1.FocusedRowHandle, "品名/条形码", goods.ToString());
+                    bill.view1.SetRowCellValue(bill.view1.FocusedRowHandle, "数量", 3);       // 2 in stock
+                });
+                Ui.Click(bill, "toolSave_Click");
+                Assert.True(Ui.Said("系统不让负库存出库"), string.Join("|", Ui.Messages));
+                Ui.Run(() => bill.view1.SetRowCellValue(0, "数量", 2));
+                Ui.Click(bill, "toolSave_Click");
+                Assert.True(Ui.Said("保存成功！"), string.Join("|", Ui.Messages));
+            }
+            finally
+            {
+                SqlDb.Execute("update t_fzzl set fstr1=@p0 where fsjz=99 and fdetails=1 and fint1=0", setting);
+                md.all.sys.getsysObj();
+                Ui.CloseAll();
+            }
+        }
     }
 }
