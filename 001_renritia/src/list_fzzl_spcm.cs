@@ -151,9 +151,9 @@ namespace renritia
                 strWhere += " and t1.fzdr=" + md.all.sys.userid;
             #endregion
 
-            // Joins t_fzzl to itself through fint1 to get each size's group name. It selects a
-            // literal 0 as 审核人内码, so every loaded row takes the not-audited branch in resettool.
-            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 尺码组名称,t1.fname 尺码名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1158" + strWhere + " order by t1.fzorder asc,t1.forder asc";
+            // Joins t_fzzl to itself through fint1 to get each size's group name. 审核人内码 is
+            // t1.fshr when approval applies, otherwise 0.
+            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码," + (b.fshbz == "无需审核" ? "0" : "t1.fshr") + " 审核人内码,t2.fname 尺码组名称,t1.fname 尺码名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1158" + strWhere + " order by t1.fzorder asc,t1.forder asc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
             #endregion
