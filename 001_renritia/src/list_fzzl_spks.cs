@@ -183,7 +183,7 @@ namespace renritia
             // has no parent still appears with an empty category. The inner join to t_user drops
             // styles whose fzdr matches no user. The first three columns must stay 内码, 制单人内码 and
             // 审核人内码, because they are hidden by index below.
-            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t4.fname 所属商品大类,t2.fname 所属商品小类,t1.fname 款式名称,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid left join t_fzzl t4 on t2.fint1=t4.fid where t1.fsjz=1279" + qx + " order by t1.fzorder asc,t1.forder asc";
+            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码," + (b.fshbz == "无需审核" ? "0" : "t1.fshr") + " 审核人内码,t4.fname 所属商品大类,t2.fname 所属商品小类,t1.fname 款式名称,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid left join t_fzzl t4 on t2.fint1=t4.fid where t1.fsjz=1279" + qx + " order by t1.fzorder asc,t1.forder asc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
 
