@@ -161,8 +161,8 @@ namespace renritia
 			int dpq=md.all.sys.getRight(md.all.sys.getRightID (qxtitle),md.all.sys.qxtile.dpq,0,false);
 			if (dpq==1) sqlstr1+=" and t1.fzdr="+md.all.sys.userid;
             // The column order of this select is fixed: the code below hides columns 0 to 2 by
-            // index, so 内码, 制单人内码 and 审核人内码 must stay first. 审核人内码 is always the constant 0 here.
-            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 商品大类,t1.fname 商品小类名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1155" + sqlstr1 + " order by t1.fzorder asc,t1.forder asc";
+            // index, so 内码, 制单人内码 and 审核人内码 must stay first. 审核人内码 is fshr when approval applies, else 0.
+            b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码," + (b.fshbz == "无需审核" ? "0" : "t1.fshr") + " 审核人内码,t2.fname 商品大类,t1.fname 商品小类名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1155" + sqlstr1 + " order by t1.fzorder asc,t1.forder asc";
             int i;
 			dt=md.all.sql.getProcDt(b.searchsqlstr);
 			grid1.DataSource=dt;
@@ -242,8 +242,7 @@ namespace renritia
                 toolUnCheck.Enabled=true;
                 toolDel.Enabled=true;
                 toolPrint.Enabled=true;
-                // Because the list query returns 0 for 审核人内码, the else branch applies to this
-                // list; a non-numeric value makes Convert throw, and the catch leaves all buttons
+                // A non-numeric 审核人内码 makes Convert throw, and the catch leaves all buttons
                 // enabled.
                 try
                 {
