@@ -156,7 +156,7 @@ namespace renritia
             // The table is joined to itself through fint1 to get each entry's colour group name,
             // and to t_user on the creator. Ordering by fzorder and then forder fixes the order of
             // rows within each group.
-            this.b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码,0 审核人内码,t2.fname 颜色组名称,t1.fname 颜色名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1157" + str + " order by t1.fzorder asc,t1.forder asc";
+            this.b.searchsqlstr = "select  t1.fid 内码,t1.fzdr 制单人内码," + (this.b.fshbz == "无需审核" ? "0" : "t1.fshr") + " 审核人内码,t2.fname 颜色组名称,t1.fname 颜色名称,t1.fstr1 编码,t1.fbz 备注 from t_fzzl t1 inner join t_fzzl t2 on t1.fint1=t2.fid inner join t_user t3 on t1.fzdr=t3.fid where t1.fsjz=1157" + str + " order by t1.fzorder asc,t1.forder asc";
             this.dt = md.all.sql.getProcDt(this.b.searchsqlstr);
             // Rebinding creates the columns in the query's order, and the fixed column indexes
             // below depend on that order.
@@ -262,8 +262,7 @@ namespace renritia
         /// <summary>
         /// With no rows, or when focus is on a group row (empty 内码), every row action is disabled.
         /// Otherwise approve, unapprove and delete are chosen from 审核人内码: a value above 0 allows
-        /// only unapprove. The list query selects a constant 0 for that column, so rows take the
-        /// second branch. A value that cannot be converted leaves all of them enabled.
+        /// only unapprove. A value that cannot be converted leaves all of them enabled.
         /// </summary>
         private void resettool()
         {
