@@ -160,10 +160,9 @@ namespace renritia {
             // listed; for example, userid 7 appends " and 制单人内码=7".
             if(md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.qx_ck, 0, false) == 1) sPublic += " and 制单人内码=" + md.all.sys.userid;
 
-            // The query returns a constant 0 as 审核人内码. resettool therefore reads every row as
-            // unapproved: approve and delete are enabled and revoke is disabled. Column order
+            // 审核人内码 is fshr when approval applies, else 0. Column order
             // matters because the first three columns are hidden by index below.
-            b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,名称,助记码,字符串1,字符串2,字符串3,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + sPublic + " order by 排序 desc";
+            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称,助记码,字符串1,字符串2,字符串3,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + sPublic + " order by 排序 desc";
 
             dt = md.all.sql.getProcDt(b.searchsqlstr);
 
