@@ -142,8 +142,8 @@ namespace renritia
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.lookall, 0, false) == 1) s += " and 制单人内码=" + md.all.sys.userid;
 
             // The select order matters: 内码, 制单人内码 and 审核人内码 are the first three columns, which are
-            // hidden by index below; 审核人内码 is a constant 0 here.
-            b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,名称,助记码,字符串1 业务数据表,字符串2 业务数据字段,字符串3 根基数据表,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + s + " order by 排序 desc";
+            // hidden by index below; 审核人内码 is fshr when approval applies, else 0.
+            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称,助记码,字符串1 业务数据表,字符串2 业务数据字段,字符串3 根基数据表,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + s + " order by 排序 desc";
 
             dt = md.all.sql.getProcDt(b.searchsqlstr);
 
@@ -216,8 +216,7 @@ namespace renritia
                 try
                 {
                     // Approved rows (审核人内码 > 0) allow only revoke; otherwise approve and delete
-                    // are allowed. Because the list query selects a constant 0 for this column,
-                    // the else branch is always taken.
+                    // are allowed.
                     if (Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "审核人内码")) > 0)
                     {
                         toolCheck.Enabled = false;
