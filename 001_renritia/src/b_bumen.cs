@@ -850,6 +850,8 @@ namespace renritia
             this.fzjm.Text = this.dt.Rows[0]["fzjm"].ToString();
             this.fzdr.EditValue = this.dt.Rows[0]["fzdr"];
             this.fzdrq.Text = this.dt.Rows[0]["fzdrq"].ToString();
+            this.fshr.EditValue = this.dt.Rows[0]["fshr"];
+            this.fshrq.Text = this.dt.Rows[0]["fshrq"].ToString();
             this.fsjz.EditValue = this.dt.Rows[0]["fsjz"];
             // The showdataing flag on b is raised only around these assignments. Keep the reset to
             // 0 after them so the flag isn't left set.
