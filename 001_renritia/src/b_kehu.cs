@@ -242,6 +242,7 @@ namespace renritia
                 list_group group = new list_group(bill, this.zllx);
                 md.all.endxc();
                 group.ShowDialog();
+                group.Dispose();
                 this.bandGroup();
             }
         }
@@ -1115,6 +1116,7 @@ namespace renritia
             setprint print = new setprint(this.b);
             print.StartPosition = FormStartPosition.CenterScreen;
             print.ShowDialog();
+            print.Dispose();
         }
 
         public void toolexit_Click(object sender, EventArgs e)
