@@ -227,6 +227,7 @@ namespace renritia
                 list_group group = new list_group(bill, this.zllx);
                 md.all.endxc();
                 group.ShowDialog();
+                group.Dispose();
                 md.all.dev.bandTreeListLookUpEdit("仓库组", this.fsjz);
             }
         }
@@ -1031,6 +1032,7 @@ namespace renritia
             setprint print = new setprint(this.b);
             print.StartPosition = FormStartPosition.CenterScreen;
             print.ShowDialog();
+            print.Dispose();
         }
 
         public void toolexit_Click(object sender, EventArgs e)
