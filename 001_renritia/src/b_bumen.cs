@@ -1204,6 +1204,7 @@ namespace renritia
             setprint form = new setprint(this.b);
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -1246,6 +1247,7 @@ namespace renritia
                 list_group group = new list_group(bill, this.zllx);
                 md.all.endxc();
                 group.ShowDialog();
+                group.Dispose();
                 md.all.dev.bandTreeListLookUpEdit("部门组", this.fsjz);
             }
         }
