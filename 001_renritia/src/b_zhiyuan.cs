@@ -264,6 +264,7 @@ namespace renritia
                 list_group group = new list_group(bill, "");
                 md.all.endxc();
                 group.ShowDialog();
+                group.Dispose();
                 this.bandGroup();
             }
         }
@@ -1190,6 +1191,7 @@ namespace renritia
             setprint print = new setprint(this.b);
             print.StartPosition = FormStartPosition.CenterScreen;
             print.ShowDialog();
+            print.Dispose();
         }
 
         public void toolexit_Click(object sender, EventArgs e)
