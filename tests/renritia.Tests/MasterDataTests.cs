@@ -646,5 +646,76 @@ namespace renritia.Tests
             Assert.Equal(name, Ui.Run(() => v.GetRowCellDisplayText(Row(v, id), "尺码名称")));
             Ui.CloseAll();
         }
+
+        [Fact]
+        public void SizeListShowsAUserWhoMaySeeOnlyHisOwnSizesNoOtherOnes()
+        {
+            int group = Data.Fzzl(1106, Data.Name("码组"));
+            int mine = Data.Fzzl(1158, Data.Name("尺码"), "A", group), other = Data.Fzzl(1158, Data.Name("尺码"), "B", group);
+            int user = N("select max(fid)+1 from t_user");
+            SqlServer.SqlDb.Execute("insert into t_user (fid,fno,fname) values (@p0,@p1,@p1) update t_fzzl set fzdr=@p0 where fid=@p2", user, Data.Name("u"), other);
+            SqlServer.SqlDb.Execute("update t_userright set flevel=1 where fuserid=1 and frightid=1 and fkind=0");
+            try
+            {
+                list_fzzl_spcm list = Data.Menu<list_fzzl_spcm>("基础资料", "商品尺码");
+                GridView v = Ui.Field<GridView>(list, "view1");
+                Assert.NotEqual(-1, Row(v, mine));
+                Assert.Equal(-1, Row(v, other));
+            }
+            finally { SqlServer.SqlDb.Execute("update t_userright set flevel=2 where fuserid=1 and frightid=1 and fkind=0"); Ui.CloseAll(); }
+        }
+
+        [Fact]
+        public void SeasonApprovedInItsListCanBeUnapprovedThere()
+        {
+            int id = Data.Fzzl(1105, Data.Name("季节"), "Q");
+            SqlServer.SqlDb.Execute("update t_bill set fshbz='手工审核' where fid=2001");
+            try
+            {
+                list_fzzl_NameAndNo list = Data.Menu<list_fzzl_NameAndNo>("基础资料", "商品季节");
+                GridView v = Ui.Field<GridView>(list, "view1");
+                Focus(v, id);
+                Ui.Click(list, "toolCheck_Click");
+                Assert.Equal(1, N("select fshr from t_fzzl where fid=@p0", id));
+                Focus(v, id);
+                Assert.True(Ui.Run(() => list.toolUnCheck.Enabled && !list.toolCheck.Enabled));
+                Ui.Click(list, "toolUnCheck_Click");
+                Assert.Equal(0, N("select fshr from t_fzzl where fid=@p0", id));
+            }
+            finally { SqlServer.SqlDb.Execute("update t_bill set fshbz='无需审核' where fid=2001"); Ui.CloseAll(); }
+        }
+
+        [Fact]
+        public void ApprovedSupplierOpensLocked()
+        {
+            int id = Data.Partner(Data.Name("供应商"), "供应商");
+            SqlServer.SqlDb.Execute("update t_wldw set fshr=1,fshrq=now() where fid=@p0", id);
+            list_gys list = Data.Menu<list_gys>("基础资料", "供应商资料");
+            Focus(Ui.Field<GridView>(list, "view1"), id);
+            Ui.Click(list, "toolShow_Click");
+            b_gys f = Ui.Open<b_gys>();
+            Assert.True(Ui.Run(() => Ui.Field<TextEdit>(f, "fname").Properties.ReadOnly));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void GroupMayNotBeMovedBelowItsOwnSubgroup()
+        {
+            int root = N("select fid from t_gsjg where fdetails=0 and fzllx='仓库' and fsjz=0");
+            string name = Data.Name("仓库组");
+            int parent = Data.NextId("t_gsjg");
+            SqlServer.SqlDb.Execute("insert into t_gsjg (fid,fname,fzllx,fsjz,fdetails) values (@p0,@p1,'仓库',@p2,0)", parent, name, root);
+            int child = Data.NextId("t_gsjg");
+            SqlServer.SqlDb.Execute("insert into t_gsjg (fid,fname,fzllx,fsjz,fdetails) values (@p0,@p1,'仓库',@p2,0)", child, Data.Name("仓库组"), parent);
+            list_cangku list = Data.Menu<list_cangku>("基础资料", "仓库资料");
+            Ui.Run(() => Pick(Ui.Field<TreeList>(list, "treeList1"), name));
+            Ui.ClearMessages();
+            OnDialog<baseGroup>(d => { Ui.Field<TreeListLookUpEdit>(d, "FSJZ").EditValue = child; Call(d, "btnEdit_Click"); });
+            try { Ui.Click(list, "btneditgroup_Click"); }
+            finally { Ui.OnDialog = d => false; }
+            Assert.True(Ui.Said("上级分组不能为编辑对象自己"), string.Join("|", Ui.Messages));
+            Assert.Equal(root, N("select fsjz from t_gsjg where fid=@p0", parent));
+            Ui.CloseAll();
+        }
     }
 }
