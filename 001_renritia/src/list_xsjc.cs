@@ -31,7 +31,7 @@ namespace renritia
             qxtitle = b.ftitle;
 
             fqsrq.Text = all.sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            fjzrq.Text = all.sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            fjzrq.Text = all.sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
 
             all.dev.bandSearchLookUpEdit("仓库", fckc);
 
