@@ -149,10 +149,9 @@ namespace renritia
             // The server computes the start date as day 1 of the month two months back, in style
             // 23 (yyyy-mm-dd); e.g. any day in month 5 gives the 1st of month 3.
             this.fqsrq.Text = sql.getProcDt("select convert(varchar(20),DATEADD(mm,DATEDIFF(mm,0,dateadd(month,-2,getdate())),0),23)").Rows[0][0].ToString();
-            // The end date is the last day of the current month: add one month, then subtract
-            // today's day number. E.g. on the 15th of month 5, adding a month gives the 15th of
-            // month 6, and subtracting 15 days gives the last day of month 5.
-            this.fjzrq.Text = sql.getProcDt("select convert(varchar(20),dateadd(d,-day(getdate()),dateadd(m,1,getdate())),23)").Rows[0][0].ToString();
+            // The end date is the last day of the current month: the 1st of next month, less one
+            // day.
+            this.fjzrq.Text = sql.getProcDt("select convert(varchar(20),dateadd(d,-1,DATEADD(mm,DATEDIFF(mm,0,getdate())+1,0)),23)").Rows[0][0].ToString();
             // fckc has to be bound here, before getlist reads its Text and EditValue.
             dev.bandSearchLookUpEdit("仓库", this.fckc);
             // 0x34 is 52 pixels, wide enough for the row numbers that view1_CustomDrawRowIndicator
