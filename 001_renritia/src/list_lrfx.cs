@@ -541,7 +541,7 @@ namespace renritia
             // permission check and the preview.
             try
             {
-                if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+                if (view1.DataRowCount == 0) return;
             }
             catch { }
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.pri, 0, true) == 0) return;
