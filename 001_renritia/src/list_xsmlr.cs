@@ -1186,14 +1186,14 @@ namespace renritia
         }
 
         /// <summary>
-        /// Returns early on an empty list or an empty 内码 in the focused row. Errors from that test
-        /// are ignored, and the 打印 right check follows.
+        /// Returns early on an empty list (the report has no 内码 column). Errors from that test are
+        /// ignored, and the 打印 right check follows.
         /// </summary>
         private void toolPrint_Click(object sender, EventArgs e)
         {
             try
             {
-                if ((this.view1.DataRowCount == 0) || (this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") == ""))
+                if (this.view1.DataRowCount == 0)
                 {
                     return;
                 }
@@ -1208,7 +1208,8 @@ namespace renritia
         }
 
         /// <summary>
-        /// Same guard as toolPrint_Click, but against view2 and its focused row.
+        /// Returns early on an empty view2 or an empty 内码 in its focused row; the 打印 right check
+        /// follows.
         /// </summary>
         private void toolPrintDetails_Click(object sender, EventArgs e)
         {
