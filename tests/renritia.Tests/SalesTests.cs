@@ -314,5 +314,31 @@ namespace renritia.Tests
             Assert.Equal(6m, val("当前即时库存"));
             Ui.CloseAll();
         }
+
+        [Fact]
+        public void CustomerLedgerKeepsTheFocusedCustomerOnSearch()
+        {
+            int customer = Data.Partner(Data.Name("客户"), "客户");
+            int goods = Data.Goods(Data.Name("往来商品"), 5m, 10m);
+            StockDoc(3020, customer, 2, goods, 5, 10, true);
+            StockDoc(3020, customer, 2, goods, 6, 10, true);
+            list_xswlz list = Data.Menu<list_xswlz>("销售管理", "销售往来账");
+            Func<int> focused = () => Ui.Run(() => Convert.ToInt32(list.view1.GetRowCellValue(list.view1.FocusedRowHandle, "内码")));
+            Ui.Run(() => list.view1.FocusedRowHandle = Enumerable.Range(0, list.view1.DataRowCount).First(i => Convert.ToInt32(list.view1.GetRowCellValue(i, "内码")) == customer));
+            Assert.Equal(customer, focused());
+            Ui.Click(list, "btnsmlsearch_Click");
+            Assert.Equal(customer, focused());
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void SalesAgainstClosingStockPrintsItsReport()
+        {
+            list_xsjc list = Data.Menu<list_xsjc>("销售管理", "销售与期末库存");
+            Assert.True(Ui.Run(() => list.view1.DataRowCount) > 0);
+            Ui.Click(list, "toolPrint_Click");
+            Assert.True(Ui.Run(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "打印预览")));
+            Ui.CloseAll();
+        }
     }
 }
