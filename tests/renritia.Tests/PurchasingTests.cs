@@ -401,5 +401,21 @@ namespace renritia.Tests
             Assert.Equal(Data.Scalar("select fname from t_gsjg where fid=@p0", ck), Cell(list.view1, "品名", name, "入库仓"));
             Ui.CloseAll();
         }
+
+        [Fact]
+        public void SupplierLedgerKeepsTheFocusedSupplierOnSearch()
+        {
+            int supplier = Data.Partner(Data.Name("供应商"), "供应商");
+            int goods = Data.Goods(Data.Name("往来商品"), 10m);
+            StockDoc(3010, supplier, 2, goods, 5, 10, true);
+            StockDoc(3010, supplier, 2, goods, 10, 10, true);
+            list_cgwlz list = Data.Menu<list_cgwlz>("采购管理", "采购往来账");
+            Func<int> focused = () => Ui.Run(() => Convert.ToInt32(list.view1.GetRowCellValue(list.view1.FocusedRowHandle, "内码")));
+            Ui.Run(() => list.view1.FocusedRowHandle = Enumerable.Range(0, list.view1.DataRowCount).First(i => Convert.ToInt32(list.view1.GetRowCellValue(i, "内码")) == supplier));
+            Assert.Equal(supplier, focused());
+            Ui.Click(list, "btnsmlsearch_Click");
+            Assert.Equal(supplier, focused());
+            Ui.CloseAll();
+        }
     }
 }
