@@ -247,6 +247,19 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void IncomeExpenseSummaryKeepsTheFocusedAccountOnSearch()
+        {
+            int a = Account();
+            Doc(6040, DateTime.Today, 1, a, 40);
+            Doc(6030, DateTime.Today, -1, a, 15);
+            list_sztj list = Data.Menu<list_sztj>("资金管理", "收支统计");
+            Ui.Run(() => list.view1.FocusedRowHandle = Row(list.view1, a));
+            Ui.Click(list, "btnsmlsearch_Click");
+            Assert.Equal(a, Ui.Run(() => Convert.ToInt32(list.view1.GetRowCellValue(list.view1.FocusedRowHandle, "内码"))));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void ProfitAnalysisCountsFlaggedOtherIncomeAndExpensePerMonthOrOverTheRange()
         {
             int a = Account();
@@ -273,6 +286,16 @@ namespace renritia.Tests
             Ui.Click(list, "btnsmlsearch_Click");
             Assert.Equal(1, Ui.Run(() => list.view1.DataRowCount));
             Assert.Equal(both, Cell(list.view1, 0, "利润分析"));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void ProfitAnalysisPrintsItsReport()
+        {
+            list_lrfx list = Data.Menu<list_lrfx>("资金管理", "利润分析");
+            Assert.True(Ui.Run(() => list.view1.DataRowCount) > 0);
+            Ui.Click(list, "toolPrint_Click");
+            Assert.True(Ui.Run(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "打印预览")));
             Ui.CloseAll();
         }
 
