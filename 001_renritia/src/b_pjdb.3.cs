@@ -203,14 +203,14 @@ namespace renritia
 
             }
             // For example, price 25 and quantity 3 give an amount of 75. Values that do not
-            // convert leave the amount unchanged.
+            // convert, such as a cleared cell, set the amount to 0.
             if (e.Column.FieldName == "数量" || e.Column.FieldName == "单价")
             {
                 try
                 {
                     view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
                 }
-                catch { }
+                catch { view1.SetRowCellValue(e.RowHandle, "金额", 0); }
             }
         }
 
