@@ -81,9 +81,9 @@ namespace renritia
         {
             // Changes made while b.showdataing equals 1 are ignored.
             if (b.showdataing == 1) return;
-            // This checks the focused row, not e.RowHandle. A cleared cell holding null passes
-            // this check and is reset below.
-            if (this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == System.DBNull.Value) return;
+            // This checks the focused row, not e.RowHandle. A cleared product cell passes this
+            // check once the warehouse is filled and its line is reset below.
+            if (this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == System.DBNull.Value && (e.Column.FieldName != "品名/条形码" || fckc.Text == "")) return;
             if (fckc.Text == "")
             {
                 all.alert("先填写出库仓！", 4);
@@ -94,7 +94,7 @@ namespace renritia
             }
             if (e.Column.FieldName == "品名/条形码")
             {
-                if (this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == null)
+                if (this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == null || this.view1.GetRowCellValue(this.view1.FocusedRowHandle, "品名/条形码") == System.DBNull.Value)
                 {
                     this.view1.SetRowCellValue(this.view1.FocusedRowHandle, "商品内码", 0);
                     this.view1.SetRowCellValue(this.view1.FocusedRowHandle, "品牌", null);
