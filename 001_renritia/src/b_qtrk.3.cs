@@ -251,7 +251,7 @@ namespace renritia
         public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             if (b.showdataing == 1) return;
-            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) return;
+            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value && (e.Column.FieldName != "品名/条形码" || frkc.Text == "")) return;
             if(frkc.Text=="")
             {
                 all.alert("先填写入库仓！", 4);
@@ -261,7 +261,7 @@ namespace renritia
             }
             if (e.Column.FieldName == "品名/条形码")
             {
-                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null)
+                if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null || view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value)
                 {
                     view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
                     view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
