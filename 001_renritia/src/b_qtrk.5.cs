@@ -49,6 +49,7 @@ namespace renritia
                 list_gys l = new list_gys(d);
                 md.all.endxc();
                 l.ShowDialog();
+                l.Dispose();
                 // Rebinds the fwldw field directly, not the sender.
                 md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
             }
@@ -65,6 +66,7 @@ namespace renritia
                 list_zhiyuan m = new list_zhiyuan(d);
                 md.all.endxc();
                 m.ShowDialog();
+                m.Dispose();
                 md.all.dev.bandSearchLookUpEdit("职员", fjbr);
             }
         }
