@@ -32,6 +32,7 @@ namespace renritia
                 list_cangku list_cangku = new list_cangku(bill);
                 all.endxc();
                 list_cangku.ShowDialog();
+                list_cangku.Dispose();
                 // Rebinds the editor that raised the event, so fckc and frkc each refresh
                 // themselves.
                 all.dev.bandSearchLookUpEdit("仓库", edit);
@@ -48,6 +49,7 @@ namespace renritia
                 list_gys list_gys = new list_gys(bill3);
                 all.endxc();
                 list_gys.ShowDialog();
+                list_gys.Dispose();
                 all.dev.bandSearchLookUpEdit("供应商", this.fwldw);
             }
             else if (e.Button.Caption == "Plus" && edit.Name == "fjbr" && !edit.Properties.ReadOnly)
@@ -63,6 +65,7 @@ namespace renritia
                 list_zhiyuan list_zhiyuan = new list_zhiyuan(bill5);
                 all.endxc();
                 list_zhiyuan.ShowDialog();
+                list_zhiyuan.Dispose();
                 all.dev.bandSearchLookUpEdit("职员", this.fjbr);
             }
         }
