@@ -43,6 +43,7 @@ namespace renritia
                     list_cangku _frm = new list_cangku(_bill);
                     all.endxc();
                     _frm.ShowDialog();
+                    _frm.Dispose();
                     all.dev.bandSearchLookUpEdit("仓库", (dynamic)sender);
                 }
                 else
@@ -57,6 +58,7 @@ namespace renritia
                         list_kehu _frm = new list_kehu(_bill);
                         all.endxc();
                         _frm.ShowDialog();
+                        _frm.Dispose();
                         all.dev.bandSearchLookUpEdit("客户", fwldw);
                     }
                     else
@@ -72,6 +74,7 @@ namespace renritia
                             list_zhiyuan _frm = new list_zhiyuan(_bill);
                             all.endxc();
                             _frm.ShowDialog();
+                            _frm.Dispose();
                             all.dev.bandSearchLookUpEdit("职员", fjbr);
                         }
                     }
