@@ -166,6 +166,46 @@ namespace renritia.Tests
         }
 
         [Fact]
+        public void TransferSlipSkipsALineWhoseGoodsWasClearedAndKeepsTheLinesAfterIt()
+        {
+            int g1 = Data.Goods(Data.Name("调拨丙"), 10m), g2 = Data.Goods(Data.Name("调拨丁"), 3m), g3 = Data.Goods(Data.Name("调拨戊"), 5m);
+            int staff = Data.Staff(Data.Name("经办人"));
+            int from = Data.Warehouse(Data.Name("调出仓")), to = Data.Warehouse(Data.Name("调入仓"));
+            b_pjdb bill = NewBill<list_pjdb, b_pjdb>("仓库调拨", out list_pjdb list);
+            Head(bill, "fckc", from, "frkc", to, "fjbr", staff);
+            Lines(bill, "数量", g1, 4, g2, 1, g3, 2);
+            Ui.Run(() =>
+            {
+                bill.view1.FocusedRowHandle = 1;
+                bill.view1.SetRowCellValue(1, "品名/条形码", null);
+            });
+            Assert.Equal(0m, Ui.Run(() => Convert.ToDecimal(bill.view1.GetRowCellValue(1, "金额"))));
+            string lines = "select count(*) from t_iostockentry where fid=@p0 and ftype=@p1 and fwl=@p2";
+            Ui.Click(bill, "toolSave_Click");
+            Assert.Equal(0m, Data.Dec(lines, bill.b.fid, bill.b.id, 0));
+            Assert.Equal(2m, Data.Dec(lines, bill.b.fid, bill.b.id, g3));
+            Ui.Click(bill, "toolEdit_Click");
+            Assert.Equal(0m, Data.Dec(lines, bill.b.fid, bill.b.id, 0));
+            Assert.Equal(2m, Data.Dec(lines, bill.b.fid, bill.b.id, g3));
+            Ui.CloseAll();
+        }
+
+        [Fact]
+        public void OtherReceiptLineWhoseQuantityIsClearedIsSavedWithoutItsOldAmount()
+        {
+            int goods = Data.Goods(Data.Name("其他入库丙"), 10m);
+            int supplier = Data.Partner(Data.Name("供应商"), "供应商"), staff = Data.Staff(Data.Name("经办人"));
+            int wh = Data.Warehouse(Data.Name("入库仓"));
+            b_qtrk bill = NewBill<list_qtrk, b_qtrk>("其他入库", out list_qtrk list);
+            Head(bill, "fwldw", supplier, "frkc", wh, "fjbr", staff);
+            Lines(bill, "数量", goods, 4);
+            Ui.Run(() => bill.view1.SetRowCellValue(0, "数量", null));
+            Ui.Click(bill, "toolSave_Click");
+            Assert.Equal(0m, Data.Dec("select sum(fje) from t_iostockentry where fid=@p0 and ftype=@p1", bill.b.fid, bill.b.id));
+            Ui.CloseAll();
+        }
+
+        [Fact]
         public void CountPlanApprovalRaisesSurplusAndShortageBillsAndUnapprovalRemovesThem()
         {
             int more = Data.Goods(Data.Name("盘盈商品"), 10m), less = Data.Goods(Data.Name("盘亏商品"), 3m);
