@@ -307,7 +307,7 @@ namespace renritia
                     try
                     {
                         object vkc = view1.GetRowCellValue(i, "即时库存");
-                        if ((vkc == DBNull.Value ? 0 : Convert.ToDouble(vkc)) <= 0 && Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)
+                        if ((vkc == DBNull.Value ? 0 : Convert.ToDouble(vkc)) < Convert.ToDouble(view1.GetRowCellValue(i, "数量")) && Convert.ToDouble(view1.GetRowCellValue(i, "数量")) > 0)
                         { md.all.alert("发现有负库存商品要出库，系统不让负库存出库的！", md.all.imgtype.warn); return; }
                     }
                     catch { }
