@@ -34,7 +34,7 @@ namespace renritia
                 {
                     try
                     {
-                        if (Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) <= 0 && Convert.ToDouble(view1.GetRowCellValue(i,"数量")) > 0 )
+                        if (Convert.ToDouble(view1.GetRowCellValue(i, "即时库存")) < Convert.ToDouble(view1.GetRowCellValue(i,"数量")) && Convert.ToDouble(view1.GetRowCellValue(i,"数量")) > 0 )
                         {
                             all.alert("发现有负库存商品要出库，系统不让负库存出库的！", 4);
                             return;
