@@ -81,6 +81,12 @@ namespace renritia.Tests
                 Ui.Click(bill, "toolSave_Click");
                 Assert.True(Ui.Said("发现有负库存商品要出库，系统不让负库存出库的！"), string.Join("|", Ui.Messages));
                 Assert.Equal(0m, Data.Dec("select count(*) from t_iostock where fwldw=@p0", customer));
+                Stock(ck, goods, 1);
+                b_pfxs more = NewSale(customer, ck);
+                AddLine(more, goods, 2);
+                Ui.Click(more, "toolSave_Click");
+                Assert.True(Ui.Said("发现有负库存商品要出库，系统不让负库存出库的！"), string.Join("|", Ui.Messages));
+                Assert.Equal(0m, Data.Dec("select count(*) from t_iostock where fwldw=@p0", customer));
             }
             finally
             {
