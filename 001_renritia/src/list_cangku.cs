@@ -175,8 +175,8 @@ namespace renritia
             if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.修改, 0, false) == 1) qxtitle1 += " and 制单人内码=" + sys.userid;
 
            // The aliases become the grid column names that other methods look up by text; 审核人内码 is
-           // selected as the constant 0, so every row here reads as not approved.
-           b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,停用,机构组名 仓库组名,机构名称 仓库名称,助记码,联系人,联系电话,机构地址 仓库地址,备注 from " + b.fvw
+           // fshr when approval applies, else 0.
+           b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,机构组名 仓库组名,机构名称 仓库名称,助记码,联系人,联系电话,机构地址 仓库地址,备注 from " + b.fvw
                             + " where 机构类型='仓库' "
                             + qxtitle1
                             + " order by 组排序 asc,排序 asc";
