@@ -160,10 +160,10 @@ namespace renritia
 			{
 				querier += " and 制单人内码=" + md.all.sys.userid;
 			}
-			// The first three columns are 内码, 制单人内码 and 审核人内码. The last of these is selected as
-			// the constant 0 for every row. They are hidden by index further down, so this column
+			// The first three columns are 内码, 制单人内码 and 审核人内码. The last of these is fshr when
+			// approval applies, else 0. They are hidden by index further down, so this column
 			// order must stay fixed.
-			b.searchsqlstr = "select 内码,制单人内码,0 审核人内码,名称 账户名称,助记码,字符串1 账户账号,字符串2 账户类型,账户余额,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + querier + " order by 排序 desc";
+			b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称 账户名称,助记码,字符串1 账户账号,字符串2 账户类型,账户余额,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + querier + " order by 排序 desc";
 			dt = md.all.sql.getProcDt(b.searchsqlstr);
 			grid1.DataSource = dt;
 			md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);
@@ -209,8 +209,7 @@ namespace renritia
 		/// <summary>
 		/// Disables row actions when there are no rows or the focused row has no 内码, such as a
 		/// group row. Otherwise it enables them and lets the approver id choose between approve and
-		/// unapprove. Because the list query sets 审核人内码 to 0, a row from this list falls into the
-		/// else branch.
+		/// unapprove.
 		/// </summary>
 		private void resettool()
 		{
