@@ -31,7 +31,7 @@ namespace renritia
                     crkbl.loadbill(all.sys.getitemid("仓库资料"));
                     // ShowDialog blocks until the list closes, so the rebind below runs
                     // afterwards.
-                    list_cangku cangku = new list_cangku(crkbl); all.endxc(); cangku.ShowDialog();
+                    list_cangku cangku = new list_cangku(crkbl); all.endxc(); cangku.ShowDialog(); cangku.Dispose();
                     all.dev.bandSearchLookUpEdit("仓库", sender);
                 }
                 else if (sender.Name == "fwldw" && !sender.Properties.ReadOnly)
@@ -41,7 +41,7 @@ namespace renritia
                     all.startxc();
                     all.bill ysbl = new all.bill();
                     ysbl.loadbill(all.sys.getitemid("供应商资料"));
-                    list_gys gys = new list_gys(ysbl); all.endxc(); gys.ShowDialog();
+                    list_gys gys = new list_gys(ysbl); all.endxc(); gys.ShowDialog(); gys.Dispose();
                     // Rebinds the fwldw field directly rather than through sender.
                     all.dev.bandSearchLookUpEdit((object)"供应商", fwldw);
                 }
@@ -53,7 +53,7 @@ namespace renritia
                     all.startxc();
                     all.bill mchk = new all.bill();
                     mchk.loadbill(all.sys.getitemid("职员资料"));
-                    list_zhiyuan zhiyuan = new list_zhiyuan(mchk); all.endxc(); zhiyuan.ShowDialog();
+                    list_zhiyuan zhiyuan = new list_zhiyuan(mchk); all.endxc(); zhiyuan.ShowDialog(); zhiyuan.Dispose();
                     all.dev.bandSearchLookUpEdit((object)"职员", fjbr);
                 }
             }
