@@ -615,6 +615,7 @@ namespace renritia
                 list_zhiyuan list_zhiyuan = new list_zhiyuan(bill);
                 md.all.endxc();
                 list_zhiyuan.ShowDialog();
+                list_zhiyuan.Dispose();
                 md.all.dev.bandSearchLookUpEdit("职员", this.fjbr);
             }
         }
