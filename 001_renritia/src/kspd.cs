@@ -94,6 +94,7 @@ namespace renritia
                     ftxm.Tag = ftxm.Text.Trim();
                     getOneFromMore frmsub = new getOneFromMore(dt);
                     frmsub.ShowDialog();
+                    frmsub.Dispose();
                     if (frmsub.vwlid != "0")
                     {
                         fdqpm.EditValue = frmsub.vwlid;
