@@ -21,75 +21,75 @@ namespace renritia
             {
                 return;
             }
-            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
-            ((ColumnView)view1).FocusedRowHandle = ((BaseView)view1).RowCount - 2;
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(fzdr.EditValue), true) == 0) { return; }
+            view1.FocusedRowHandle = view1.RowCount - 2;
             if (!all.bill.checkmust(this))
             {
                 return;
             }
-            if (Convert.ToDateTime(((Control)frq).Text) < Convert.ToDateTime("1990-01-01"))
+            if (Convert.ToDateTime(frq.Text) < Convert.ToDateTime("1990-01-01"))
             {
 
                 all.alert("日期不能小于1990-01-01，这样会影响产品库存！", 4);
-                ((Control)frq).Focus();
+                frq.Focus();
             }
             else
             {
-                if (((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(0, "品名/条形码") == DBNull.Value)
+                if (view1.GetRowCellValue(0, "品名/条形码") == null || view1.GetRowCellValue(0, "品名/条形码") == DBNull.Value)
                 {
                     all.alert("未填写分录行数据！", 1);
-                    ((Control)grid1).Focus();
+                    grid1.Focus();
                     return;
                 }
-                action = " update " + b.ftbl + " set frq='" + sqlstr(((Control)frq).Text) + "',fwldw='" + sqlstr(((BaseEdit)fwldw).EditValue) + "',fjbr='" + sqlstr(((BaseEdit)fjbr).EditValue) + "',fbz='" + sqlstr(((BaseEdit)fbz).EditValue) + "',fkdid='" + sqlstr(((BaseEdit)fkdid).EditValue) + "',fkddh='" + sqlstr(((Control)fkddh).Text.Trim()) + "' where fid=" + b.fid;
+                action = " update " + b.ftbl + " set frq='" + sqlstr(frq.Text) + "',fwldw='" + sqlstr(fwldw.EditValue) + "',fjbr='" + sqlstr(fjbr.EditValue) + "',fbz='" + sqlstr(fbz.EditValue) + "',fkdid='" + sqlstr(fkdid.EditValue) + "',fkddh='" + sqlstr(fkddh.Text.Trim()) + "' where fid=" + b.fid;
                 action = action + " delete from " + b.ftbl1 + " where fid=" + b.fid;
-                for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+                for (int rowHandle = 0; rowHandle < view1.DataRowCount; rowHandle++)
                 {
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == null || ((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "品名/条形码") == null || view1.GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
                         continue;
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "品名/条形码") == DBNull.Value)
                         vwl = "0";
                     else
-                        vwl = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"));
+                        vwl = Convert.ToInt32(view1.GetRowCellValue(rowHandle, "商品内码"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "单位") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "单位") == DBNull.Value)
                         vdw = "0";
                     else
-                        vdw = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "单位"));
+                        vdw = Convert.ToInt32(view1.GetRowCellValue(rowHandle, "单位"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "数量") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "数量") == DBNull.Value)
                         vsl = "0";
                     else
-                        vsl = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "数量"));
+                        vsl = Convert.ToDouble(view1.GetRowCellValue(rowHandle, "数量"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "单价") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "单价") == DBNull.Value)
                         vdj = "0";
                     else
-                        vdj = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "单价"));
+                        vdj = Convert.ToDouble(view1.GetRowCellValue(rowHandle, "单价"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "金额") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "金额") == DBNull.Value)
                         vje = "0";
                     else
-                        vje = Convert.ToDouble(((ColumnView)view1).GetRowCellValue(rowHandle, "金额"));
+                        vje = Convert.ToDouble(view1.GetRowCellValue(rowHandle, "金额"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "出库仓") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "出库仓") == DBNull.Value)
                         vckc = "0";
                     else
-                        vckc = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "出库仓"));
+                        vckc = Convert.ToInt32(view1.GetRowCellValue(rowHandle, "出库仓"));
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "入库仓") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "入库仓") == DBNull.Value)
                         vrkc = "0";
                     else
-                        vrkc = Convert.ToInt32(((ColumnView)view1).GetRowCellValue(rowHandle, "入库仓"));
+                        vrkc = Convert.ToInt32(view1.GetRowCellValue(rowHandle, "入库仓"));
 
-                    vckc = ((BaseEdit)fckc).EditValue;
-                    vrkc = ((BaseEdit)frkc).EditValue;
+                    vckc = fckc.EditValue;
+                    vrkc = frkc.EditValue;
 
-                    if (((ColumnView)view1).GetRowCellValue(rowHandle, "描述") == DBNull.Value)
+                    if (view1.GetRowCellValue(rowHandle, "描述") == DBNull.Value)
                         vms = "";
                     else
-                        vms = ((ColumnView)view1).GetRowCellDisplayText(rowHandle, "描述");
-                    action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw) values(" + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + sqlstr(vms) + "',-1,'" + sqlstr(((Control)frq).Text) + "','" + sqlstr(((BaseEdit)fwldw).EditValue) + "') ";
+                        vms = view1.GetRowCellDisplayText(rowHandle, "描述");
+                    action = action + " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fwldw) values(" + b.id + "," + b.fid + "," + vwl + "," + vdw + "," + vys + "," + vcm + "," + vsl + "," + vdj + "," + vje + "," + vzk + "," + vckc + "," + vrkc + ",'" + sqlstr(vms) + "',-1,'" + sqlstr(frq.Text) + "','" + sqlstr(fwldw.EditValue) + "') ";
                 }
                 all.sql.procUpdate(action);
                 if (b.fmsgedit == 1)
@@ -100,18 +100,18 @@ namespace renritia
         }
         public void toolPrintView_Click(object sender, EventArgs e)
         {
-            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(fzdr.EditValue), true) == 0) { return; }
             mydm.printviewbill(b);
         }
         public void toolPrint_Click(object sender, EventArgs e)
         {
-            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.打印, Convert.ToInt32(fzdr.EditValue), true) == 0) { return; }
             mydm.printbill(b);
         }
         public void toolCheck_Click(object sender, EventArgs e)
         {
-            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.审核, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
-            if (!all.bill.chkshenhe(b.fid, b.ftbl, ((Control)fbillno).Text))
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.审核, Convert.ToInt32(fzdr.EditValue), true) == 0) { return; }
+            if (!all.bill.chkshenhe(b.fid, b.ftbl, fbillno.Text))
             {
                 loadbill();
                 return;
@@ -119,21 +119,21 @@ namespace renritia
             action = " update " + b.ftbl + " set fshr=" + all.sys.userid + ",fshrq=getdate() where fid=" + b.fid;
             action = action + " update " + b.ftbl1 + " set fshzt=1 where fid=" + b.fid;
             all.sql.procUpdate(action);
-            ((BaseEdit)fshr).EditValue = all.sys.userid;
-            ((Control)fshrq).Text = all.sql.getSqlLongDate();
+            fshr.EditValue = all.sys.userid;
+            fshrq.Text = all.sql.getSqlLongDate();
             if (b.fmsgsh == 1) all.alert("审核成功！", 1);
-            for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+            for (int rowHandle = 0; rowHandle < view1.DataRowCount; rowHandle++)
             {
-                getjskc(((BaseEdit)fckc).EditValue, ((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
+                getjskc(fckc.EditValue, view1.GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
             }
             all.bill.seteditreadonly(this, true);
-            (picsh).Visible = true;
+            picsh.Visible = true;
             b.settoolenable("审核");
         }
         public void toolUnCheck_Click(object sender, EventArgs e)
         {
-            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.反审, Convert.ToInt32(((BaseEdit)fzdr).EditValue), true) == 0) { return; }
-            if (all.bill.chkfanshenhe(b.fid, b.ftbl, ((Control)fbillno).Text))
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.反审, Convert.ToInt32(fzdr.EditValue), true) == 0) { return; }
+            if (all.bill.chkfanshenhe(b.fid, b.ftbl, fbillno.Text))
             {
                 loadbill();
                 return;
@@ -142,16 +142,16 @@ namespace renritia
             action = action + " update " + b.ftbl1 + " set fshzt=0 where fid=" + b.fid;
 
             all.sql.procUpdate(action);
-            ((BaseEdit)fshr).EditValue = null;
-            ((Control)fshrq).Text = null;
+            fshr.EditValue = null;
+            fshrq.Text = null;
             if (b.fmsgfs == 1)
                 all.alert("反审成功！", 1);
-            for (int rowHandle = 0; rowHandle < ((BaseView)view1).DataRowCount; rowHandle++)
+            for (int rowHandle = 0; rowHandle < view1.DataRowCount; rowHandle++)
             {
-                getjskc(((BaseEdit)fckc).EditValue, ((ColumnView)view1).GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
+                getjskc(fckc.EditValue, view1.GetRowCellValue(rowHandle, "商品内码"), 0, 0, rowHandle);
             }
             all.bill.seteditreadonly(this, false);
-            (picsh).Visible = false;
+            picsh.Visible = false;
             b.settoolenable("反审");
         }
         public void toolFirst_Click(object sender, EventArgs e)
@@ -258,14 +258,14 @@ namespace renritia
             b_wl sfradd = new b_wl(b);
             all.endxc();
             sfradd.ShowDialog();
-            ((ColumnView)view1).Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
+            view1.Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
         }
         private void btnselsp_Click(object sender, EventArgs e)
         {
-            if (((Control)fckc).Text == "")
+            if (fckc.Text == "")
             {
                 all.alert("先填写出库仓！", 4);
-                ((Control)fckc).Focus();
+                fckc.Focus();
             }
             else
             {
@@ -278,10 +278,10 @@ namespace renritia
 
         private void btnsm_Click(object sender, EventArgs e)
         {
-            if (((Control)fckc).Text == "")
+            if (fckc.Text == "")
             {
                 all.alert("先填写出库仓！", 4);
-                ((Control)fckc).Focus();
+                fckc.Focus();
             }
             else
             {
@@ -294,58 +294,58 @@ namespace renritia
 
         private void vdelLink_Click(object sender, EventArgs e)
         {
-            ((ColumnView)view1).DeleteSelectedRows();
+            view1.DeleteSelectedRows();
         }
 
         public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             bool flag = (b.showdataing == 1); if (flag) return;
-            flag = (((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码") == DBNull.Value); if (flag) return;
-            flag = (((Control)fckc).Text == ""); if (flag)
+            flag = (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value); if (flag) return;
+            flag = (fckc.Text == ""); if (flag)
             {
                 all.alert("先填写出库仓！", 4);
-                ((ColumnView)view1).SetRowCellValue(e.RowHandle, e.Column, null);
-                ((Control)fckc).Focus();
+                view1.SetRowCellValue(e.RowHandle, e.Column, null);
+                fckc.Focus();
             }
             else
             {
                 flag = (e.Column.FieldName == "品名/条形码"); if (flag)
                 {
-                    flag = (((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码") == null); if (flag)
+                    flag = (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null); if (flag)
                     {
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品内码", 0);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品牌", null);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名", null);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品编号", null);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单位", null);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "数量", 0);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", 0);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "金额", 0);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "出库仓", null);
-                        ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "入库仓", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "品名", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "单位", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "数量", 0);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "单价", 0);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "金额", 0);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "出库仓", null);
+                        view1.SetRowCellValue(view1.FocusedRowHandle, "入库仓", null);
                     }
                     else
                     {
-                        dt = all.sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,批发价 from v_wl where 内码='" + sqlstr(((ColumnView)view1).GetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名/条形码")) + "'");
+                        dt = all.sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,批发价 from v_wl where 内码='" + sqlstr(view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码")) + "'");
                         flag = (dt.Rows.Count > 0); if (flag)
                         {
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品内码", dt.Rows[0]["内码"]);
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品牌", dt.Rows[0]["品牌"]);
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "品名", dt.Rows[0]["品名"]);
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "商品编号", dt.Rows[0]["商品编号"]);
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单位", dt.Rows[0]["单位内码"]);
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "数量", 1);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", dt.Rows[0]["内码"]);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", dt.Rows[0]["品牌"]);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "品名", dt.Rows[0]["品名"]);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "商品编号", dt.Rows[0]["商品编号"]);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "单位", dt.Rows[0]["单位内码"]);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "数量", 1);
                             dtjg = all.sql.getProcDt("select top 1 t2.fxpfj from t_jgtz t1 inner join t_jgtzentry t2 on t1.fid=t2.fid where t1.fshr>0 and t2.fwl='" + sqlstr(dt.Rows[0]["内码"]) + "' order by t1.fid desc");
                             flag = (dtjg.Rows.Count > 0); if (flag)
                             {
-                                ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", dtjg.Rows[0]["fxpfj"]);
+                                view1.SetRowCellValue(view1.FocusedRowHandle, "单价", dtjg.Rows[0]["fxpfj"]);
                             }
                             else
                             {
-                                ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "单价", dt.Rows[0]["批发价"]);
+                                view1.SetRowCellValue(view1.FocusedRowHandle, "单价", dt.Rows[0]["批发价"]);
                             }
-                            ((ColumnView)view1).SetRowCellValue(((ColumnView)view1).FocusedRowHandle, "金额", ((ColumnView)view1).GetRowCellDisplayText(((ColumnView)view1).FocusedRowHandle, "单价"));
-                            getjskc(((BaseEdit)fckc).EditValue, dt.Rows[0]["内码"], dt.Rows[0]["颜色内码"], dt.Rows[0]["尺码内码"], ((ColumnView)view1).FocusedRowHandle);
+                            view1.SetRowCellValue(view1.FocusedRowHandle, "金额", view1.GetRowCellDisplayText(view1.FocusedRowHandle, "单价"));
+                            getjskc(fckc.EditValue, dt.Rows[0]["内码"], dt.Rows[0]["颜色内码"], dt.Rows[0]["尺码内码"], view1.FocusedRowHandle);
                         }
                     }
                 }
@@ -353,10 +353,10 @@ namespace renritia
                 {
                     try
                     {
-                        ((ColumnView)view1).SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(((ColumnView)view1).GetRowCellValue(e.RowHandle, "数量")));
+                        view1.SetRowCellValue(e.RowHandle, "金额", Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "单价")) * Convert.ToDouble(view1.GetRowCellValue(e.RowHandle, "数量")));
 
                     }
-                    catch { ((ColumnView)view1).SetRowCellValue(e.RowHandle, "金额", 0); }
+                    catch { view1.SetRowCellValue(e.RowHandle, "金额", 0); }
                 }
             }
         }
