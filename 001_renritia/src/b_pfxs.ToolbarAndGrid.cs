@@ -156,8 +156,8 @@ namespace renritia
         }
         public void toolFirst_Click(object sender, EventArgs e)
         {
-            bool flag = fids == null; if (flag) return;
-            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            if (fids == null) return;
+            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
             fid_index = 0;
             b.fid = fids[fid_index];
             loadbill();
@@ -168,13 +168,12 @@ namespace renritia
         }
         public void toolPreview_Click(object sender, EventArgs e)
         {
-            bool flag = fids == null; if (flag) return;
-            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
-            flag = fid_index > 0; if (flag) fid_index--;
+            if (fids == null) return;
+            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
+            if (fid_index > 0) fid_index--;
             b.fid = fids[fid_index];
             loadbill();
-            flag = fid_index == 0;
-            if (flag)
+            if (fid_index == 0)
             {
                 toolFirst.Enabled = false;
                 toolPreview.Enabled = false;
@@ -191,13 +190,12 @@ namespace renritia
         }
         public void toolNext_Click(object sender, EventArgs e)
         {
-            bool flag = fids == null; if (flag) return;
-            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
-            flag = fid_index < (fids.Count<int>() - 1); if (flag) fid_index++;
+            if (fids == null) return;
+            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
+            if (fid_index < (fids.Count<int>() - 1)) fid_index++;
             b.fid = fids[fid_index];
             loadbill();
-            flag = fid_index == (fids.Count<int>() - 1);
-            if (flag)
+            if (fid_index == (fids.Count<int>() - 1))
             {
                 toolFirst.Enabled = true;
                 toolPreview.Enabled = true;
@@ -214,8 +212,8 @@ namespace renritia
         }
         public void toolEnd_Click(object sender, EventArgs e)
         {
-            bool flag = fids == null; if (flag) return;
-            flag = fids.Count<int>() == 0; if (flag) { all.alert("没有发现单据！", 4); return; }
+            if (fids == null) return;
+            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
             fid_index = fids.Count<int>() - 1;
             b.fid = fids[fid_index];
             loadbill();
@@ -299,9 +297,9 @@ namespace renritia
 
         public void view1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            bool flag = (b.showdataing == 1); if (flag) return;
-            flag = (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value); if (flag) return;
-            flag = (fckc.Text == ""); if (flag)
+            if (b.showdataing == 1) return;
+            if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == DBNull.Value) return;
+            if (fckc.Text == "")
             {
                 all.alert("先填写出库仓！", 4);
                 view1.SetRowCellValue(e.RowHandle, e.Column, null);
@@ -309,9 +307,9 @@ namespace renritia
             }
             else
             {
-                flag = (e.Column.FieldName == "品名/条形码"); if (flag)
+                if (e.Column.FieldName == "品名/条形码")
                 {
-                    flag = (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null); if (flag)
+                    if (view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码") == null)
                     {
                         view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", 0);
                         view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", null);
@@ -327,7 +325,7 @@ namespace renritia
                     else
                     {
                         dt = all.sql.getProcDt("select 内码,条形码,品名,品牌,年份,商品编号,季节,适用性别,大类,小类,款式,0 颜色内码,0 尺码内码,单位内码,批发价 from v_wl where 内码='" + sqlstr(view1.GetRowCellValue(view1.FocusedRowHandle, "品名/条形码")) + "'");
-                        flag = (dt.Rows.Count > 0); if (flag)
+                        if (dt.Rows.Count > 0)
                         {
                             view1.SetRowCellValue(view1.FocusedRowHandle, "商品内码", dt.Rows[0]["内码"]);
                             view1.SetRowCellValue(view1.FocusedRowHandle, "品牌", dt.Rows[0]["品牌"]);
@@ -336,7 +334,7 @@ namespace renritia
                             view1.SetRowCellValue(view1.FocusedRowHandle, "单位", dt.Rows[0]["单位内码"]);
                             view1.SetRowCellValue(view1.FocusedRowHandle, "数量", 1);
                             dtjg = all.sql.getProcDt("select top 1 t2.fxpfj from t_jgtz t1 inner join t_jgtzentry t2 on t1.fid=t2.fid where t1.fshr>0 and t2.fwl='" + sqlstr(dt.Rows[0]["内码"]) + "' order by t1.fid desc");
-                            flag = (dtjg.Rows.Count > 0); if (flag)
+                            if (dtjg.Rows.Count > 0)
                             {
                                 view1.SetRowCellValue(view1.FocusedRowHandle, "单价", dtjg.Rows[0]["fxpfj"]);
                             }
@@ -349,7 +347,7 @@ namespace renritia
                         }
                     }
                 }
-                flag = (e.Column.FieldName == "数量" || e.Column.FieldName == "单价"); if (flag)
+                if (e.Column.FieldName == "数量" || e.Column.FieldName == "单价")
                 {
                     try
                     {
