@@ -157,7 +157,7 @@ namespace renritia
         public void toolFirst_Click(object sender, EventArgs e)
         {
             if (fids == null) return;
-            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
+            if (fids.Count() == 0) { all.alert("没有发现单据！", 4); return; }
             fid_index = 0;
             b.fid = fids[fid_index];
             loadbill();
@@ -169,7 +169,7 @@ namespace renritia
         public void toolPreview_Click(object sender, EventArgs e)
         {
             if (fids == null) return;
-            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
+            if (fids.Count() == 0) { all.alert("没有发现单据！", 4); return; }
             if (fid_index > 0) fid_index--;
             b.fid = fids[fid_index];
             loadbill();
@@ -191,11 +191,11 @@ namespace renritia
         public void toolNext_Click(object sender, EventArgs e)
         {
             if (fids == null) return;
-            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
-            if (fid_index < (fids.Count<int>() - 1)) fid_index++;
+            if (fids.Count() == 0) { all.alert("没有发现单据！", 4); return; }
+            if (fid_index < (fids.Count() - 1)) fid_index++;
             b.fid = fids[fid_index];
             loadbill();
-            if (fid_index == (fids.Count<int>() - 1))
+            if (fid_index == (fids.Count() - 1))
             {
                 toolFirst.Enabled = true;
                 toolPreview.Enabled = true;
@@ -213,8 +213,8 @@ namespace renritia
         public void toolEnd_Click(object sender, EventArgs e)
         {
             if (fids == null) return;
-            if (fids.Count<int>() == 0) { all.alert("没有发现单据！", 4); return; }
-            fid_index = fids.Count<int>() - 1;
+            if (fids.Count() == 0) { all.alert("没有发现单据！", 4); return; }
+            fid_index = fids.Count() - 1;
             b.fid = fids[fid_index];
             loadbill();
             toolFirst.Enabled = true;
