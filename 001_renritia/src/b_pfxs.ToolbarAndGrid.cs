@@ -249,13 +249,13 @@ namespace renritia
         {
             if (all.sys.getRight(all.sys.getRightID("商品资料"), all.sys.qxtile.增加, 0, true) == 0) { return; }
             all.startxc();
-            all.bill b = new all.bill();
-            b.loadbill(2002);
-            b.fid = 0;
-            b.fsjz = 0;
-            b_wl sfradd = new b_wl(b);
+            all.bill wlbill = new all.bill();
+            wlbill.loadbill(2002);
+            wlbill.fid = 0;
+            wlbill.fsjz = 0;
+            b_wl wlform = new b_wl(wlbill);
             all.endxc();
-            sfradd.ShowDialog();
+            wlform.ShowDialog();
             view1.Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
         }
         private void btnselsp_Click(object sender, EventArgs e)
