@@ -31,19 +31,19 @@ namespace renritia
             {
                 // dynamic lets TabPages and SelectedTabPageIndex resolve at run time on whatever
                 // control hosts this form's parent.
-                dynamic p1, p2, p3;
-                p1 = p2 = p3 = null;
-                p1 = this.Parent;
-                p2 = this.Parent.Parent;
+                dynamic page, tabs, pageindex;
+                page = tabs = pageindex = null;
+                page = this.Parent;
+                tabs = this.Parent.Parent;
                 // The index is taken before removal so the tab to the left gets focus afterwards,
                 // e.g. closing tab 3 selects tab 2.
-                p3 = (int)p2.SelectedTabPageIndex - 1;
-                p2.TabPages.Remove(p1);
+                pageindex = (int)tabs.SelectedTabPageIndex - 1;
+                tabs.TabPages.Remove(page);
                 // Closing the first tab gives an index of -1, and any failure while setting it is
                 // ignored.
                 try
                 {
-                    p2.SelectedTabPageIndex = (int)p3;
+                    tabs.SelectedTabPageIndex = (int)pageindex;
                 }
                 catch { }
             }
