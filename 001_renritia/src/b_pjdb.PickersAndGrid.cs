@@ -65,12 +65,12 @@ namespace renritia
             // The handler returns silently when the user lacks the right for product data.
             if (all.sys.getRight(all.sys.getRightID("商品资料")) == 0) return;
             all.startxc();
-            all.bill b = new all.bill();
+            all.bill wlbill = new all.bill();
             // A bill of type 2002 is loaded, then fid and fsjz are zeroed before it goes to b_wl.
-            b.loadbill(2002);
-            b.fid = 0;
-            b.fsjz = 0;
-            b_wl wl = new b_wl(b);
+            wlbill.loadbill(2002);
+            wlbill.fid = 0;
+            wlbill.fsjz = 0;
+            b_wl wl = new b_wl(wlbill);
             all.endxc();
             wl.ShowDialog();
             // After the dialog closes, the lookup editor is rebuilt so newly added products can be
