@@ -44,9 +44,9 @@ namespace renritia
                     return;
                 }
                 all.startxc();
-                all.bill bill3 = new all.bill();
-                bill3.loadbill(all.sys.getitemid("供应商资料"));
-                list_gys list_gys = new list_gys(bill3);
+                all.bill bill = new all.bill();
+                bill.loadbill(all.sys.getitemid("供应商资料"));
+                list_gys list_gys = new list_gys(bill);
                 all.endxc();
                 list_gys.ShowDialog();
                 list_gys.Dispose();
@@ -60,9 +60,9 @@ namespace renritia
                     return;
                 }
                 all.startxc();
-                all.bill bill5 = new all.bill();
-                bill5.loadbill(all.sys.getitemid("职员资料"));
-                list_zhiyuan list_zhiyuan = new list_zhiyuan(bill5);
+                all.bill bill = new all.bill();
+                bill.loadbill(all.sys.getitemid("职员资料"));
+                list_zhiyuan list_zhiyuan = new list_zhiyuan(bill);
                 all.endxc();
                 list_zhiyuan.ShowDialog();
                 list_zhiyuan.Dispose();
