@@ -205,11 +205,11 @@ getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
             {
                 dynamic page = this.Parent;
                 dynamic tabs = this.Parent.Parent;
-                int fid_index = (int)tabs.SelectedTabPageIndex - 1;
+                int pageindex = (int)tabs.SelectedTabPageIndex - 1;
                 tabs.TabPages.Remove(page);
                 try
                 {
-                    tabs.SelectedTabPageIndex = fid_index;
+                    tabs.SelectedTabPageIndex = pageindex;
                 }
                 catch
                 {
