@@ -236,9 +236,9 @@ getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
             nb.loadbill(2002);
             nb.fid = 0;
             nb.fsjz = 0;
-            b_wl t = new b_wl(nb);
+            b_wl wl = new b_wl(nb);
             all.endxc();
-            t.ShowDialog();
+            wl.ShowDialog();
             view1.Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细",true);
         }
 
