@@ -21,7 +21,7 @@ namespace renritia
             if (e.Button.Caption == "Plus" && (sender.Name == "fckc" || sender.Name == "frkc") && !sender.Properties.ReadOnly)
             {
                 // A zero result from getRight ends the handler before anything is loaded or shown.
-                if (md.all.sys.getRight(md.all.sys.getRightID("仓库资料"), (md.all.sys.qxtile)2, 0, true) == 0) return;
+                if (md.all.sys.getRight(md.all.sys.getRightID("仓库资料"), md.all.sys.qxtile.新增, 0, true) == 0) return;
                 md.all.startxc();
                 md.all.bill bi = new md.all.bill();
                 bi.loadbill(md.all.sys.getitemid("仓库资料"));
@@ -35,7 +35,7 @@ namespace renritia
             }
             else if (e.Button.Caption == "Plus" && sender.Name == "fwldw" && !sender.Properties.ReadOnly)
             {
-                if (md.all.sys.getRight(md.all.sys.getRightID("供应商资料"), (md.all.sys.qxtile)2, 0, true) == 0) return;
+                if (md.all.sys.getRight(md.all.sys.getRightID("供应商资料"), md.all.sys.qxtile.新增, 0, true) == 0) return;
                 md.all.startxc();
                 md.all.bill bi = new md.all.bill();
                 bi.loadbill(md.all.sys.getitemid("供应商资料"));
@@ -47,7 +47,7 @@ namespace renritia
             }
             else if (e.Button.Caption == "Plus" && sender.Name == "fjbr" && !sender.Properties.ReadOnly)
             {
-                if (md.all.sys.getRight(md.all.sys.getRightID("职员资料"), (md.all.sys.qxtile)0, 0, true) == 0) return;
+                if (md.all.sys.getRight(md.all.sys.getRightID("职员资料"), md.all.sys.qxtile.查看, 0, true) == 0) return;
                 md.all.startxc();
                 md.all.bill bi = new md.all.bill();
                 bi.loadbill(md.all.sys.getitemid("职员资料"));

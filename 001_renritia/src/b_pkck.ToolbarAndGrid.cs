@@ -229,7 +229,7 @@ getjskc(fckc.EditValue, view1.GetRowCellValue(i,"商品内码"), 0,0,i);
         }
         private void toolAddZL_Click(object sender, EventArgs e)
         {
-            if (all.sys.getRight(all.sys.getRightID("商品资料"), 0, 0, true) == 0) return;
+            if (all.sys.getRight(all.sys.getRightID("商品资料"), all.sys.qxtile.查看, 0, true) == 0) return;
 
             all.startxc();
             all.bill nb = new all.bill();
