@@ -213,14 +213,14 @@ namespace renritia
             try
             { 
                   
-                dynamic pObj = this.Parent;
-                dynamic dd = this.Parent.Parent;
-                int tabcount = dd.SelectedTabPageIndex;
-                tabcount = tabcount - 1;
-                dd.TabPages.Remove(pObj);
+                dynamic page = this.Parent;
+                dynamic tabs = this.Parent.Parent;
+                int pageindex = tabs.SelectedTabPageIndex;
+                pageindex = pageindex - 1;
+                tabs.TabPages.Remove(page);
                 try
                 {
-                   dd.SelectedTabPageIndex = tabcount;
+                   tabs.SelectedTabPageIndex = pageindex;
                 }
                 catch { } 
             }
