@@ -239,8 +239,8 @@ namespace renritia
         private void toolAddZL_Click(object sender, EventArgs e)
         {
             if (md.all.sys.getRight(md.all.sys.getRightID("商品资料"), md.all.sys.qxtile.Add, 0, true) == 0) return;
-            md.all.startxc(); md.all.bill ml = new md.all.bill(); ml.loadbill(2002); ml.fid = 0; ml.fsjz = 0; b_wl mk = new b_wl(ml); md.all.endxc();
-            mk.ShowDialog();
+            md.all.startxc(); md.all.bill wlbill = new md.all.bill(); wlbill.loadbill(2002); wlbill.fid = 0; wlbill.fsjz = 0; b_wl wl = new b_wl(wlbill); md.all.endxc();
+            wl.ShowDialog();
             view1.Columns["品名/条形码"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
         }
         private void btnselsp_Click(object sender, EventArgs e)
