@@ -30,10 +30,10 @@ namespace renritia
                 if (sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.新建分页, 0, true) == 0) return;
 
                 all.startxc();
-                md.all.bill oo = new md.all.bill();
+                md.all.bill bill = new md.all.bill();
 
-                oo.loadbill(md.all.sys.getitemid("仓库资料"));
-                list_cangku li = new list_cangku(oo);
+                bill.loadbill(md.all.sys.getitemid("仓库资料"));
+                list_cangku li = new list_cangku(bill);
                 all.endxc();
                 // ShowDialog blocks until the list closes, so the rebind below sees entries added
                 // there.
@@ -46,10 +46,10 @@ namespace renritia
                 if (sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.新建分页, 0, true) == 0) return;
 
                 all.startxc();
-                md.all.bill oo = new md.all.bill();
+                md.all.bill bill = new md.all.bill();
 
-                oo.loadbill(md.all.sys.getitemid("供应商资料"));
-                list_gys li = new list_gys(oo);
+                bill.loadbill(md.all.sys.getitemid("供应商资料"));
+                list_gys li = new list_gys(bill);
                 all.endxc();
                 li.ShowDialog();
                 li.Dispose();
@@ -63,10 +63,10 @@ namespace renritia
                 if (sys.getRight(sys.getRightID("职员资料"), sys.qxtile.打开单据, 0, true) == 0) return;
 
                 all.startxc();
-                md.all.bill oo = new md.all.bill();
+                md.all.bill bill = new md.all.bill();
 
-                oo.loadbill(md.all.sys.getitemid("职员资料"));
-                list_zhiyuan li = new list_zhiyuan(oo);
+                bill.loadbill(md.all.sys.getitemid("职员资料"));
+                list_zhiyuan li = new list_zhiyuan(bill);
                 all.endxc();
                 li.ShowDialog();
                 li.Dispose();
