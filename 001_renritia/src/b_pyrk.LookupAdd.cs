@@ -39,13 +39,13 @@ namespace renritia
         /// </summary>
         private void base_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            bool flag = e.Button.Caption == "Plus" && (((dynamic)sender).Name == "fckc" || ((dynamic)sender).Name == "frkc") && !((dynamic)sender).Properties.ReadOnly;
-            if (flag)
+            bool warehousePlus = e.Button.Caption == "Plus" && (((dynamic)sender).Name == "fckc" || ((dynamic)sender).Name == "frkc") && !((dynamic)sender).Properties.ReadOnly;
+            if (warehousePlus)
             {
                 // A result of 0 from getRight skips the branch with no message. Any other value
                 // lets the add go ahead.
-                bool flag2 = sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.添加, 0, true) == 0;
-                if (!flag2)
+                bool noAddRight = sys.getRight(sys.getRightID("仓库资料"), sys.qxtile.添加, 0, true) == 0;
+                if (!noAddRight)
                 {
                     startxc();
                     bill bill = new bill();
@@ -65,16 +65,16 @@ namespace renritia
             }
             else
             {
-                bool flag3 = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fwldw" && !((dynamic)sender).Properties.ReadOnly;
-                if (flag3)
+                bool supplierPlus = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fwldw" && !((dynamic)sender).Properties.ReadOnly;
+                if (supplierPlus)
                 {
-                    bool flag4 = sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.添加, 0, true) == 0;
-                    if (!flag4)
+                    bool noAddRight = sys.getRight(sys.getRightID("供应商资料"), sys.qxtile.添加, 0, true) == 0;
+                    if (!noAddRight)
                     {
                         startxc();
-                        bill bill2 = new bill();
-                        bill2.loadbill(sys.getitemid("供应商资料"));
-                        list_gys list_gys = new list_gys(bill2);
+                        bill bill = new bill();
+                        bill.loadbill(sys.getitemid("供应商资料"));
+                        list_gys list_gys = new list_gys(bill);
                         endxc();
                         list_gys.ShowDialog();
                         list_gys.Dispose();
@@ -85,18 +85,18 @@ namespace renritia
                 }
                 else
                 {
-                    bool flag5 = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fjbr" && !((dynamic)sender).Properties.ReadOnly;
-                    if (flag5)
+                    bool staffPlus = e.Button.Caption == "Plus" && ((dynamic)sender).Name == "fjbr" && !((dynamic)sender).Properties.ReadOnly;
+                    if (staffPlus)
                     {
                         // This branch asks for the 添加 right on 职员资料, as the other two branches
                         // do.
-                        bool flag6 = sys.getRight(sys.getRightID("职员资料"), sys.qxtile.添加, 0, true) == 0;
-                        if (!flag6)
+                        bool noAddRight = sys.getRight(sys.getRightID("职员资料"), sys.qxtile.添加, 0, true) == 0;
+                        if (!noAddRight)
                         {
                             startxc();
-                            bill bill3 = new bill();
-                            bill3.loadbill(sys.getitemid("职员资料"));
-                            list_zhiyuan list_zhiyuan = new list_zhiyuan(bill3);
+                            bill bill = new bill();
+                            bill.loadbill(sys.getitemid("职员资料"));
+                            list_zhiyuan list_zhiyuan = new list_zhiyuan(bill);
                             endxc();
                             list_zhiyuan.ShowDialog();
                             list_zhiyuan.Dispose();
