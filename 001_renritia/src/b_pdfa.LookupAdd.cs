@@ -19,12 +19,12 @@ namespace renritia
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();
 					bills.loadbill(md.all.sys.getitemid("仓库资料"));
-					list_cangku f18 = new list_cangku(bills);
+					list_cangku fm = new list_cangku(bills);
 					// endxc runs before ShowDialog, so the startxc pair covers only loading the
 					// bill and building the list.
 					md.all.endxc();
-					f18.ShowDialog();
-					f18.Dispose();
+					fm.ShowDialog();
+					fm.Dispose();
 					// Rebinds the sender, since either warehouse field may have raised the event.
 					md.all.dev.bandSearchLookUpEdit("仓库", (dynamic)sender);
 				}
@@ -36,10 +36,10 @@ namespace renritia
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();
 					bills.loadbill(md.all.sys.getitemid("供应商资料"));
-					list_gys f18 = new list_gys(bills);
+					list_gys fm = new list_gys(bills);
 					md.all.endxc();
-					f18.ShowDialog();
-					f18.Dispose();
+					fm.ShowDialog();
+					fm.Dispose();
 					md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
 				}
 			}
@@ -51,10 +51,10 @@ namespace renritia
 					md.all.startxc();
 					md.all.bill bills = new md.all.bill();
 					bills.loadbill(md.all.sys.getitemid("职员资料"));
-					list_zhiyuan f18 = new list_zhiyuan(bills);
+					list_zhiyuan fm = new list_zhiyuan(bills);
 					md.all.endxc();
-					f18.ShowDialog();
-					f18.Dispose();
+					fm.ShowDialog();
+					fm.Dispose();
 					md.all.dev.bandSearchLookUpEdit("职员", fjbr);
 				}
 			}
