@@ -47,9 +47,9 @@ namespace renritia
             // Returns without opening anything when getRight gives 0 for editing 商品资料.
             if (md.all.sys.getRight(md.all.sys.getRightID("商品资料"), md.all.sys.qxtile.edit, 0, true) == 0) return;
             md.all.startxc();
-            md.all.bill b2 = new md.all.bill();
-            b2.loadbill(2002); b2.fid = 0; b2.fsjz = 0;
-            b_wl fm2 = new b_wl(b2); md.all.endxc(); fm2.ShowDialog();
+            md.all.bill wlbill = new md.all.bill();
+            wlbill.loadbill(2002); wlbill.fid = 0; wlbill.fsjz = 0;
+            b_wl fm = new b_wl(wlbill); md.all.endxc(); fm.ShowDialog();
             // The editor is rebuilt after the dialog closes, so the product column's search list
             // reflects what the dialog saved.
             view1.Columns["品名/条形码"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
