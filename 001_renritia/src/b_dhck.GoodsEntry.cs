@@ -28,14 +28,14 @@ namespace renritia
         {
             try
             {
-                object tb = this.Parent;
-                dynamic te = this.Parent.Parent;
-                int bytabIndex = te.SelectedTabPageIndex;
+                object tab = this.Parent;
+                dynamic tabs = this.Parent.Parent;
+                int bytabIndex = tabs.SelectedTabPageIndex;
                 // On the first tab this gives -1, and the assignment below may then throw, which
                 // the inner catch absorbs.
                 bytabIndex = bytabIndex - 1;
-                te.TabPages.Remove(tb);
-                try { te.SelectedTabPageIndex = bytabIndex; }
+                tabs.TabPages.Remove(tab);
+                try { tabs.SelectedTabPageIndex = bytabIndex; }
                 catch { }
             }
             catch { }
@@ -52,11 +52,11 @@ namespace renritia
             // A right value of 0 for 商品资料 ends the handler before the dialog opens.
             if (md.all.sys.getRight(md.all.sys.getRightID("商品资料")) == 0) return;
             md.all.startxc();
-            md.all.bill b = new md.all.bill();
-            b.loadbill(2002);
-            b.fid = 0;
-            b.fsjz = 0;
-            renritia.b_wl f = new renritia.b_wl(b);
+            md.all.bill wlbill = new md.all.bill();
+            wlbill.loadbill(2002);
+            wlbill.fid = 0;
+            wlbill.fsjz = 0;
+            renritia.b_wl f = new renritia.b_wl(wlbill);
             md.all.endxc();
             f.ShowDialog();
             // The lookup editor is rebuilt after the dialog closes, so the column's list is
