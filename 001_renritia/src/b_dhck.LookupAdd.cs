@@ -27,11 +27,11 @@ namespace renritia
                     if (all.sys.getRight(all.sys.getRightID("仓库资料"), all.sys.qxtile.plus, 0, true) == 0)
                         return;
                     all.startxc();
-                    all.bill crkbl = new all.bill();
-                    crkbl.loadbill(all.sys.getitemid("仓库资料"));
+                    all.bill ckbill = new all.bill();
+                    ckbill.loadbill(all.sys.getitemid("仓库资料"));
                     // ShowDialog blocks until the list closes, so the rebind below runs
                     // afterwards.
-                    list_cangku cangku = new list_cangku(crkbl); all.endxc(); cangku.ShowDialog(); cangku.Dispose();
+                    list_cangku cangku = new list_cangku(ckbill); all.endxc(); cangku.ShowDialog(); cangku.Dispose();
                     all.dev.bandSearchLookUpEdit("仓库", sender);
                 }
                 else if (sender.Name == "fwldw" && !sender.Properties.ReadOnly)
@@ -39,9 +39,9 @@ namespace renritia
                     if (all.sys.getRight(all.sys.getRightID("供应商资料"), all.sys.qxtile.plus, 0, true) == 0)
                         return;
                     all.startxc();
-                    all.bill ysbl = new all.bill();
-                    ysbl.loadbill(all.sys.getitemid("供应商资料"));
-                    list_gys gys = new list_gys(ysbl); all.endxc(); gys.ShowDialog(); gys.Dispose();
+                    all.bill gysbill = new all.bill();
+                    gysbill.loadbill(all.sys.getitemid("供应商资料"));
+                    list_gys gys = new list_gys(gysbill); all.endxc(); gys.ShowDialog(); gys.Dispose();
                     // Rebinds the fwldw field directly rather than through sender.
                     all.dev.bandSearchLookUpEdit((object)"供应商", fwldw);
                 }
@@ -51,9 +51,9 @@ namespace renritia
                     if (all.sys.getRight(all.sys.getRightID("职员资料"), all.sys.qxtile.look, 0, true) == 0)
                         return;
                     all.startxc();
-                    all.bill mchk = new all.bill();
-                    mchk.loadbill(all.sys.getitemid("职员资料"));
-                    list_zhiyuan zhiyuan = new list_zhiyuan(mchk); all.endxc(); zhiyuan.ShowDialog(); zhiyuan.Dispose();
+                    all.bill zybill = new all.bill();
+                    zybill.loadbill(all.sys.getitemid("职员资料"));
+                    list_zhiyuan zhiyuan = new list_zhiyuan(zybill); all.endxc(); zhiyuan.ShowDialog(); zhiyuan.Dispose();
                     all.dev.bandSearchLookUpEdit((object)"职员", fjbr);
                 }
             }
