@@ -43,7 +43,7 @@ namespace renritia
                     gysbill.loadbill(all.sys.getitemid("供应商资料"));
                     list_gys gys = new list_gys(gysbill); all.endxc(); gys.ShowDialog(); gys.Dispose();
                     // Rebinds the fwldw field directly rather than through sender.
-                    all.dev.bandSearchLookUpEdit((object)"供应商", fwldw);
+                    all.dev.bandSearchLookUpEdit("供应商", fwldw);
                 }
                 else if (sender.Name == "fjbr" && !sender.Properties.ReadOnly)
                 {
@@ -54,7 +54,7 @@ namespace renritia
                     all.bill zybill = new all.bill();
                     zybill.loadbill(all.sys.getitemid("职员资料"));
                     list_zhiyuan zhiyuan = new list_zhiyuan(zybill); all.endxc(); zhiyuan.ShowDialog(); zhiyuan.Dispose();
-                    all.dev.bandSearchLookUpEdit((object)"职员", fjbr);
+                    all.dev.bandSearchLookUpEdit("职员", fjbr);
                 }
             }
         }
