@@ -330,11 +330,11 @@ namespace renritia
             {
                 dynamic p = this.Parent;
                 dynamic gp = this.Parent.Parent;
-                int pTabs = gp.SelectedTabPageIndex;
+                int tabIndex = gp.SelectedTabPageIndex;
                 gp.TabPages.Remove(p);
                 try
                 {
-                    gp.SelectedTabPageIndex = pTabs - 1;
+                    gp.SelectedTabPageIndex = tabIndex - 1;
                 }
                 catch { }
             }
@@ -347,9 +347,9 @@ namespace renritia
         //设置打印
         private void toolsetprint_Click(object sender, EventArgs e)
         {
-            setprint xx = new setprint(b);
-            xx.StartPosition = FormStartPosition.CenterScreen;
-            xx.ShowDialog();
+            setprint frm = new setprint(b);
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog();
 
         }
 
