@@ -250,12 +250,12 @@ namespace renritia
             view.saveColNumBit_Init(this, dt, view1.Name, sys.userid);
             view.setColNumBit(this, view1, sys.userid);
             view1.Columns["fdel"].Caption = "删行";                                   
-            RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit1 = new RepositoryItemHyperLinkEdit();
-            repositoryItemHyperLinkEdit1.AutoHeight = true;
-            repositoryItemHyperLinkEdit1.NullText = "删行";
-            repositoryItemHyperLinkEdit1.Name = "idelLink";
-            view1.Columns["fdel"].ColumnEdit = repositoryItemHyperLinkEdit1;
-            repositoryItemHyperLinkEdit1.Click += new System.EventHandler(vdelLink_Click);
+            RepositoryItemHyperLinkEdit idelLink = new RepositoryItemHyperLinkEdit();
+            idelLink.AutoHeight = true;
+            idelLink.NullText = "删行";
+            idelLink.Name = "idelLink";
+            view1.Columns["fdel"].ColumnEdit = idelLink;
+            idelLink.Click += new System.EventHandler(vdelLink_Click);
             view1.Columns["fdel"].MaxWidth = 40;
             view1.Columns["fdel"].MinWidth = 40;
             //设置只读
