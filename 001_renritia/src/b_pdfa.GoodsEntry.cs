@@ -24,11 +24,11 @@ namespace renritia
             {
                 dynamic tab = this.Parent;
                 dynamic form = this.Parent.Parent;
-                int tabix = form.SelectedTabPageIndex; var ix = tabix - 1;
+                int tabix = form.SelectedTabPageIndex;
                 form.TabPages.Remove(tab);
                 // The index is set to the page before the removed one, and any failure here is
                 // ignored.
-                try { form.SelectedTabPageIndex = ix; }
+                try { form.SelectedTabPageIndex = tabix - 1; }
                 catch { }
             }
             catch
