@@ -85,7 +85,7 @@ namespace renritia
                 vsl = todec(view1.GetRowCellValue(i, "账面数量"));
                 vckc = toint(fckc.EditValue);
                 vrkc = toint(frkc.EditValue);
-                vms = Convert.ToString(view1.GetRowCellDisplayText(i, "描述"));
+                vms = view1.GetRowCellDisplayText(i, "描述");
                 s += " insert into " + b.ftbl1 + " (ftype,fid,fwl,fdw,fys,fcm,fsl,fpdsl,fdj,fje,fzk,fckc,frkc,fms,fio,frq,fshow) values("
                     + par(args, b.id) + "," + par(args, b.fid) + "," + par(args, vwl) + "," + par(args, vdw) + "," + par(args, vys) + "," + par(args, vcm) + ","
                     + par(args, vsl) + "," + par(args, todec(view1.GetRowCellValue(i, "盘点数量"))) + "," + par(args, vdj) + "," + par(args, vje) + "," + par(args, vzk) + ","
