@@ -376,13 +376,13 @@ namespace renritia
         {
             try
             {
-                dynamic aj = this.Parent;
-                dynamic aj1 = this.Parent.Parent;
-                int vi = aj1.SelectedTabPageIndex;
-                aj1.TabPages.Remove(aj);
+                dynamic tabPage = this.Parent;
+                dynamic tabControl = this.Parent.Parent;
+                int pageIndex = tabControl.SelectedTabPageIndex;
+                tabControl.TabPages.Remove(tabPage);
                 try
                 {
-                    aj1.SelectedTabPageIndex = vi - 1;
+                    tabControl.SelectedTabPageIndex = pageIndex - 1;
                 }
                 catch
                 {
