@@ -27,16 +27,16 @@ namespace renritia
             // A zero from the rights check ends the handler before anything is set up or opened.
             if (all.sys.getRight(all.sys.getRightID("商品资料"), all.sys.qxtile.修改, 0, true) == 0) return;
             all.startxc();
-            md.all.bill b = new md.all.bill();
-            b.loadbill(2002);
+            md.all.bill goodsBill = new md.all.bill();
+            goodsBill.loadbill(2002);
             // The bill is loaded with a fixed code, then these two fields are zeroed before the
             // object is handed to b_wl.
-            b.fid = 0;
-            b.fsjz = 0;
-            b_wl x = new b_wl(b);
+            goodsBill.fid = 0;
+            goodsBill.fsjz = 0;
+            b_wl goodsForm = new b_wl(goodsBill);
             all.endxc();
             // The dialog opens only after all.endxc, so the set-up work is finished first.
-            x.ShowDialog();
+            goodsForm.ShowDialog();
             // The product column's editor is built again after the dialog closes, so the lookup is
             // refreshed once products may have been added.
             this.view1.Columns["品名/条形码"].ColumnEdit = md.all.view.getSearchLookUpCellEdit("商品_颜色尺码明细", true);
