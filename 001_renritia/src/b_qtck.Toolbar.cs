@@ -68,7 +68,7 @@ namespace renritia
             //获取单据流水号
             fbillno.Text = all.bill.getno(1, b.id);
             fzdrq.Text = all.sql.getSqlLongDate();
-            action = " insert into " + b.ftbl + " (fid,fbillno,ftype,frq,fbz,fzdr,fzdrq,fwldw,fjbr) values(" + b.fid + ",'" + fbillno.Text + "'," + b.id + ",'" + frq.Text + "','" + Convert.ToString(fbz.Text).Replace("'", "''") + "'," + fzdr.EditValue + ",'" + fzdrq.Text + "'," + fwldw.EditValue + "," + fjbr.EditValue + ")";
+            action = " insert into " + b.ftbl + " (fid,fbillno,ftype,frq,fbz,fzdr,fzdrq,fwldw,fjbr) values(" + b.fid + ",'" + fbillno.Text + "'," + b.id + ",'" + frq.Text + "','" + fbz.Text.Replace("'", "''") + "'," + fzdr.EditValue + ",'" + fzdrq.Text + "'," + fwldw.EditValue + "," + fjbr.EditValue + ")";
 
 
             for (int i = 0; i < view1.DataRowCount; i++)
