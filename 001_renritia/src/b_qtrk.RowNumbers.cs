@@ -19,11 +19,11 @@ namespace renritia
 	 void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
             {           
                // Negative handles are skipped and keep their default indicator text.
-               if (e.Info.IsRowIndicator && ((DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs)e).RowHandle >= 0)
+               if (e.Info.IsRowIndicator && e.RowHandle >= 0)
                      {
                         // Handles are zero-based, so handle 0 shows "1" and handle 4 shows "5";
                         // only the text changes, and the grid still paints the cell.
-                        e.Info.DisplayText = (((DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs)e).RowHandle + 1).ToString();
+                        e.Info.DisplayText = (e.RowHandle + 1).ToString();
                     }
                 }
 	}
