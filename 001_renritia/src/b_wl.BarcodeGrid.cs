@@ -46,8 +46,8 @@ namespace renritia
                         // The display texts are split in parallel with the ids, so index i2 or i3
                         // must match between the two arrays; a name list shorter than its id list
                         // throws and ends the rebuild.
-                        string[] ws2 = fys.Text.ToString().Split(',');
-                        string[] es2 = fcm.Text.ToString().Split(',');
+                        string[] ws2 = fys.Text.Split(',');
+                        string[] es2 = fcm.Text.Split(',');
                         
                         // Only the last character of the year text is kept, so a year ending in 5
                         // contributes "5".
@@ -74,9 +74,9 @@ namespace renritia
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "性别编码", xb);
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "小类编码", xl);
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "商品编号", lsh);
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色名称", ws2[i2].ToString().Trim());
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色名称", ws2[i2].Trim());
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "颜色编码", ccs);
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码名称", es2[i3].ToString().Trim());
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码名称", es2[i3].Trim());
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "尺码编码", ccw);
                                 // Size code comes before colour code. For example, with nf "5", jj
                                 // "A", xb "B", xl "C", lsh "007", size "S" and colour "R", the
