@@ -23,8 +23,8 @@ namespace renritia
                     SizeCheckedCombo.RefreshEditValue();
                     string[] sx1ids = ColorCheckedCombo.EditValue.ToString().Split(new char[] { ',' });
                     string[] sx2ids = SizeCheckedCombo.EditValue.ToString().Split(new char[] { ',' });
-                    string[] sx1Names = ColorCheckedCombo.Text.ToString().Split(new char[] { ',' });
-                    string[] sx2Names = SizeCheckedCombo.Text.ToString().Split(new char[] { ',' });
+                    string[] sx1Names = ColorCheckedCombo.Text.Split(new char[] { ',' });
+                    string[] sx2Names = SizeCheckedCombo.Text.Split(new char[] { ',' });
                     // An empty year text makes Substring throw, and the exception reaches the
                     // caller.
                     string hpnf = YearEdit.Text.Trim().Substring(YearEdit.Text.Trim().Length - 1, 1);
@@ -52,8 +52,8 @@ namespace renritia
                         SizeCheckedCombo.RefreshEditValue();
                         string[] sx1ids = ColorCheckedCombo.EditValue.ToString().Split(new char[] { ',' });
                         string[] sx2ids = SizeCheckedCombo.EditValue.ToString().Split(new char[] { ',' });
-                        string[] sx1Names = ColorCheckedCombo.Text.ToString().Split(new char[] { ',' });
-                        string[] sx2Names = SizeCheckedCombo.Text.ToString().Split(new char[] { ',' });
+                        string[] sx1Names = ColorCheckedCombo.Text.Split(new char[] { ',' });
+                        string[] sx2Names = SizeCheckedCombo.Text.Split(new char[] { ',' });
                         string hpnf = YearEdit.Text.Trim().Substring(YearEdit.Text.Trim().Length - 1, 1);
                         string hpcode = fnumber.Text.Trim();
                         for (int i = 0; i < sx1ids.Length; i++)
@@ -65,7 +65,7 @@ namespace renritia
                             // fjbtm joins the year, the number and the colour's fstr1. For
                             // example, year "2024", number "A01" and fstr1 "RD" give "2024A01RD".
                             // ftxm is the basic code.
-                            sqls = sqls + " insert into t_wlsx(fwl,fsx1,fsx2,fsx3,fsx4,fsx5,fsx6,fjbtm,ftxm,fyjkc) values(" + _billFID + ",'" + EscapeSql(sx1ids[i].ToString()) + "',0,0,0,0,0,'" + EscapeSql(YearEdit.Text.Trim() + fnumber.Text + fsx1Name) + "','" + EscapeSql(BasicCodeEdit.Text.Trim()) + "',0) ";
+                            sqls = sqls + " insert into t_wlsx(fwl,fsx1,fsx2,fsx3,fsx4,fsx5,fsx6,fjbtm,ftxm,fyjkc) values(" + _billFID + ",'" + EscapeSql(sx1ids[i]) + "',0,0,0,0,0,'" + EscapeSql(YearEdit.Text.Trim() + fnumber.Text + fsx1Name) + "','" + EscapeSql(BasicCodeEdit.Text.Trim()) + "',0) ";
                         }
                     }
                     else
