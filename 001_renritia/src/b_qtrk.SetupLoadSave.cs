@@ -67,12 +67,12 @@ namespace renritia {
 
             view1.Columns["fdel"].Caption = "删行";
 
-            RepositoryItemHyperLinkEdit inputBtn = new RepositoryItemHyperLinkEdit();
-            inputBtn.AutoHeight = true;
-            inputBtn.NullText = "删行";
-            inputBtn.Name = "idelLink";
-            view1.Columns["fdel"].ColumnEdit = inputBtn;
-            inputBtn.Click += new EventHandler(vdelLink_Click);
+            RepositoryItemHyperLinkEdit idel = new RepositoryItemHyperLinkEdit();
+            idel.AutoHeight = true;
+            idel.NullText = "删行";
+            idel.Name = "idelLink";
+            view1.Columns["fdel"].ColumnEdit = idel;
+            idel.Click += new EventHandler(vdelLink_Click);
             view1.Columns["fdel"].MaxWidth = 40;
             view1.Columns["fdel"].MinWidth = 40;
 
