@@ -186,13 +186,13 @@ namespace renritia
         {
             try
             {
-                dynamic da = Parent;
-                dynamic thaf = Parent.Parent;
-                int ind = thaf.SelectedTabPageIndex - 1;
-                thaf.TabPages.Remove(da);
+                dynamic tabPage = Parent;
+                dynamic tabControl = Parent.Parent;
+                int prevIndex = tabControl.SelectedTabPageIndex - 1;
+                tabControl.TabPages.Remove(tabPage);
                 try
                 {
-                    thaf.SelectedTabPageIndex = ind;
+                    tabControl.SelectedTabPageIndex = prevIndex;
                 }
                 catch { }
             }
@@ -209,13 +209,13 @@ namespace renritia
         {
             if (all.sys.getRight(all.sys.getRightID("商品资料"), all.sys.qxtile.增加, 0) == 0) return;
             all.startxc();
-            all.bill b222 = new all.bill();
-            b222.loadbill(2002);
-            b222.fid = 0;
-            b222.fsjz = 0;
-            b_wl b2x = new b_wl(b222);
+            all.bill goodsBill = new all.bill();
+            goodsBill.loadbill(2002);
+            goodsBill.fid = 0;
+            goodsBill.fsjz = 0;
+            b_wl goodsForm = new b_wl(goodsBill);
             all.endxc();
-            b2x.ShowDialog();
+            goodsForm.ShowDialog();
             view1.Columns["品名/条形码"].ColumnEdit = all.view.getSearchLookUpCellEdit("商品_颜色尺码明细");
         }
         private void btnselsp_Click(object sender, EventArgs e)
