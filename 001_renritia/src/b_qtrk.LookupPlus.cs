@@ -29,12 +29,12 @@ namespace renritia
                 // startxc and endxc bracket only loading and form construction, ending before the
                 // modal dialog blocks.
                 md.all.startxc();
-                md.all.bill d = new md.all.bill();
-                d.loadbill(md.all.sys.getitemid("仓库资料"));
-                list_cangku k = new list_cangku(d);
+                md.all.bill listBill = new md.all.bill();
+                listBill.loadbill(md.all.sys.getitemid("仓库资料"));
+                list_cangku listForm = new list_cangku(listBill);
                 md.all.endxc();
-                k.ShowDialog();
-                k.Dispose();
+                listForm.ShowDialog();
+                listForm.Dispose();
                 // Runs after the dialog closes and rebinds whichever warehouse editor was clicked.
                 md.all.dev.bandSearchLookUpEdit("仓库", edit);
             }
@@ -44,12 +44,12 @@ namespace renritia
                 if (md.all.sys.getRight(md.all.sys.getRightID("供应商资料"), all.sys.qxtile.landing) == 0)
                     return;
                 md.all.startxc();
-                md.all.bill d = new md.all.bill();
-                d.loadbill(md.all.sys.getitemid("供应商资料"));
-                list_gys l = new list_gys(d);
+                md.all.bill listBill = new md.all.bill();
+                listBill.loadbill(md.all.sys.getitemid("供应商资料"));
+                list_gys listForm = new list_gys(listBill);
                 md.all.endxc();
-                l.ShowDialog();
-                l.Dispose();
+                listForm.ShowDialog();
+                listForm.Dispose();
                 // Rebinds the fwldw field directly, not the sender.
                 md.all.dev.bandSearchLookUpEdit("供应商", fwldw);
             }
@@ -61,12 +61,12 @@ namespace renritia
                 if (md.all.sys.getRight(md.all.sys.getRightID("职员资料"), all.sys.qxtile.@readonly) == 0)
                     return;
                 md.all.startxc();
-                md.all.bill d = new md.all.bill();
-                d.loadbill(md.all.sys.getitemid("职员资料"));
-                list_zhiyuan m = new list_zhiyuan(d);
+                md.all.bill listBill = new md.all.bill();
+                listBill.loadbill(md.all.sys.getitemid("职员资料"));
+                list_zhiyuan listForm = new list_zhiyuan(listBill);
                 md.all.endxc();
-                m.ShowDialog();
-                m.Dispose();
+                listForm.ShowDialog();
+                listForm.Dispose();
                 md.all.dev.bandSearchLookUpEdit("职员", fjbr);
             }
         }
