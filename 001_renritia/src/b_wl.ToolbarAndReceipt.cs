@@ -46,21 +46,21 @@ namespace renritia
                 return;
             }
 
-            bool ffind = false;
+            bool anyToPrint = false;
             for (int i = 0; i < view1.DataRowCount; i++)
             {
                 try
                 {
                     if (Convert.ToInt32(view1.GetRowCellValue(i, "打印张数")) > 0)
                     {
-                        ffind = true;
+                        anyToPrint = true;
                         break;
                     }
                 }
                 catch { }
             }
 
-            if (!ffind)
+            if (!anyToPrint)
             {
                 md.all.alert("没有发现有打印张数大于0的数据！", 4);
                 return;
@@ -102,21 +102,21 @@ namespace renritia
                 return;
             }
 
-            bool ffind = false;
+            bool anyToPrint = false;
             for (int i = 0; i < view1.DataRowCount; i++)
             {
                 try
                 {
                     if (Convert.ToInt32(view1.GetRowCellValue(i, "打印张数")) > 0)
                     {
-                        ffind = true;
+                        anyToPrint = true;
                         break;
                     }
                 }
                 catch { }
             }
 
-            if (!ffind)
+            if (!anyToPrint)
             {
                 md.all.alert("没有发现有打印张数大于0的数据！", 4);
                 return;
@@ -274,13 +274,13 @@ namespace renritia
         {
             try
             {
-                dynamic mf = this.Parent;
-                dynamic tc = this.Parent.Parent;
-                int currTabPageIndex = tc.SelectedTabPageIndex - 1;
-                tc.TabPages.Remove(mf);
+                dynamic tabPage = this.Parent;
+                dynamic tabControl = this.Parent.Parent;
+                int prevIndex = tabControl.SelectedTabPageIndex - 1;
+                tabControl.TabPages.Remove(tabPage);
                 try
                 {
-                    tc.SelectedTabPageIndex = currTabPageIndex;
+                    tabControl.SelectedTabPageIndex = prevIndex;
                 }
                 catch { }
             }
