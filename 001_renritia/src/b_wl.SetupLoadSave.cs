@@ -123,8 +123,8 @@ namespace renritia {
             md.all.dev.bandSearchLookUpEdit("职员", frkjbr);
             md.all.dev.bandSearchLookUpEdit("仓库", frkc);
             md.all.dev.bandSearchLookUpEdit("商品大类", fhpdl);
-            DataTable tdt = md.all.sql.getProcDt("select fid from t_zhiyuan where fname='" + sqlstr(md.all.sys.username) + "'");
-            if (tdt.Rows.Count > 0) frkjbr.EditValue = tdt.Rows[0][0];
+            DataTable dtjbr = md.all.sql.getProcDt("select fid from t_zhiyuan where fname='" + sqlstr(md.all.sys.username) + "'");
+            if (dtjbr.Rows.Count > 0) frkjbr.EditValue = dtjbr.Rows[0][0];
             this.Text = b.ftitle;
             lbltitle.Text = b.ftitle;
             b.billform = this;
@@ -279,15 +279,15 @@ namespace renritia {
 
         private bool bcq(int _vid)
         {
-            bool flag = true;
+            bool isUnique = true;
             string sql = "";
             sql = "select fid from " + b.ftbl + " where (fname='" + sqlstr(fname.EditValue) + "') and fpp='"+sqlstr(fpp.EditValue)+"'";
             if (_vid != 0) sql += " and fid <>" + _vid;
             dt = md.all.sql.getProcDt(sql);
-            if (dt.Rows.Count > 0) { md.all.alert("已存在相同的名称！", 3); flag = false; }
-            else flag = true;
+            if (dt.Rows.Count > 0) { md.all.alert("已存在相同的名称！", 3); isUnique = false; }
+            else isUnique = true;
 
-            return flag;
+            return isUnique;
         }
 
         public void toolSave_Click(object sender, EventArgs e) {
