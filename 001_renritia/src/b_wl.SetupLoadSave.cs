@@ -280,8 +280,7 @@ namespace renritia {
         private bool bcq(int _vid)
         {
             bool isUnique = true;
-            string sql = "";
-            sql = "select fid from " + b.ftbl + " where (fname='" + sqlstr(fname.EditValue) + "') and fpp='"+sqlstr(fpp.EditValue)+"'";
+            string sql = "select fid from " + b.ftbl + " where (fname='" + sqlstr(fname.EditValue) + "') and fpp='"+sqlstr(fpp.EditValue)+"'";
             if (_vid != 0) sql += " and fid <>" + _vid;
             dt = md.all.sql.getProcDt(sql);
             if (dt.Rows.Count > 0) { md.all.alert("已存在相同的名称！", 3); isUnique = false; }
