@@ -138,8 +138,7 @@ namespace renritia
 
                 // Copying into a new Bitmap lets the source image be disposed, which releases the
                 // file while the picture stays shown.
-                Bitmap b = new Bitmap(img);
-                fpic.Image = b;
+                fpic.Image = new Bitmap(img);
                 img.Dispose();
             }
         }
