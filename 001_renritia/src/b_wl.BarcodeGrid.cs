@@ -35,19 +35,19 @@ namespace renritia
 
                         // The count is taken once, and row 0 is deleted that many times, which
                         // empties the grid however many rows it held.
-                        int i = view1.DataRowCount;
-                        for (int n = 0; n < i; n++)
+                        int rowCount = view1.DataRowCount;
+                        for (int n = 0; n < rowCount; n++)
                         {
                             view1.DeleteRow(0);
                         }
-                        string[] ws = fys.EditValue.ToString().Split(',');
-                        string[] es = fcm.EditValue.ToString().Split(',');
+                        string[] ysids = fys.EditValue.ToString().Split(',');
+                        string[] cmids = fcm.EditValue.ToString().Split(',');
 
-                        // The display texts are split in parallel with the ids, so index i2 or i3
+                        // The display texts are split in parallel with the ids, so index iys or icm
                         // must match between the two arrays; a name list shorter than its id list
                         // throws and ends the rebuild.
-                        string[] ws2 = fys.Text.Split(',');
-                        string[] es2 = fcm.Text.Split(',');
+                        string[] ysnames = fys.Text.Split(',');
+                        string[] cmnames = fcm.Text.Split(',');
                         
                         // Only the last character of the year text is kept, so a year ending in 5
                         // contributes "5".
@@ -58,15 +58,15 @@ namespace renritia
                         string xl = all.sql.getProcDt("select fstr1 from t_fzzl where fid=" + Convert.ToInt32(fhpxl.EditValue)).Rows[0][0].ToString();
                         // Colours form the outer loop, so 2 colours and 3 sizes give 6 rows
                         // grouped by colour.
-                        for (int i2 = 0; i2 < ws.Count(); i2++)
+                        for (int iys = 0; iys < ysids.Count(); iys++)
                         {
-                            for (int i3 = 0; i3 < es.Count(); i3++)
+                            for (int icm = 0; icm < cmids.Count(); icm++)
                             {
                                 view1.AddNewRow();
                                 view1.FocusedRowHandle = view1.RowCount - 2;
                                 view1.FocusedRowHandle = view1.RowCount - 2;//这里写两遍是因为专门删除标志行
-                                string ccs = all.sql.getProcDt("select fstr1 from t_fzzl where fid=" + Convert.ToInt32(ws[i2].Trim())).Rows[0][0].ToString();
-                                string ccw = all.sql.getProcDt("select fstr1 from t_fzzl where fid=" + Convert.ToInt32(es[i3].Trim())).Rows[0][0].ToString();
+                                string ysbm = all.sql.getProcDt("select fstr1 from t_fzzl where fid=" + Convert.ToInt32(ysids[iys].Trim())).Rows[0][0].ToString();
+                                string cmbm = all.sql.getProcDt("select fstr1 from t_fzzl where fid=" + Convert.ToInt32(cmids[icm].Trim())).Rows[0][0].ToString();
                                 // Values are always written to the last data row, the one just
                                 // added.
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "年份编码", nf);
@@ -74,20 +74,20 @@ namespace renritia
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "性别编码", xb);
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "小类编码", xl);
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "商品编号", lsh);
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色名称", ws2[i2].Trim());
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色编码", ccs);
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码名称", es2[i3].Trim());
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码编码", ccw);
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色名称", ysnames[iys].Trim());
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "颜色编码", ysbm);
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码名称", cmnames[icm].Trim());
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "尺码编码", cmbm);
                                 // Size code comes before colour code. For example, with nf "5", jj
                                 // "A", xb "B", xl "C", lsh "007", size "S" and colour "R", the
                                 // result is "5ABC007SR".
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "标签条形码", nf + jj + xb + xl + lsh + ccw + ccs);
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "标签条形码", nf + jj + xb + xl + lsh + cmbm + ysbm);
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "打印张数", "0");
                                 view1.SetRowCellValue(view1.DataRowCount - 1, "入库数量", "0");
                                 // The raw ids are kept beside the names and codes, so each row
                                 // records which colour and size it came from.
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "fysid", ws[i2]);
-                                view1.SetRowCellValue(view1.DataRowCount - 1, "fcmid", es[i3]);
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "fysid", ysids[iys]);
+                                view1.SetRowCellValue(view1.DataRowCount - 1, "fcmid", cmids[icm]);
                             }
                         } view1.FocusedRowHandle = 0;
                     }
