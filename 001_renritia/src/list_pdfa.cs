@@ -139,7 +139,6 @@ namespace renritia
 	/// </summary>
 	public void setColSummary()
 	{
-		md.all.bill bill = this.b;
 		string formName = base.Name;
 		DevExpress.XtraGrid.Views.Grid.GridView view = this.view1;
 		string[] astr = new string[]
@@ -152,7 +151,7 @@ namespace renritia
 			"数量",
 			"金额"
 		};
-		bill.setColSummary(formName, view, astr, captions, md.all.sys.userid);
+		this.b.setColSummary(formName, view, astr, captions, md.all.sys.userid);
 	}
 	private void setViewStyle()
 	{
@@ -173,8 +172,7 @@ namespace renritia
 	/// </summary>
 	private void getlist()
 	{
-		bool flag = this.view1.DataRowCount > 0;
-		if (flag)
+		if (this.view1.DataRowCount > 0)
 		{
 			md.all.view.saveViewWidth(this, this.view1, md.all.sys.userid);
 		}
@@ -182,22 +180,19 @@ namespace renritia
 		string subsql = "";
 		// Only "已审" and "未审" add a condition; "全部" and any other text leave the approval state
 		// unfiltered.
-		bool flag2 = this.fshzt.Text == "全部";
-		if (flag2)
+		if (this.fshzt.Text == "全部")
 		{
 			subsql = "";
 		}
 		else
 		{
-			bool flag3 = this.fshzt.Text == "已审";
-			if (flag3)
+			if (this.fshzt.Text == "已审")
 			{
 				subsql = " and 审核人内码>0 ";
 			}
 			else
 			{
-				bool flag4 = this.fshzt.Text == "未审";
-				if (flag4)
+				if (this.fshzt.Text == "未审")
 				{
 					subsql = " and 审核人内码=0 ";
 				}
@@ -205,31 +200,27 @@ namespace renritia
 		}
 		// An empty warehouse text means no warehouse filter; otherwise the lookup's EditValue is
 		// converted to an int and matched against 出库仓内码.
-		bool flag5 = this.fckc.Text == "";
-		if (flag5)
+		if (this.fckc.Text == "")
 		{
 			subsql = subsql ?? "";
 		}
 		else
 		{
-			bool flag6 = this.fckc.Text != "";
-			if (flag6)
+			if (this.fckc.Text != "")
 			{
 				subsql = subsql + " and 出库仓内码=" + Convert.ToInt32(this.fckc.EditValue);
 			}
 		}
 		// When getRight returns 1 for 仅看本人, only documents whose 制单人内码 is the current user are
 		// listed.
-		bool flag7 = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.仅看本人, 0, false) == 1;
-		if (flag7)
+		if (md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.仅看本人, 0, false) == 1)
 		{
 			subsql = subsql + " and 制单人内码=" + md.all.sys.userid;
 		}
-		md.all.bill bill = this.b;
 		// The query returns one row per entry, ordered by 分录索引 inside each document, so one
 		// document can fill several grid rows. 盈亏 is counted minus book, e.g. 盘点数量 8 and 数量 10
 		// give -2.
-		bill.searchsqlstr = string.Concat(new object[]
+		this.b.searchsqlstr = string.Concat(new object[]
 		{
 			"select 内码,制单人内码,审核人内码,case when 审核人内码>0 then '已审' else '未审' end 审核状态,单号,日期,出库仓 盘点仓库,经办人,品牌,商品编号,品名,单位,数量 账面数量,盘点数量,盘点数量-数量 盈亏,描述,备注,制单人,制单日期,审核人,审核日期 from v_iowl where 日期>='",
 			list_pdfa.toSqlDate(this.fqsrq.EditValue),
@@ -255,8 +246,7 @@ namespace renritia
 		md.all.view.setViewWidth(this, this.view1, md.all.sys.userid);
 		for (int i = 0; i < this.view1.Columns.Count; i++)
 		{
-			bool visible = this.view1.Columns[i].Visible;
-			if (visible)
+			if (this.view1.Columns[i].Visible)
 			{
 				this.view1.Columns[i].OptionsFilter.AllowAutoFilter = true;
 				this.view1.Columns[i].OptionsFilter.AllowFilter = true;
@@ -291,8 +281,7 @@ namespace renritia
 	/// </summary>
 	private void resettool()
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (flag)
+		if (this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "")
 		{
 			this.toolShow.Enabled = false;
 			this.toolDel.Enabled = false;
@@ -311,8 +300,7 @@ namespace renritia
 			this.toolPrint.Enabled = true;
 			try
 			{
-				bool flag2 = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["审核人内码"])) > 0;
-				if (flag2)
+				if (Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["审核人内码"])) > 0)
 				{
 					this.toolCheck.Enabled = false;
 					this.toolUnCheck.Enabled = true;
@@ -332,20 +320,17 @@ namespace renritia
 	}
 	private void view1_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
 	{
-		bool isRowIndicator = e.Info.IsRowIndicator;
-		if (isRowIndicator)
+		if (e.Info.IsRowIndicator)
 		{
 			// Row numbers start at 1, so handle 0 shows "1"; negative handles keep their default
 			// text.
-			bool flag = e.RowHandle >= 0;
-			if (flag)
+			if (e.RowHandle >= 0)
 			{
 				e.Info.DisplayText = (e.RowHandle + 1).ToString();
 			}
 		}
 		// The indicator for row handle -999997 shows the literal "筛选".
-		bool flag2 = e.RowHandle == -999997;
-		if (flag2)
+		if (e.RowHandle == -999997)
 		{
 			e.Info.DisplayText = "筛选";
 		}
@@ -379,8 +364,7 @@ namespace renritia
 		this.hassamefids = new int[this.view1.DataRowCount];
 		for (int i = 0; i < this.view1.DataRowCount; i++)
 		{
-			bool flag = this.view1.GetRowCellDisplayText(i, "内码") != "";
-			if (flag)
+			if (this.view1.GetRowCellDisplayText(i, "内码") != "")
 			{
 				this.hassamefids[i] = Convert.ToInt32(this.view1.GetRowCellDisplayText(i, "内码"));
 			}
@@ -388,8 +372,7 @@ namespace renritia
 		List<int> list = new List<int>();
 		for (int i = 0; i < this.hassamefids.Length; i++)
 		{
-			bool flag2 = list.IndexOf(this.hassamefids[i]) == -1;
-			if (flag2)
+			if (list.IndexOf(this.hassamefids[i]) == -1)
 			{
 				list.Add(this.hassamefids[i]);
 			}
@@ -443,18 +426,15 @@ namespace renritia
 				// before deleting. A missing row or an approved document stops here; the approved
 				// case also reloads the list. Exceptions from this check are swallowed, and the
 				// code goes on to the permission check.
-				bool flag2 = this.b.fshbz != "无需审核";
-				if (flag2)
+				if (this.b.fshbz != "无需审核")
 				{
 					this.dt = md.all.sql.getProcDt("select fshr from " + this.b.ftbl + " where fid=" + Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])));
-					bool flag3 = this.dt.Rows.Count == 0;
-					if (flag3)
+					if (this.dt.Rows.Count == 0)
 					{
 						md.all.alert("单据已经删除了！", 4);
 						return;
 					}
-					bool flag4 = Convert.ToInt32(this.dt.Rows[0]["fshr"]) > 0;
-					if (flag4)
+					if (Convert.ToInt32(this.dt.Rows[0]["fshr"]) > 0)
 					{
 						md.all.alert("单据已经审核了，无法删除！", 4);
 						this.btnsmlsearch_Click(null, null);
@@ -470,25 +450,21 @@ namespace renritia
 			if (!flag5)
 			{
 				DialogResult dialogResult = MessageBox.Show("确定要删除此单据吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
-				bool flag6 = dialogResult == DialogResult.Yes;
-				if (flag6)
+				if (dialogResult == DialogResult.Yes)
 				{
 					this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"]));
 					// One batch deletes the fid rows from ftbl and from each of ftbl1 to ftbl3
 					// whose name is non-empty.
 					this.action = "delete from " + this.b.ftbl + " where fid=" + this.b.fid;
-					bool flag7 = this.b.ftbl1 != "";
-					if (flag7)
+					if (this.b.ftbl1 != "")
 					{
 						this.action = this.action + " delete from " + this.b.ftbl1 + " where fid=" + this.b.fid;
 					}
-					bool flag8 = this.b.ftbl2 != "";
-					if (flag8)
+					if (this.b.ftbl2 != "")
 					{
 						this.action = this.action + " delete from " + this.b.ftbl2 + " where fid=" + this.b.fid;
 					}
-					bool flag9 = this.b.ftbl3 != "";
-					if (flag9)
+					if (this.b.ftbl3 != "")
 					{
 						this.action = this.action + " delete from " + this.b.ftbl3 + " where fid=" + this.b.fid;
 					}
@@ -511,14 +487,12 @@ namespace renritia
 				// chkshenhe must return true before the approval is written. It stores the current
 				// user and the database time in ftbl and sets fshzt to 1 in ftbl1. The list is
 				// reloaded whether or not anything changed.
-				bool flag3 = md.all.bill.chkshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["单号"]));
-				if (flag3)
+				if (md.all.bill.chkshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["单号"])))
 				{
 					this.action = " update " + this.b.ftbl + " set fshr=" + md.all.sys.userid + ",fshrq=getdate() where fid=" + this.b.fid;
 					this.action = this.action + " update " + this.b.ftbl1 + " set fshzt=1 where fid=" + this.b.fid;
 					md.all.sql.procUpdate(this.action);
-					bool flag4 = this.b.fmsgsh == 1;
-					if (flag4)
+					if (this.b.fmsgsh == 1)
 					{
 						md.all.alert("审核成功！", 1);
 					}
@@ -546,8 +520,7 @@ namespace renritia
 					this.action = " update " + this.b.ftbl + " set fshr=0,fshrq=null where fid=" + this.b.fid;
 					this.action = this.action + " update " + this.b.ftbl1 + " set fshzt=0 where fid=" + this.b.fid;
 					md.all.sql.procUpdate(this.action);
-					bool flag4 = this.b.fmsgfs == 1;
-					if (flag4)
+					if (this.b.fmsgfs == 1)
 					{
 						md.all.alert("反审成功！", 1);
 					}
@@ -588,8 +561,7 @@ namespace renritia
 			// All four exports check the 导出 right and write only when showSaveFileDialog returns a
 			// non-empty path.
 			string text = md.all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
-			bool flag2 = text != "";
-			if (flag2)
+			if (text != "")
 			{
 				md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(text), this.view1);
 			}
@@ -601,8 +573,7 @@ namespace renritia
 		if (!flag)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
-			bool flag2 = text != "";
-			if (flag2)
+			if (text != "")
 			{
 				md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(text), this.view1);
 			}
@@ -614,8 +585,7 @@ namespace renritia
 		if (!flag)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
-			bool flag2 = text != "";
-			if (flag2)
+			if (text != "")
 			{
 				md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(text), this.view1);
 			}
@@ -627,8 +597,7 @@ namespace renritia
 		if (!flag)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
-			bool flag2 = text != "";
-			if (flag2)
+			if (text != "")
 			{
 				md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(text), this.view1);
 			}
@@ -718,8 +687,7 @@ namespace renritia
 	}
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing && this.components != null;
-		if (flag)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
