@@ -383,8 +383,8 @@ namespace renritia
 	{
 		// A result of 0 from getRight stops here; the other checks on this form follow the same
 		// rule.
-		bool flag = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.新增, 0, true) == 0;
-		if (!flag)
+		bool noAddRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.新增, 0, true) == 0;
+		if (!noAddRight)
 		{
 			md.all.startxc();
 			// Sets fid to 0 on the shared bill before b_pdfa is constructed with it.
@@ -397,8 +397,8 @@ namespace renritia
 	}
 	public void toolShow_Click(object sender, EventArgs e)
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (!flag)
+		bool noRow = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
+		if (!noRow)
 		{
 			md.all.startxc();
 			// The editor gets the focused document's id and the distinct id list of the whole
@@ -417,8 +417,8 @@ namespace renritia
 	}
 	private void toolDel_Click(object sender, EventArgs e)
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (!flag)
+		bool noRow = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
+		if (!noRow)
 		{
 			try
 			{
@@ -446,8 +446,8 @@ namespace renritia
 			{
 			}
 			// The document creator's id is passed to getRight along with the delete right.
-			bool flag5 = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.删除, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
-			if (!flag5)
+			bool noDelRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.删除, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
+			if (!noDelRight)
 			{
 				DialogResult dialogResult = MessageBox.Show("确定要删除此单据吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
 				if (dialogResult == DialogResult.Yes)
@@ -476,11 +476,11 @@ namespace renritia
 	}
 	private void toolCheck_Click(object sender, EventArgs e)
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (!flag)
+		bool noRow = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
+		if (!noRow)
 		{
-			bool flag2 = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.审核, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
-			if (!flag2)
+			bool noCheckRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.审核, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
+			if (!noCheckRight)
 			{
 				md.all.startxc();
 				this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"]));
@@ -504,18 +504,18 @@ namespace renritia
 	}
 	private void toolUnCheck_Click(object sender, EventArgs e)
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (!flag)
+		bool noRow = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
+		if (!noRow)
 		{
-			bool flag2 = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.反审核, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
-			if (!flag2)
+			bool noUnCheckRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.反审核, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["制单人内码"])), true) == 0;
+			if (!noUnCheckRight)
 			{
 				md.all.startxc();
 				this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"]));
 				// The sense is reversed from approval: the update runs only when chkfanshenhe
 				// returns false. It clears fshr and fshrq and sets fshzt back to 0.
-				bool flag3 = md.all.bill.chkfanshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["单号"]));
-				if (!flag3)
+				bool cannotUnCheck = md.all.bill.chkfanshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["单号"]));
+				if (!cannotUnCheck)
 				{
 					this.action = " update " + this.b.ftbl + " set fshr=0,fshrq=null where fid=" + this.b.fid;
 					this.action = this.action + " update " + this.b.ftbl1 + " set fshzt=0 where fid=" + this.b.fid;
@@ -535,13 +535,13 @@ namespace renritia
 	}
 	private void toolPrint_Click(object sender, EventArgs e)
 	{
-		bool flag = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
-		if (!flag)
+		bool noRow = this.view1.DataRowCount == 0 || string.Format("{0}", this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, this.view1.Columns["内码"])) == "";
+		if (!noRow)
 		{
 			// Needs a focused data row and the 打印 right; it previews the whole view, not just the
 			// focused document.
-			bool flag2 = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.打印, 0, true) == 0;
-			if (!flag2)
+			bool noPrintRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.打印, 0, true) == 0;
+			if (!noPrintRight)
 			{
 				this.view1.ShowPrintPreview();
 			}
@@ -555,8 +555,8 @@ namespace renritia
 	}
 	private void toolToExcel_Click(object sender, EventArgs e)
 	{
-		bool flag = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
-		if (!flag)
+		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
+		if (!noExportRight)
 		{
 			// All four exports check the 导出 right and write only when showSaveFileDialog returns a
 			// non-empty path.
@@ -569,8 +569,8 @@ namespace renritia
 	}
 	private void toolToHtml_Click(object sender, EventArgs e)
 	{
-		bool flag = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
-		if (!flag)
+		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
+		if (!noExportRight)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
 			if (text != "")
@@ -581,8 +581,8 @@ namespace renritia
 	}
 	private void toolToXml_Click(object sender, EventArgs e)
 	{
-		bool flag = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
-		if (!flag)
+		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
+		if (!noExportRight)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
 			if (text != "")
@@ -593,8 +593,8 @@ namespace renritia
 	}
 	private void ToolToText_Click(object sender, EventArgs e)
 	{
-		bool flag = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
-		if (!flag)
+		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
+		if (!noExportRight)
 		{
 			string text = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
 			if (text != "")
