@@ -390,18 +390,18 @@ namespace renritia
       this.toolExit.Text = "关闭";
       this.toolExit.ToolTipText = "关闭";
       this.toolExit.Click += new EventHandler(this.toolExit_Click);
-      this.ptop.Controls.Add((Control) this.labelControl22);
-      this.ptop.Controls.Add((Control) this.fyjkcsl);
-      this.ptop.Controls.Add((Control) this.simpleButton6);
-      this.ptop.Controls.Add((Control) this.fbxsty);
-      this.ptop.Controls.Add((Control) this.fbxslj0);
-      this.ptop.Controls.Add((Control) this.fbxsyj0);
-      this.ptop.Controls.Add((Control) this.fbxs0);
-      this.ptop.Controls.Add((Control) this.fshowdetails);
-      this.ptop.Controls.Add((Control) this.simpleButton5);
-      this.ptop.Controls.Add((Control) this.lblKeyWords);
-      this.ptop.Controls.Add((Control) this.FKeyWords);
-      this.ptop.Controls.Add((Control) this.btnsmlsearch);
+      this.ptop.Controls.Add(this.labelControl22);
+      this.ptop.Controls.Add(this.fyjkcsl);
+      this.ptop.Controls.Add(this.simpleButton6);
+      this.ptop.Controls.Add(this.fbxsty);
+      this.ptop.Controls.Add(this.fbxslj0);
+      this.ptop.Controls.Add(this.fbxsyj0);
+      this.ptop.Controls.Add(this.fbxs0);
+      this.ptop.Controls.Add(this.fshowdetails);
+      this.ptop.Controls.Add(this.simpleButton5);
+      this.ptop.Controls.Add(this.lblKeyWords);
+      this.ptop.Controls.Add(this.FKeyWords);
+      this.ptop.Controls.Add(this.btnsmlsearch);
       this.ptop.Dock = DockStyle.Top;
       this.ptop.Location = new Point(3, 32);
       this.ptop.Name = "ptop";
@@ -414,7 +414,7 @@ namespace renritia
       this.labelControl22.Size = new Size(60, 18);
       this.labelControl22.TabIndex = 456;
       this.labelControl22.Text = "预警库存";
-      this.fyjkcsl.EditValue = (object) "";
+      this.fyjkcsl.EditValue = "";
       this.fyjkcsl.EnterMoveNextControl = true;
       this.fyjkcsl.Location = new Point(760, 6);
       this.fyjkcsl.Name = "fyjkcsl";
@@ -438,7 +438,7 @@ namespace renritia
       this.simpleButton6.TabStop = false;
       this.simpleButton6.Text = "批量设置此仓库的预警库存";
       this.simpleButton6.Click += new EventHandler(this.simpleButton6_Click);
-      this.fbxsty.EditValue = (object) true;
+      this.fbxsty.EditValue = true;
       this.fbxsty.Location = new Point(558, 7);
       this.fbxsty.Name = "fbxsty";
       this.fbxsty.Properties.Appearance.Font = new Font("Tahoma", 11f);
@@ -471,7 +471,7 @@ namespace renritia
       this.fbxs0.Size = new Size(169, 22);
       this.fbxs0.TabIndex = 362;
       this.fbxs0.CheckedChanged += new EventHandler(this.fbxs0_CheckedChanged);
-      this.fshowdetails.EditValue = (object) true;
+      this.fshowdetails.EditValue = true;
       this.fshowdetails.Location = new Point(788, 24);
       this.fshowdetails.Name = "fshowdetails";
       this.fshowdetails.Properties.Appearance.Font = new Font("Tahoma", 11f);
@@ -522,14 +522,14 @@ namespace renritia
       this.grid1.Dock = DockStyle.Fill;
       this.grid1.Font = new Font("Tahoma", 11f);
       this.grid1.Location = new Point(203, 67);
-      this.grid1.MainView = (BaseView) this.view1;
+      this.grid1.MainView = this.view1;
       this.grid1.Name = "grid1";
       this.grid1.Size = new Size(814, 355);
       this.grid1.TabIndex = 8;
-      this.grid1.Tag = (object) "";
+      this.grid1.Tag = "";
       ViewRepositoryCollection viewRepositoryCollection = this.grid1.ViewCollection;
       BaseView[] baseViewArray = new BaseView[1];
-      baseViewArray[0] = (BaseView) this.view1;
+      baseViewArray[0] = this.view1;
       viewRepositoryCollection.AddRange(baseViewArray);
       this.view1.GridControl = this.grid1;
       this.view1.Name = "view1";
@@ -551,15 +551,15 @@ namespace renritia
       this.treeList1.Location = new Point(0, 0);
       this.treeList1.Name = "treeList1";
       this.treeList1.BeginUnboundLoad();
-      this.treeList1.AppendNode(new object[1]{ (object) "test1" }, -1);
-      this.treeList1.AppendNode(new object[1]{ (object) "test11" }, 0);
-      this.treeList1.AppendNode(new object[1]{ (object) "test111" }, 1);
-      this.treeList1.AppendNode(new object[1]{ (object) "test111" }, 1);
-      this.treeList1.AppendNode(new object[1]{ (object) "test22" }, 0);
-      this.treeList1.AppendNode(new object[1]{ (object) "test2" }, -1);
-      this.treeList1.AppendNode(new object[1]{ (object) "test22" }, 5);
-      this.treeList1.AppendNode(new object[1]{ (object) "test222" }, 6);
-      this.treeList1.AppendNode(new object[1]{ (object) "test22" }, 5);
+      this.treeList1.AppendNode(new object[1]{ "test1" }, -1);
+      this.treeList1.AppendNode(new object[1]{ "test11" }, 0);
+      this.treeList1.AppendNode(new object[1]{ "test111" }, 1);
+      this.treeList1.AppendNode(new object[1]{ "test111" }, 1);
+      this.treeList1.AppendNode(new object[1]{ "test22" }, 0);
+      this.treeList1.AppendNode(new object[1]{ "test2" }, -1);
+      this.treeList1.AppendNode(new object[1]{ "test22" }, 5);
+      this.treeList1.AppendNode(new object[1]{ "test222" }, 6);
+      this.treeList1.AppendNode(new object[1]{ "test22" }, 5);
       this.treeList1.EndUnboundLoad();
       this.treeList1.OptionsFilter.AllowColumnMRUFilterList = false;
       this.treeList1.OptionsFilter.AllowFilterEditor = false;
@@ -582,8 +582,8 @@ namespace renritia
       this.tree1Col1.OptionsColumn.AllowSort = false;
       this.tree1Col1.Visible = true;
       this.tree1Col1.VisibleIndex = 0;
-      this.panel1.Controls.Add((Control) this.treeList1);
-      this.panel1.Controls.Add((Control) this.panel2);
+      this.panel1.Controls.Add(this.treeList1);
+      this.panel1.Controls.Add(this.panel2);
       this.panel1.Dock = DockStyle.Left;
       this.panel1.Location = new Point(3, 67);
       this.panel1.Name = "panel1";
@@ -591,16 +591,16 @@ namespace renritia
       this.panel1.Size = new Size(200, 355);
       this.panel1.TabIndex = 10;
       this.panel2.BorderStyle = BorderStyle.FixedSingle;
-      this.panel2.Controls.Add((Control) this.groupBox1);
+      this.panel2.Controls.Add(this.groupBox1);
       this.panel2.Dock = DockStyle.Bottom;
       this.panel2.Location = new Point(0, 295);
       this.panel2.Name = "panel2";
       this.panel2.Size = new Size(197, 60);
       this.panel2.TabIndex = 11;
       this.panel2.Visible = false;
-      this.groupBox1.Controls.Add((Control) this.btndelgroup);
-      this.groupBox1.Controls.Add((Control) this.btneditgroup);
-      this.groupBox1.Controls.Add((Control) this.btnaddgroup);
+      this.groupBox1.Controls.Add(this.btndelgroup);
+      this.groupBox1.Controls.Add(this.btneditgroup);
+      this.groupBox1.Controls.Add(this.btnaddgroup);
       this.groupBox1.Dock = DockStyle.Fill;
       this.groupBox1.Font = new Font("Tahoma", 11f);
       this.groupBox1.Location = new Point(0, 0);
@@ -677,14 +677,14 @@ namespace renritia
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = Color.White;
       this.ClientSize = new Size(1020, 425);
-      this.Controls.Add((Control) this.simpleButton4);
-      this.Controls.Add((Control) this.simpleButton3);
-      this.Controls.Add((Control) this.simpleButton2);
-      this.Controls.Add((Control) this.simpleButton1);
-      this.Controls.Add((Control) this.grid1);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.ptop);
-      this.Controls.Add((Control) this.toolMain);
+      this.Controls.Add(this.simpleButton4);
+      this.Controls.Add(this.simpleButton3);
+      this.Controls.Add(this.simpleButton2);
+      this.Controls.Add(this.simpleButton1);
+      this.Controls.Add(this.grid1);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.ptop);
+      this.Controls.Add(this.toolMain);
       this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
       this.Name = nameof (list_yjkc);
       this.Padding = new System.Windows.Forms.Padding(3);
@@ -757,7 +757,7 @@ namespace renritia
       }
       this.dataBindingsToTreeList();
       all.dev.setTreeListStyle(this.treeList1);
-      all.sys.setFormResize((Form) this);
+      all.sys.setFormResize(this);
       this.Resize += new EventHandler(all.sys.b_Resize);
     }
 
@@ -816,8 +816,8 @@ namespace renritia
       // Widths are saved only while rows exist, so an empty reload does not overwrite the user's
       // stored widths.
       if (this.view1.DataRowCount > 0)
-        all.view.saveViewWidth((object) this, this.view1, all.sys.userid);
-      this.vselRow = ((ColumnView) this.view1).FocusedRowHandle;
+        all.view.saveViewWidth(this, this.view1, all.sys.userid);
+      this.vselRow = this.view1.FocusedRowHandle;
       string str1 = "";
       string str2 = "";
       string str3 = "";
@@ -865,37 +865,37 @@ namespace renritia
       }
       // Binding creates one column per DataTable column, so every column index below follows the
       // SELECT order.
-      this.grid1.DataSource = (object) this.dt;
+      this.grid1.DataSource = this.dt;
       // All columns are read-only first. Only 预警库存 is made editable again, and only for a detail
       // warehouse, which is when view1_CellValueChanged writes edits back.
       for (int index = 0; index < this.view1.Columns.Count; ++index)
-        ((ColumnView) this.view1).Columns[index].OptionsColumn.AllowEdit = false;
+        this.view1.Columns[index].OptionsColumn.AllowEdit = false;
       if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
         this.view1.Columns["预警库存"].OptionsColumn.AllowEdit = true;
       // Per-user decimal places and column visibility are set up first and then applied. Widths
       // come last, after visibility is known.
-      all.view.saveColNumBit_Init((Form) this, this.dt, ((BaseView) this.view1).Name, all.sys.userid);
-      all.view.setColNumBit((Form) this, this.view1, all.sys.userid);
+      all.view.saveColNumBit_Init(this, this.dt, this.view1.Name, all.sys.userid);
+      all.view.setColNumBit(this, this.view1, all.sys.userid);
       this.setColSummary();
       // Column 0 is 内码 from the SELECT; it is hidden in the grid but still read by the handlers.
       this.view1.Columns[0].Visible = false;
       this.view1.Columns["颜色内码"].Visible = this.view1.Columns["尺码内码"].Visible = false;
-      all.view.saveColVisible_Init((Form) this, this.view1, all.sys.userid);
-      all.view.setColVisible((Form) this, this.view1, all.sys.userid);
-      all.view.setViewWidth((object) this, this.view1, all.sys.userid);
+      all.view.saveColVisible_Init(this, this.view1, all.sys.userid);
+      all.view.setColVisible(this, this.view1, all.sys.userid);
+      all.view.setViewWidth(this, this.view1, all.sys.userid);
       // Only visible columns get the auto-filter row and checked-list filter popups.
       for (int index = 0; index < this.view1.Columns.Count; ++index)
       {
-        if (((ColumnView) this.view1).Columns[index].Visible)
+        if (this.view1.Columns[index].Visible)
         {
-          ((ColumnView) this.view1).Columns[index].OptionsFilter.AllowAutoFilter = true;
-          ((ColumnView) this.view1).Columns[index].OptionsFilter.AllowFilter = true;
-          ((ColumnView) this.view1).Columns[index].OptionsFilter.FilterPopupMode = FilterPopupMode.CheckedList;
+          this.view1.Columns[index].OptionsFilter.AllowAutoFilter = true;
+          this.view1.Columns[index].OptionsFilter.AllowFilter = true;
+          this.view1.Columns[index].OptionsFilter.FilterPopupMode = FilterPopupMode.CheckedList;
         }
       }
-      ((ColumnView) this.view1).FocusedRowHandle = this.vselRow - 1;
-      ((ColumnView) this.view1).FocusedRowHandle = this.vselRow;
-      ((ColumnView) this.view1).FocusedRowHandle = -1;
+      this.view1.FocusedRowHandle = this.vselRow - 1;
+      this.view1.FocusedRowHandle = this.vselRow;
+      this.view1.FocusedRowHandle = -1;
     }
 
     /// <summary>
@@ -974,7 +974,7 @@ namespace renritia
     /// </summary>
     private void FKeyWords_EditValueChanged(object sender, EventArgs e)
     {
-      ((ColumnView) this.view1).ApplyFindFilter(this.FKeyWords.Text.Trim());
+      this.view1.ApplyFindFilter(this.FKeyWords.Text.Trim());
     }
 
     /// <summary>
@@ -987,7 +987,7 @@ namespace renritia
         return;
       try
       {
-        this.btnsmlsearch_Click((object) null, (EventArgs) null);
+        this.btnsmlsearch_Click(null, null);
       }
       catch
       {
@@ -999,12 +999,12 @@ namespace renritia
     /// </summary>
     private void view1_EndSorting(object sender, EventArgs e)
     {
-      ((ColumnView) this.view1).FocusedRowHandle = 0;
+      this.view1.FocusedRowHandle = 0;
     }
 
     private void view1_EndGrouping(object sender, EventArgs e)
     {
-      ((ColumnView) this.view1).FocusedRowHandle = 0;
+      this.view1.FocusedRowHandle = 0;
     }
 
     /// <summary>
@@ -1014,10 +1014,10 @@ namespace renritia
     private int[] getFids()
     {
       this.hassamefids = new int[this.view1.DataRowCount];
-      for (int index = 0; index < ((BaseView) this.view1).DataRowCount; ++index)
+      for (int index = 0; index < this.view1.DataRowCount; ++index)
       {
-        if (((ColumnView) this.view1).GetRowCellDisplayText(index, "内码") != "")
-          this.hassamefids[index] = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(index, "内码"));
+        if (this.view1.GetRowCellDisplayText(index, "内码") != "")
+          this.hassamefids[index] = Convert.ToInt32(this.view1.GetRowCellDisplayText(index, "内码"));
       }
       List<int> intList = new List<int>();
       for (int index = 0; index < this.hassamefids.Length; ++index)
@@ -1039,7 +1039,7 @@ namespace renritia
       all.startxc();
       DataRowView dataRecordByNode = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as DataRowView;
       this.b.fid = 0;
-      this.b.fsjz = Convert.ToInt32((object) dataRecordByNode[0]);
+      this.b.fsjz = Convert.ToInt32(dataRecordByNode[0]);
       b_wl form = new b_wl(this.b);
       form.Show();
       form.Activate();
@@ -1051,10 +1051,10 @@ namespace renritia
     /// </summary>
     public void toolShow_Click(object sender, EventArgs e)
     {
-      if (this.view1.DataRowCount == 0 || ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") == "")
+      if (this.view1.DataRowCount == 0 || this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") == "")
         return;
       all.startxc();
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
       b_wl frmmy = new b_wl(this.b);
       frmmy.fids = this.getFids();
       frmmy.Show();
@@ -1073,13 +1073,13 @@ namespace renritia
     /// </summary>
     private void toolDel_Click(object sender, EventArgs e)
     {
-      if (((BaseView) this.view1).DataRowCount == 0 || ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") == "")
+      if (this.view1.DataRowCount == 0 || this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") == "")
         return;
       try
       {
         if (this.b.fshbz != "无需审核")
         {
-          this.dt = all.sql.getProcDt("select fshr from " + this.b.ftbl + " where fid=" + ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
+          this.dt = all.sql.getProcDt("select fshr from " + this.b.ftbl + " where fid=" + this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
           if (this.dt.Rows.Count == 0)
           {
             all.alert("单据已经删除了！", 4);
@@ -1088,7 +1088,7 @@ namespace renritia
           if (Convert.ToInt32(this.dt.Rows[0]["fshr"]) > 0)
           {
             all.alert("单据已经审核了，无法删除！", 4);
-            this.btnsmlsearch_Click((object) null, (EventArgs) null);
+            this.btnsmlsearch_Click(null, null);
             return;
           }
         }
@@ -1098,24 +1098,24 @@ namespace renritia
       }
       // Stops unless the user holds the right for records made by that row's 制单人内码 and
       // checkCanDeleteZiLiao allows deletion.
-      if (all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.old, Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "制单人内码")), true) == 0 || !all.sys.checkCanDeleteZiLiao(this.b.ftbl, Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"))))
+      if (all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.old, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0 || !all.sys.checkCanDeleteZiLiao(this.b.ftbl, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"))))
         return;
       DialogResult dialogResult = MessageBox.Show("确定要删除此单据吗？", all.sys.msg, MessageBoxButtons.YesNo);
       if (dialogResult != DialogResult.Yes)
         return;
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
       // One batch deletes the record from b.ftbl and from each non-empty ftbl1 to ftbl3 by fid,
       // plus its colour/size rows in t_wlyscm.
-      this.action = "delete from " + this.b.ftbl + " where fid=" + (object) this.b.fid;
+      this.action = "delete from " + this.b.ftbl + " where fid=" + this.b.fid;
       if (this.b.ftbl1 != "")
-        this.action = this.action + " delete from " + this.b.ftbl1 + " where fid=" + (object) this.b.fid;
+        this.action = this.action + " delete from " + this.b.ftbl1 + " where fid=" + this.b.fid;
       if (this.b.ftbl2 != "")
-        this.action = this.action + " delete from " + this.b.ftbl2 + " where fid=" + (object) this.b.fid;
+        this.action = this.action + " delete from " + this.b.ftbl2 + " where fid=" + this.b.fid;
       if (this.b.ftbl3 != "")
-        this.action = this.action + " delete from " + this.b.ftbl3 + " where fid=" + (object) this.b.fid;
-      this.action = this.action + " delete from t_wlyscm where fwl=" + (object) this.b.fid;
+        this.action = this.action + " delete from " + this.b.ftbl3 + " where fid=" + this.b.fid;
+      this.action = this.action + " delete from t_wlyscm where fwl=" + this.b.fid;
       all.sql.procUpdate(this.action);
-      this.btnsmlsearch_Click((object) null, (EventArgs) null);
+      this.btnsmlsearch_Click(null, null);
     }
 
     /// <summary>
@@ -1124,15 +1124,15 @@ namespace renritia
     /// </summary>
     private void toolCheck_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") != "";
-      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.sh, Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "制单人内码")), true) == 0)
+      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.sh, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
         return;
       all.startxc();
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
       // The success message appears only when b.fmsgsh is 1.
-      if (all.bill.chkshenhe(this.b.fid, this.b.ftbl, ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "单号")))
+      if (all.bill.chkshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "单号")))
       {
-        this.action = " update " + this.b.ftbl + " set fshr=" + (object) all.sys.userid + ",fshrq=getdate() where fid=" + (object) this.b.fid;
+        this.action = " update " + this.b.ftbl + " set fshr=" + all.sys.userid + ",fshrq=getdate() where fid=" + this.b.fid;
         all.sql.procUpdate(this.action);
         if (this.b.fmsgsh == 1)
           all.alert("审核成功！", 1);
@@ -1147,14 +1147,14 @@ namespace renritia
     /// </summary>
     private void toolUnCheck_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") != "";
-      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.fs, Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "制单人内码")), true) == 0)
+      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.fs, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
         return;
       all.startxc();
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
-      if (!all.bill.chkfanshenhe(this.b.fid, this.b.ftbl, ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "单号")))
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
+      if (!all.bill.chkfanshenhe(this.b.fid, this.b.ftbl, this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "单号")))
       {
-        this.action = " update " + this.b.ftbl + " set fshr=0,fshrq=null where fid=" + (object) this.b.fid;
+        this.action = " update " + this.b.ftbl + " set fshr=0,fshrq=null where fid=" + this.b.fid;
         all.sql.procUpdate(this.action);
         if (this.b.fmsgfs == 1)
           all.alert("反审成功！", 1);
@@ -1174,7 +1174,7 @@ namespace renritia
     {
       if (all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.print, 0, true) == 0)
         return;
-      ((BaseView) this.view1).ShowPrintPreview();
+      this.view1.ShowPrintPreview();
     }
 
     private void toolRefresh_Click(object sender, EventArgs e)
@@ -1262,9 +1262,9 @@ namespace renritia
     private void btnaddgroup_Click(object sender, EventArgs e)
     {
       DataRowView dataRecordByNode = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as DataRowView;
-      this.group.groupID = Convert.ToInt32((object) dataRecordByNode[0]);
+      this.group.groupID = Convert.ToInt32(dataRecordByNode[0]);
       this.group.showType = 0;
-      new baseGroup((Form) this, this.b, this.group).ShowDialog();
+      new baseGroup(this, this.b, this.group).ShowDialog();
     }
 
     private void btneditgroup_Click(object sender, EventArgs e)
@@ -1273,12 +1273,12 @@ namespace renritia
       {
         // A root node has no parent, so this line throws and the edit dialog is silently skipped.
         DataRowView dataRecordByNode = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode.ParentNode) as DataRowView;
-        this.group.groupID = Convert.ToInt32((object) dataRecordByNode[0]);
+        this.group.groupID = Convert.ToInt32(dataRecordByNode[0]);
         DataRowView dataRecordByNode1 = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as DataRowView;
-        this.group.id = Convert.ToInt32((object) dataRecordByNode1[0]);
+        this.group.id = Convert.ToInt32(dataRecordByNode1[0]);
         this.group.name = this.treeList1.FocusedNode.GetDisplayText((object) 0);
         this.group.showType = 1;
-        new baseGroup((Form) this, this.b, this.group).ShowDialog();
+        new baseGroup(this, this.b, this.group).ShowDialog();
       }
       catch
       {
@@ -1302,7 +1302,7 @@ namespace renritia
         if (MessageBox.Show("    确定要删除此资料分组吗？\r\n    分组名称：" + this.treeList1.FocusedNode.GetDisplayText((object) 0), all.sys.msg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
           return;
         DataRowView dataRecordByNode = this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode) as DataRowView;
-        this.group.id = Convert.ToInt32((object) dataRecordByNode[0]);
+        this.group.id = Convert.ToInt32(dataRecordByNode[0]);
         this.group.tableName = this.b.ftbl;
         this.group.Delete();
         this.dataBindingsToTreeList();
@@ -1315,24 +1315,24 @@ namespace renritia
     /// </summary>
     private void toolStop_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") != "";
+      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
       if (!flag || MessageBox.Show("确定要停用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
         return;
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
-      this.action = "update " + this.b.ftbl + " set fty=1 where fid=" + (object) this.b.fid;
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
+      this.action = "update " + this.b.ftbl + " set fty=1 where fid=" + this.b.fid;
       all.sql.procUpdate(this.action);
-      this.btnsmlsearch_Click((object) null, (EventArgs) null);
+      this.btnsmlsearch_Click(null, null);
     }
 
     private void toolUnStop_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && ((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码") != "";
+      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
       if (!flag || MessageBox.Show("确定要启用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
         return;
-      this.b.fid = Convert.ToInt32(((ColumnView) this.view1).GetRowCellDisplayText(((ColumnView) this.view1).FocusedRowHandle, "内码"));
-      this.action = "update " + this.b.ftbl + " set fty=0 where fid=" + (object) this.b.fid;
+      this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
+      this.action = "update " + this.b.ftbl + " set fty=0 where fid=" + this.b.fid;
       all.sql.procUpdate(this.action);
-      this.btnsmlsearch_Click((object) null, (EventArgs) null);
+      this.btnsmlsearch_Click(null, null);
     }
 
     /// <summary>
@@ -1341,8 +1341,8 @@ namespace renritia
     /// </summary>
     private void toolSetNumBit_Click(object sender, EventArgs e)
     {
-      new setListColNumBit(this.Name, ((BaseView) this.view1).Name, all.sys.userid).ShowDialog();
-      all.view.setColNumBit((Form) this, this.view1, all.sys.userid);
+      new setListColNumBit(this.Name, this.view1.Name, all.sys.userid).ShowDialog();
+      all.view.setColNumBit(this, this.view1, all.sys.userid);
       this.setColSummary();
     }
 
@@ -1351,8 +1351,8 @@ namespace renritia
     /// </summary>
     private void toolSetColVisible_Click(object sender, EventArgs e)
     {
-      new setListColVisible(this.Name, ((BaseView) this.view1).Name, all.sys.userid).ShowDialog();
-      all.view.setColVisible((Form) this, this.view1, all.sys.userid);
+      new setListColVisible(this.Name, this.view1.Name, all.sys.userid).ShowDialog();
+      all.view.setColVisible(this, this.view1, all.sys.userid);
     }
 
     /// <summary>
@@ -1384,7 +1384,7 @@ namespace renritia
     /// </summary>
     private void simpleButton3_Click(object sender, EventArgs e)
     {
-      ((ColumnView) this.view1).GroupCount = 0;
+      this.view1.GroupCount = 0;
     }
 
     /// <summary>
@@ -1394,7 +1394,7 @@ namespace renritia
     private void simpleButton4_Click(object sender, EventArgs e)
     {
       this.view1.ExpandAllGroups();
-      this.view1.CollapseGroupLevel(((ColumnView) this.view1).GroupCount - 1);
+      this.view1.CollapseGroupLevel(this.view1.GroupCount - 1);
     }
 
     /// <summary>
@@ -1465,13 +1465,13 @@ namespace renritia
       if (this.fyjkcsl.Text.Trim() == "")
       {
         all.alert("预警库存数量不能小于0！", 1);
-        this.fyjkcsl.EditValue = (object) 0;
+        this.fyjkcsl.EditValue = 0;
         this.fyjkcsl.Focus();
       }
       else if (Convert.ToDouble(this.fyjkcsl.Text) < 0.0)
       {
         all.alert("预警库存数量不能小于0！", 1);
-        this.fyjkcsl.EditValue = (object) 0;
+        this.fyjkcsl.EditValue = 0;
         this.fyjkcsl.Focus();
       }
       else if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
@@ -1483,8 +1483,8 @@ namespace renritia
         // One UPDATE per row that passes the grid filter, joined into a single batch. The number
         // is written in invariant culture so the decimal separator is always '.'; example: 12.5
         // becomes "12.5".
-        for (int index = 0; index < ((BaseView) this.view1).DataRowCount; ++index)
-          this.strsql = this.strsql + "update t_kcmxb set fyjkc=" + Convert.ToDouble(this.fyjkcsl.Text).ToString(CultureInfo.InvariantCulture) + " where fwl=" + ((ColumnView) this.view1).GetRowCellValue(index, "内码") + " and fys=" + ((ColumnView) this.view1).GetRowCellValue(index, "颜色内码") + " and fcm=" + ((ColumnView) this.view1).GetRowCellValue(index, "尺码内码") + " and fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
+        for (int index = 0; index < this.view1.DataRowCount; ++index)
+          this.strsql = this.strsql + "update t_kcmxb set fyjkc=" + Convert.ToDouble(this.fyjkcsl.Text).ToString(CultureInfo.InvariantCulture) + " where fwl=" + this.view1.GetRowCellValue(index, "内码") + " and fys=" + this.view1.GetRowCellValue(index, "颜色内码") + " and fcm=" + this.view1.GetRowCellValue(index, "尺码内码") + " and fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
         all.sql.procUpdate(this.strsql);
         // Reloads so the grid shows the stored thresholds.
         this.getlist();
@@ -1505,12 +1505,12 @@ namespace renritia
       // to be edited.
       if (!this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
         return;
-      object yjkc = ((ColumnView) this.view1).GetRowCellValue(e.RowHandle, "预警库存");
+      object yjkc = this.view1.GetRowCellValue(e.RowHandle, "预警库存");
       // A cleared cell (null or DBNull) writes nothing, so the stored threshold stays as it was.
       if (yjkc == null || yjkc is DBNull)
         return;
       this.strsql = "";
-      this.strsql = "update t_kcmxb set fyjkc=" + Convert.ToDouble(yjkc).ToString(CultureInfo.InvariantCulture) + " where fwl=" + ((ColumnView) this.view1).GetRowCellValue(e.RowHandle, "内码") + " and fys=" + ((ColumnView) this.view1).GetRowCellValue(e.RowHandle, "颜色内码") + " and fcm=" + ((ColumnView) this.view1).GetRowCellValue(e.RowHandle, "尺码内码") + " and fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
+      this.strsql = "update t_kcmxb set fyjkc=" + Convert.ToDouble(yjkc).ToString(CultureInfo.InvariantCulture) + " where fwl=" + this.view1.GetRowCellValue(e.RowHandle, "内码") + " and fys=" + this.view1.GetRowCellValue(e.RowHandle, "颜色内码") + " and fcm=" + this.view1.GetRowCellValue(e.RowHandle, "尺码内码") + " and fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
       all.sql.procUpdate(this.strsql);
     }
 
