@@ -806,10 +806,10 @@ namespace renritia
 
     /// <summary>
     /// Reloads the grid. It saves widths, builds and runs the query, rebinds, reapplies per-user
-    /// settings and clears focus. str2 limits the stock subquery to one warehouse (fck), str4
-    /// limits the sales subqueries (fckc), str3 holds the zero filters and str1 the disabled
-    /// filter. Example: a detail warehouse with only fbxs0 ticked adds " where fck=&lt;id&gt;" to
-    /// the t_kcmxb subquery and " and isnull(t2.fsl,0)&gt;0" to the outer WHERE.
+    /// settings and clears focus. stockCkSql limits the stock subquery to one warehouse (fck),
+    /// salesCkSql limits the sales subqueries (fckc), nonZeroSql holds the zero filters and
+    /// activeSql the disabled filter. Example: a detail warehouse with only fbxs0 ticked adds
+    /// " where fck=&lt;id&gt;" to the t_kcmxb subquery and " and isnull(t2.fsl,0)&gt;0" to the outer WHERE.
     /// </summary>
     private void getlist()
     {
@@ -818,24 +818,24 @@ namespace renritia
       if (this.view1.DataRowCount > 0)
         all.view.saveViewWidth(this, this.view1, all.sys.userid);
       this.vselRow = this.view1.FocusedRowHandle;
-      string str1 = "";
-      string str2 = "";
-      string str3 = "";
-      string str4 = "";
-      // A node that is not a detail warehouse leaves str2 and str4 empty, so stock and sales are
-      // summed over all warehouses.
+      string activeSql = "";
+      string stockCkSql = "";
+      string nonZeroSql = "";
+      string salesCkSql = "";
+      // A node that is not a detail warehouse leaves stockCkSql and salesCkSql empty, so stock and
+      // sales are summed over all warehouses.
       if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
-        str2 = " where fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " ";
+        stockCkSql = " where fck=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " ";
       if (this.fbxsty.Checked)
-        str1 += " and 停用=0 ";
+        activeSql += " and 停用=0 ";
       if (this.fbxs0.Checked)
-        str3 += " and isnull(t2.fsl,0)>0";
+        nonZeroSql += " and isnull(t2.fsl,0)>0";
       if (this.fbxsyj0.Checked)
-        str3 += " and isnull(t2.fyjkc,0)>0";
+        nonZeroSql += " and isnull(t2.fyjkc,0)>0";
       if (this.fbxslj0.Checked)
-        str3 += " and isnull(t3.fsl,0)+isnull(t4.fsl,0)>0";
+        nonZeroSql += " and isnull(t3.fsl,0)+isnull(t4.fsl,0)>0";
       if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
-        str4 = " and fckc=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
+        salesCkSql = " and fckc=" + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString();
       // fshowdetails starts checked and is hidden, so the query is normally rebuilt here. If it is
       // unticked, the previous b.searchsqlstr is run again unchanged.
       if (this.fshowdetails.Checked)
@@ -843,12 +843,12 @@ namespace renritia
         // The sales subqueries t3 (ftype 3030) and t4 (ftype 3020) feed the 累计POS销量 and 累计批发销量
         // columns, and their sum feeds 累计销量合计. All three are grouped by item, colour and size and
         // then left-joined to v_wl on 内码.
-        this.b.searchsqlstr = "select 内码,商品组别 商品组名,条形码,助记码,品牌,商品编号,品名,单位,供应商,进货价,批发价,零售价,isnull(t3.fsl,0) 累计POS销量,isnull(t4.fsl,0) 累计批发销量,isnull(t3.fsl,0)+isnull(t4.fsl,0) 累计销量合计,isnull(t2.fsl,0) 即时库存,isnull(t2.fyjkc,0) 预警库存,t2.fys 颜色内码,t2.fcm 尺码内码 from v_wl t1 left join (select fwl,fys,fcm,isnull(sum(fsl),0) fsl,isnull(sum(fyjkc),0) fyjkc from t_kcmxb " + str2 + "  group by fwl,fys,fcm) t2 on t2.fwl=t1.内码 left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3030) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t3 on t1.内码=t3.fwl left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3020) " + str4 + " group by t2.fwl,t2.fys,t2.fcm) t4 on t1.内码=t4.fwl where t1.内码 not in (100,101) " + str3 + str1 + " order by t1.内码 desc";
+        this.b.searchsqlstr = "select 内码,商品组别 商品组名,条形码,助记码,品牌,商品编号,品名,单位,供应商,进货价,批发价,零售价,isnull(t3.fsl,0) 累计POS销量,isnull(t4.fsl,0) 累计批发销量,isnull(t3.fsl,0)+isnull(t4.fsl,0) 累计销量合计,isnull(t2.fsl,0) 即时库存,isnull(t2.fyjkc,0) 预警库存,t2.fys 颜色内码,t2.fcm 尺码内码 from v_wl t1 left join (select fwl,fys,fcm,isnull(sum(fsl),0) fsl,isnull(sum(fyjkc),0) fyjkc from t_kcmxb " + stockCkSql + "  group by fwl,fys,fcm) t2 on t2.fwl=t1.内码 left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3030) " + salesCkSql + " group by t2.fwl,t2.fys,t2.fcm) t3 on t1.内码=t3.fwl left join (select t2.fwl,t2.fys,t2.fcm,isnull(sum(t2.fsl),0) fsl from t_iostock t1 inner join t_iostockentry t2 on t1.fid=t2.fid where t1.ftype in (3020) " + salesCkSql + " group by t2.fwl,t2.fys,t2.fcm) t4 on t1.内码=t4.fwl where t1.内码 not in (100,101) " + nonZeroSql + activeSql + " order by t1.内码 desc";
         // For a detail warehouse, this inserts a zero colour/size t_kcmxb row for each item that
         // passes the disabled filter and has no row for that warehouse yet. The threshold UPDATEs
         // below only touch rows that exist, so this step must come first.
         if (this.checkDetailsCK(((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString()))
-          all.sql.procUpdate("insert into t_kcmxb (fck,fwl,fys,fcm) select t1.仓库内码,内码,颜色内码,尺码内码 from (select " + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " 仓库内码,内码,0 颜色内码,0 尺码内码,0 预警库存 from v_wl t1 where t1.内码 not in (100,101) " + str1 + ") t1 left join t_kcmxb t2 on t1.仓库内码=t2.fck and t1.内码=t2.fwl where t2.fwl is null");
+          all.sql.procUpdate("insert into t_kcmxb (fck,fwl,fys,fcm) select t1.仓库内码,内码,颜色内码,尺码内码 from (select " + ((DataRowView) this.treeList1.GetDataRecordByNode(this.treeList1.FocusedNode))[0].ToString() + " 仓库内码,内码,0 颜色内码,0 尺码内码,0 预警库存 from v_wl t1 where t1.内码 not in (100,101) " + activeSql + ") t1 left join t_kcmxb t2 on t1.仓库内码=t2.fck and t1.内码=t2.fwl where t2.fwl is null");
       }
       // The query runs after the insert above, so newly added items are read back with their fresh
       // t_kcmxb rows.
@@ -1124,8 +1124,8 @@ namespace renritia
     /// </summary>
     private void toolCheck_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
-      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.sh, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
+      bool hasRow = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!hasRow || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.sh, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
         return;
       all.startxc();
       this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
@@ -1147,8 +1147,8 @@ namespace renritia
     /// </summary>
     private void toolUnCheck_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
-      if (!flag || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.fs, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
+      bool hasRow = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!hasRow || all.sys.getRight(all.sys.getRightID(this.qxtitle), all.sys.qxtile.fs, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0)
         return;
       all.startxc();
       this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
@@ -1315,8 +1315,8 @@ namespace renritia
     /// </summary>
     private void toolStop_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
-      if (!flag || MessageBox.Show("确定要停用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
+      bool hasRow = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!hasRow || MessageBox.Show("确定要停用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
         return;
       this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
       this.action = "update " + this.b.ftbl + " set fty=1 where fid=" + this.b.fid;
@@ -1326,8 +1326,8 @@ namespace renritia
 
     private void toolUnStop_Click(object sender, EventArgs e)
     {
-      bool flag = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
-      if (!flag || MessageBox.Show("确定要启用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
+      bool hasRow = this.view1.DataRowCount != 0 && this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") != "";
+      if (!hasRow || MessageBox.Show("确定要启用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo) != DialogResult.Yes)
         return;
       this.b.fid = Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码"));
       this.action = "update " + this.b.ftbl + " set fty=0 where fid=" + this.b.fid;
@@ -1520,10 +1520,10 @@ namespace renritia
     /// </summary>
     private bool checkDetailsCK(string _ckid)
     {
-      bool flag = false;
+      bool isDetail = false;
       if (all.sql.getProcDt("select fdetails from t_gsjg where fid=" + _ckid).Rows[0][0].ToString() == "1")
-        flag = true;
-      return flag;
+        isDetail = true;
+      return isDetail;
     }
   }
 }
