@@ -1022,10 +1022,9 @@ namespace renritia
                 });
                 if (this.b.ftbl1 != "")
                 {
-                    string text2 = this.action;
                     this.action = string.Concat(new object[]
                     {
-                        text2,
+                        this.action,
                         " delete from ",
                         this.b.ftbl1,
                         " where fid=",
@@ -1034,10 +1033,9 @@ namespace renritia
                 }
                 if (this.b.ftbl2 != "")
                 {
-                    string text3 = this.action;
                     this.action = string.Concat(new object[]
                     {
-                        text3,
+                        this.action,
                         " delete from ",
                         this.b.ftbl2,
                         " where fid=",
@@ -1046,10 +1044,9 @@ namespace renritia
                 }
                 if (this.b.ftbl3 != "")
                 {
-                    string text4 = this.action;
                     this.action = string.Concat(new object[]
                     {
-                        text4,
+                        this.action,
                         " delete from ",
                         this.b.ftbl3,
                         " where fid=",
