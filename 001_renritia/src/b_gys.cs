@@ -157,7 +157,7 @@ namespace renritia
 
         private void get_fids()
         {
-            int num2;
+            int i;
             if (md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), sys.qxtile.Query, 0, false) == 0)
             {
                 this.fids = new int[0];
@@ -174,9 +174,9 @@ namespace renritia
             if ((this.dt != null) && (this.dt.Rows.Count != 0))
             {
                 this.hassamefids = new int[this.dt.Rows.Count];
-                for (num2 = 0; num2 < this.dt.Rows.Count; num2++)
+                for (i = 0; i < this.dt.Rows.Count; i++)
                 {
-                    this.hassamefids[num2] = Convert.ToInt32(this.dt.Rows[num2][0]);
+                    this.hassamefids[i] = Convert.ToInt32(this.dt.Rows[i][0]);
                 }
                 this.fids = md.all.getFids(this.hassamefids);
             }
@@ -1046,11 +1046,11 @@ namespace renritia
             {
                 int selectedTabPageIndex = (int)((dynamic)this.Parent.Parent).SelectedTabPageIndex;
                 dynamic parent = this.Parent;
-                int num3 = selectedTabPageIndex - 1;
+                int prevIndex = selectedTabPageIndex - 1;
                 ((dynamic)this.Parent.Parent).TabPages.Remove(parent);
                 try
                 {
-                    ((dynamic)this.Parent.Parent).SelectedTabPageIndex = num3;
+                    ((dynamic)this.Parent.Parent).SelectedTabPageIndex = prevIndex;
                 }
                 catch
                 {
