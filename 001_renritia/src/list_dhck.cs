@@ -995,13 +995,13 @@ namespace renritia
 		{
 			try
 			{
-				dynamic obj = this.Parent;
-				dynamic obj1 = this.Parent.Parent;
-				int index = obj1.SelectedTabPageIndex;
-				obj1.TabPages.Remove(obj);
+				dynamic page = this.Parent;
+				dynamic tabs = this.Parent.Parent;
+				int index = tabs.SelectedTabPageIndex;
+				tabs.TabPages.Remove(page);
 				try
 				{
-					obj1.SelectedTabPageIndex = index - 1;
+					tabs.SelectedTabPageIndex = index - 1;
 				}
 				catch { }
 
