@@ -136,15 +136,15 @@ namespace renritia
             // saves nothing.
             if (view1.DataRowCount > 0) all.view.saveViewWidth(this, view1, all.sys.userid);
             vselRow = view1.FocusedRowHandle;
-            var str1 = "";
+            var selfSql = "";
             // When getRight returns 1 for the SELF right, the list is narrowed to records the
             // current user made; with userid 7 the text " and 制单人内码=7" is appended.
             if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.SELF, 0, false) == 1)
-                str1 += " and 制单人内码=" + all.sys.userid;
+                selfSql += " and 制单人内码=" + all.sys.userid;
             // The result columns are 内码, 制单人内码, 审核人内码 (fshr when approval applies, else 0),
             // 兑换商品名称, 整型2 renamed 所需积分, and 备注, highest 排序 first.
             b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,兑换商品名称,整型2 所需积分,备注 from v_fzzl where 资料分组内码=" +
-                             b.fzzlGroupID + str1 + " order by 排序 desc";
+                             b.fzzlGroupID + selfSql + " order by 排序 desc";
             dt = all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
             // Decimal-place settings are set up from the new table and applied before the id
