@@ -150,7 +150,7 @@ namespace renritia
 
         /// <summary>
         /// Un-approves the plan and deletes the surplus and shortage bills its approval raised, as
-        /// the Billing fragment BillForm.3.cs does for the same plan.
+        /// the Billing fragment BillForm.Unapprove.cs does for the same plan.
         /// </summary>
         public void toolUnCheck_Click(object sender, EventArgs e)
         {
