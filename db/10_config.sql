@@ -1,4 +1,4 @@
--- The program's own configuration tables, read and written by the core library md (001_renritia/md):
+-- The program's own configuration tables, read and written by the core library md (renritia/md):
 -- users, rights, bill numbers and saved grid layouts, with the rows a first start needs.
 -- The bill registry t_bill is written by the later scripts of db/.
 
