@@ -560,10 +560,10 @@ namespace renritia
 		{
 			// All four exports check the 导出 right and write only when showSaveFileDialog returns a
 			// non-empty path.
-			string text = md.all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
-			if (text != "")
+			string saveFile = md.all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
+			if (saveFile != "")
 			{
-				md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(text), this.view1);
+				md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(saveFile), this.view1);
 			}
 		}
 	}
@@ -572,10 +572,10 @@ namespace renritia
 		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
 		if (!noExportRight)
 		{
-			string text = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
-			if (text != "")
+			string saveFile = md.all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
+			if (saveFile != "")
 			{
-				md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(text), this.view1);
+				md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(saveFile), this.view1);
 			}
 		}
 	}
@@ -584,10 +584,10 @@ namespace renritia
 		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
 		if (!noExportRight)
 		{
-			string text = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
-			if (text != "")
+			string saveFile = md.all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
+			if (saveFile != "")
 			{
-				md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(text), this.view1);
+				md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(saveFile), this.view1);
 			}
 		}
 	}
@@ -596,10 +596,10 @@ namespace renritia
 		bool noExportRight = md.all.sys.getRight(md.all.sys.getRightID(this.qxtitle), md.all.sys.qxtile.导出, 0, true) == 0;
 		if (!noExportRight)
 		{
-			string text = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
-			if (text != "")
+			string saveFile = md.all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
+			if (saveFile != "")
 			{
-				md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(text), this.view1);
+				md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(saveFile), this.view1);
 			}
 		}
 	}

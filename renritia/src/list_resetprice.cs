@@ -1151,10 +1151,10 @@ namespace renritia
             // The save dialog suggests the form's Text as the file name; an empty path means the
             // user cancelled, and nothing is exported. The HTML, XML and text handlers below
             // differ only in provider and file filter.
-            string text = all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
-            if (text != "")
+            string saveFile = all.showSaveFileDialog(this.Text, "Excel 文档", "Excel 文档|*.xls");
+            if (saveFile != "")
             {
-                all.view.exportToX(new ExportXlsProvider(text), this.view1);
+                all.view.exportToX(new ExportXlsProvider(saveFile), this.view1);
             }
         }
 
@@ -1164,10 +1164,10 @@ namespace renritia
             {
                 return;
             }
-            string text = all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
-            if (text != "")
+            string saveFile = all.showSaveFileDialog(this.Text, "HTML 文档", "HTML 文档|*.html");
+            if (saveFile != "")
             {
-                all.view.exportToX(new ExportHtmlProvider(text), this.view1);
+                all.view.exportToX(new ExportHtmlProvider(saveFile), this.view1);
             }
         }
 
@@ -1177,10 +1177,10 @@ namespace renritia
             {
                 return;
             }
-            string text = all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
-            if (text != "")
+            string saveFile = all.showSaveFileDialog(this.Text, "Xml 文档", "Xml 文档|*.xml");
+            if (saveFile != "")
             {
-                all.view.exportToX(new ExportXmlProvider(text), this.view1);
+                all.view.exportToX(new ExportXmlProvider(saveFile), this.view1);
             }
         }
 
@@ -1190,10 +1190,10 @@ namespace renritia
             {
                 return;
             }
-            string text = all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
-            if (text != "")
+            string saveFile = all.showSaveFileDialog(this.Text, "Text 文档", "Text 文档|*.txt");
+            if (saveFile != "")
             {
-                all.view.exportToX(new ExportTxtProvider(text), this.view1);
+                all.view.exportToX(new ExportTxtProvider(saveFile), this.view1);
             }
         }
 

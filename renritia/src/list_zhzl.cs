@@ -484,10 +484,10 @@ namespace renritia
 			{
 				// An empty path from the save dialog means nothing is exported; the HTML, XML and
 				// text handlers follow the same pattern.
-				string text = md.all.showSaveFileDialog(Text, "Excel 文档", "Excel 文档|*.xls");
-				if (text != "")
+				string saveFile = md.all.showSaveFileDialog(Text, "Excel 文档", "Excel 文档|*.xls");
+				if (saveFile != "")
 				{
-					md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(text), view1);
+					md.all.view.exportToX(new DevExpress.XtraExport.ExportXlsProvider(saveFile), view1);
 				}
 			}
 		}
@@ -496,10 +496,10 @@ namespace renritia
 		{
 			if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0, showWarn: true) != 0)
 			{
-				string text = md.all.showSaveFileDialog(Text, "HTML 文档", "HTML 文档|*.html");
-				if (text != "")
+				string saveFile = md.all.showSaveFileDialog(Text, "HTML 文档", "HTML 文档|*.html");
+				if (saveFile != "")
 				{
-					md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(text), view1);
+					md.all.view.exportToX(new DevExpress.XtraExport.ExportHtmlProvider(saveFile), view1);
 				}
 			}
 		}
@@ -508,10 +508,10 @@ namespace renritia
 		{
 			if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0, showWarn: true) != 0)
 			{
-				string text = md.all.showSaveFileDialog(Text, "Xml 文档", "Xml 文档|*.xml");
-				if (text != "")
+				string saveFile = md.all.showSaveFileDialog(Text, "Xml 文档", "Xml 文档|*.xml");
+				if (saveFile != "")
 				{
-					md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(text), view1);
+					md.all.view.exportToX(new DevExpress.XtraExport.ExportXmlProvider(saveFile), view1);
 				}
 			}
 		}
@@ -520,10 +520,10 @@ namespace renritia
 		{
 			if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.导出, 0, showWarn: true) != 0)
 			{
-				string text = md.all.showSaveFileDialog(Text, "Text 文档", "Text 文档|*.txt");
-				if (text != "")
+				string saveFile = md.all.showSaveFileDialog(Text, "Text 文档", "Text 文档|*.txt");
+				if (saveFile != "")
 				{
-					md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(text), view1);
+					md.all.view.exportToX(new DevExpress.XtraExport.ExportTxtProvider(saveFile), view1);
 				}
 			}
 		}
