@@ -127,6 +127,13 @@ namespace md
                 settoolenable(null);
             }
 
+            /// <summary>The list column of a record's approver: fshr of ftbl for the record whose id is in
+            /// idColumn (0 when it has no row), or 0 when the bill needs no approval.</summary>
+            public string shrsql(string idColumn)
+            {
+                return fshbz == "无需审核" ? "0" : "isnull((select fshr from " + ftbl + " where fid=" + idColumn + "),0)";
+            }
+
             static readonly string[] toolNames = { "toolAdd", "toolCopy", "toolSave", "toolEdit", "toolCheck", "toolUnCheck", "toolPrint", "toolPrintView" };
 
             /// <summary>

@@ -887,7 +887,7 @@ namespace renritia
             }
             // The select order matters: 内码, 制单人内码 and 审核人内码 must stay the first three columns
             // because they are hidden by index below. 审核人内码 is fshr when approval applies, else 0.
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,机构组名 部门组名,机构名称 部门名称,助记码,联系人,联系电话,机构地址 部门地址,备注 from "+b.fvw
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("内码") + " 审核人内码,停用,机构组名 部门组名,机构名称 部门名称,助记码,联系人,联系电话,机构地址 部门地址,备注 from "+b.fvw
                 +" where 机构类型='部门' "+qry+" order by 组排序 asc,排序 asc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;

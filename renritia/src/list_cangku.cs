@@ -176,7 +176,7 @@ namespace renritia
 
            // The aliases become the grid column names that other methods look up by text; 审核人内码 is
            // fshr when approval applies, else 0.
-           b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,机构组名 仓库组名,机构名称 仓库名称,助记码,联系人,联系电话,机构地址 仓库地址,备注 from " + b.fvw
+           b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("内码") + " 审核人内码,停用,机构组名 仓库组名,机构名称 仓库名称,助记码,联系人,联系电话,机构地址 仓库地址,备注 from " + b.fvw
                             + " where 机构类型='仓库' "
                             + qxtitle1
                             + " order by 组排序 asc,排序 asc";

@@ -143,7 +143,7 @@ namespace renritia
                 selfSql += " and 制单人内码=" + all.sys.userid;
             // The result columns are 内码, 制单人内码, 审核人内码 (fshr when approval applies, else 0),
             // 兑换商品名称, 整型2 renamed 所需积分, and 备注, highest 排序 first.
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,兑换商品名称,整型2 所需积分,备注 from v_fzzl where 资料分组内码=" +
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,兑换商品名称,整型2 所需积分,备注 from v_fzzl where 资料分组内码=" +
                              b.fzzlGroupID + selfSql + " order by 排序 desc";
             dt = all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;

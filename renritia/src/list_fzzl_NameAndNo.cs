@@ -501,8 +501,7 @@ namespace renritia
             // The name column is titled with the group name plus 名称, so group "X" shows a column
             // "X名称". 审核人内码 is fshr from b.ftbl for groups that need approval, and 0
             // otherwise. Rows are sorted by 排序, highest first.
-            string shr = b.fshbz != "无需审核" ? "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)" : "0";
-            b.searchsqlstr = "select 内码,制单人内码," + shr + " 审核人内码,名称 "+b.fzzlGroupName+"名称,字符串1 编码,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + strif + " order by 排序 desc";
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,名称 "+b.fzzlGroupName+"名称,字符串1 编码,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + strif + " order by 排序 desc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
 

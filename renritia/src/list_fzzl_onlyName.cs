@@ -514,8 +514,7 @@ namespace renritia
                 cnd += " and 制单人内码=" + md.all.sys.userid;
             // The name column is aliased as the group name followed by 名称, so group X gets a
             // column X名称; 审核人内码 is the stored fshr when approval applies, otherwise 0.
-            string shr = b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)";
-            b.searchsqlstr = "select 内码,制单人内码," + shr + " 审核人内码,名称 "
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,名称 "
                                 + b.fzzlGroupName
                                 + "名称,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + cnd + " order by 排序 desc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);

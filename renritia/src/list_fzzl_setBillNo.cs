@@ -162,7 +162,7 @@ namespace renritia {
 
             // 审核人内码 is fshr when approval applies, else 0. Column order
             // matters because the first three columns are hidden by index below.
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称,助记码,字符串1,字符串2,字符串3,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + sPublic + " order by 排序 desc";
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,名称,助记码,字符串1,字符串2,字符串3,数值型1,数值型2,数值型3,整型1,整型2,整型3,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + sPublic + " order by 排序 desc";
 
             dt = md.all.sql.getProcDt(b.searchsqlstr);
 

@@ -204,7 +204,7 @@ namespace renritia
             {
                 swhere = " and 制单人内码=" + md.all.sys.userid;
             }
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,单位组名 供应商组名,单位名称 供应商名称,助记码,单位全称,联系人,联系电话,传真,邮箱,单位地址,备注,往来账 往来应付款 from " + b.fvw + " where 单位类型='供应商' " + swhere+" order by 组排序 asc,排序 asc";
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("内码") + " 审核人内码,停用,单位组名 供应商组名,单位名称 供应商名称,助记码,单位全称,联系人,联系电话,传真,邮箱,单位地址,备注,往来账 往来应付款 from " + b.fvw + " where 单位类型='供应商' " + swhere+" order by 组排序 asc,排序 asc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
             md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);

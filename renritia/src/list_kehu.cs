@@ -202,7 +202,7 @@ namespace renritia
             // The first three selected columns are 内码, 制单人内码 and 审核人内码 (fshr when approval applies, else 0); the grid
             // hides columns 0 to 2 by position, so this order must not change. Rows are limited to
             // 单位类型='客户' and ordered by group order, then by row order.
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,单位组名 客户组名,单位名称 客户名称,助记码,单位全称,联系人,联系电话,传真,邮箱,单位地址,备注,往来账 往来应收款 from "+b.fvw +" where 单位类型='客户' "+ sql + " order by 组排序 asc,排序 asc";
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("内码") + " 审核人内码,停用,单位组名 客户组名,单位名称 客户名称,助记码,单位全称,联系人,联系电话,传真,邮箱,单位地址,备注,往来账 往来应收款 from "+b.fvw +" where 单位类型='客户' "+ sql + " order by 组排序 asc,排序 asc";
 
             // Replaces the bound table on every call, so all view settings below are applied again
             // each time.

@@ -142,7 +142,7 @@ namespace renritia
             // current userid; any other result leaves the query unfiltered.
             if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.期初数据, 0) == 1) w += " and 制单人内码=" + md.all.sys.userid;
 
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称 收支摘要,助记码,字符串1 收支方向,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + w + " order by 排序 desc";
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,名称 收支摘要,助记码,字符串1 收支方向,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + w + " order by 排序 desc";
             dt = md.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;
             md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);

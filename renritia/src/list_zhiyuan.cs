@@ -165,7 +165,7 @@ namespace renritia
 
             // Column order matters: 内码, 制单人内码 and 审核人内码 must stay the first three, because they
             // are hidden by position below. 审核人内码 is fshr when approval applies, else 0.
-            b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=内码),0)") + " 审核人内码,停用,职员组名,职员姓名,助记码,性别,员工编号,联系电话,身份证号,销售提成,职位,学历,家庭住址,备注 from " +
+            b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("内码") + " 审核人内码,停用,职员组名,职员姓名,助记码,性别,员工编号,联系电话,身份证号,销售提成,职位,学历,家庭住址,备注 from " +
                              b.fvw + " " + kgxmWhere + " order by 组排序 asc,排序 asc";
             dt = galrarix.all.sql.getProcDt(b.searchsqlstr);
             grid1.DataSource = dt;

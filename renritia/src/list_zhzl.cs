@@ -163,7 +163,7 @@ namespace renritia
 			// The first three columns are 内码, 制单人内码 and 审核人内码. The last of these is fshr when
 			// approval applies, else 0. They are hidden by index further down, so this column
 			// order must stay fixed.
-			b.searchsqlstr = "select 内码,制单人内码," + (b.fshbz == "无需审核" ? "0" : "isnull((select fshr from " + b.ftbl + " where fid=v_fzzl.内码),0)") + " 审核人内码,名称 账户名称,助记码,字符串1 账户账号,字符串2 账户类型,账户余额,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + querier + " order by 排序 desc";
+			b.searchsqlstr = "select 内码,制单人内码," + b.shrsql("v_fzzl.内码") + " 审核人内码,名称 账户名称,助记码,字符串1 账户账号,字符串2 账户类型,账户余额,备注 from v_fzzl where 资料分组内码=" + b.fzzlGroupID + querier + " order by 排序 desc";
 			dt = md.all.sql.getProcDt(b.searchsqlstr);
 			grid1.DataSource = dt;
 			md.all.view.saveColNumBit_Init(this, dt, view1.Name, md.all.sys.userid);
