@@ -155,9 +155,8 @@ namespace renritia
                 // The picker runs modally; a vwlid other than the string "0" afterwards is taken
                 // as a choice, anything else discards the scan.
                 mr.ShowDialog();
-                bool picked = mr.vwlid != "0";
                 mr.Dispose();
-                if (picked)
+                if (mr.vwlid != "0")
                 {
                     dyform.view1.AddNewRow();
                     dyform.view1.FocusedColumn = dyform.view1.Columns["品名/条形码"];
