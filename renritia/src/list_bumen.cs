@@ -1432,6 +1432,7 @@ namespace renritia
             if ((view1.DataRowCount == 0) || (view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "")) return;
 
 
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult dRet;
             dRet = MessageBox.Show("确定要停用此资料吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
             if (dRet == DialogResult.Yes)
@@ -1451,6 +1452,7 @@ namespace renritia
         {
             if ((view1.DataRowCount == 0) || (view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "")) return;
 
+            if (md.all.sys.getRight(md.all.sys.getRightID(qxtitle), md.all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult dRet;
             dRet = MessageBox.Show("确定要启用此资料吗？", md.all.sys.msg, MessageBoxButtons.YesNo);
             if (dRet == DialogResult.Yes)

@@ -700,12 +700,13 @@ namespace renritia
         }
 
         /// <summary>
-        /// After confirmation, sets fty to 1 for the focused record and reloads; toolUnStop_Click
+        /// With the edit right (修改) and after confirmation, sets fty to 1 for the focused record and reloads; toolUnStop_Click
         /// below is the same path with fty 0.
         /// </summary>
         private void toolStop_Click(object sender, EventArgs e)
         {
             if (this.view1.DataRowCount == 0 || this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") == "") return;
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.修改, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result = System.Windows.Forms.MessageBox.Show("确定要停用此资料吗？", sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
@@ -719,6 +720,7 @@ namespace renritia
         private void toolUnStop_Click(object sender, EventArgs e)
         {
             if (this.view1.DataRowCount == 0 || this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "内码") == "") return;
+            if (sys.getRight(sys.getRightID(qxtitle), sys.qxtile.修改, Convert.ToInt32(this.view1.GetRowCellDisplayText(this.view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result = System.Windows.Forms.MessageBox.Show("确定要启用此资料吗？", sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {

@@ -847,6 +847,7 @@ namespace renritia
             // resettool switch the button pair.
             if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
 
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result;
             result = MessageBox.Show("确定要停用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
@@ -866,6 +867,7 @@ namespace renritia
             // Enabling sets fty back to 0 and reloads, removing the red row style.
             if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
 
+            if (all.sys.getRight(all.sys.getRightID(qxtitle), all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result;
             result = MessageBox.Show("确定要启用此资料吗？", all.sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)

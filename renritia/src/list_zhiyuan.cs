@@ -687,6 +687,7 @@ namespace renritia
         private void toolStop_Click(object sender, EventArgs e)
         {
             if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            if (galrarix.all.sys.getRight(galrarix.all.sys.getRightID(qxtitle), galrarix.all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result = MessageBox.Show("确定要停用此资料吗？", galrarix.all.sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
@@ -703,6 +704,7 @@ namespace renritia
         private void toolUnStop_Click(object sender, EventArgs e)
         {
             if (view1.DataRowCount == 0 || view1.GetRowCellDisplayText(view1.FocusedRowHandle, "内码") == "") return;
+            if (galrarix.all.sys.getRight(galrarix.all.sys.getRightID(qxtitle), galrarix.all.sys.qxtile.修改, Convert.ToInt32(view1.GetRowCellDisplayText(view1.FocusedRowHandle, "制单人内码")), true) == 0) return;
             DialogResult result = MessageBox.Show("确定要启用此资料吗？", galrarix.all.sys.msg, MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {

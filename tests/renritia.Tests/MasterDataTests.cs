@@ -60,7 +60,7 @@ namespace renritia.Tests
         }
 
         /// <summary>
-        /// Answers the dialog of type T the code opens: fill runs on it once, then it closes. A dialog
+        /// Answers the dialog of type T the code opens: fill runs on it once, then it closes (also when fill fails). A dialog
         /// that opens dialogs of its own gets fill posted to its message loop, so that those are answered too.
         /// </summary>
         static void OnDialog<T>(Action<T> fill, bool nested = false) where T : Form
@@ -259,6 +259,20 @@ namespace renritia.Tests
             Assert.False(Ui.Run(() => Ui.Field<ToolStripButton>(list, "toolStop").Enabled));
             Ui.Click(list, "toolUnStop_Click");
             Assert.Equal(0, N("select fty from t_wl where fid=@p0", goods));
+
+            // Without the edit right (修改) of its title, neither the goods nor the warehouse list stops a record.
+            int house = Data.Warehouse(Data.Name("停用仓库"));
+            list_cangku houses = Data.Menu<list_cangku>("基础资料", "仓库资料");
+            foreach (var (form, title, table, id) in new[] { ((Form)list, "商品资料", "t_wl", goods), (houses, "仓库资料", "t_gsjg", house) })
+            {
+                Focus(Ui.Field<GridView>(form, "view1"), id);
+                SqlServer.SqlDb.Execute("update t_userright set flevel=0 where fuserid=1 and fkind=1 and frightid=(select fid from t_right where ftitle=@p0)", title);
+                Ui.ClearMessages();
+                try { Ui.Click(form, "toolStop_Click"); }
+                finally { SqlServer.SqlDb.Execute("update t_userright set flevel=2 where fuserid=1 and fkind=1"); }
+                Assert.True(Ui.Said("没有此操作的权限"), string.Join("|", Ui.Messages));
+                Assert.Equal(0, N("select fty from " + table + " where fid=@p0", id));
+            }
             Ui.CloseAll();
         }
 
