@@ -278,7 +278,7 @@ namespace renritia
         public void inti()
         {
             // forder holds a whole number up to 999, limited by its n0 mask and MaxValue.
-            this.group.Inti(this.group.id, this.FName.Text.Trim(), Convert.ToInt32(this.FSJZ.EditValue), this.FSJZ.Text, this.bill.ftbl, this.group.idFeildName, this.group.nameFeildName, this.group.groupIDFeildName, Convert.ToInt32(this.forder.Text));
+            this.group.Inti(this.group.id, this.FName.Text.Trim(), Convert.ToInt32(this.FSJZ.EditValue), this.FSJZ.Text, this.bill.ftbl, this.group.idFeildName, this.group.nameFeildName, this.group.groupIDFeildName, Convert.ToInt32(this.forder.Value));
             this.getnumbers();
         }
     }

@@ -72,7 +72,7 @@ namespace renritia.Tests
                 if (done) return true;
                 done = true;
                 if (nested) d.BeginInvoke((MethodInvoker)(() => { fill((T)d); d.Close(); }));
-                else { fill((T)d); d.Close(); }
+                else { try { fill((T)d); } finally { d.Close(); } }
                 return true;
             };
         }
@@ -514,7 +514,7 @@ namespace renritia.Tests
             {
                 string name = Data.Name("组");
                 Form list = Data.Menu<Form>("基础资料", item);
-                OnDialog<baseGroup>(d => { Ui.Field<TextEdit>(d, "FName").Text = name; Call(d, "btnEdit_Click"); });
+                OnDialog<baseGroup>(d => { Ui.Field<TextEdit>(d, "FName").Text = name; Ui.Field<SpinEdit>(d, "forder").Controls.OfType<TextBox>().Single().Text = ""; Call(d, "btnEdit_Click"); });
                 try { Ui.Click(list, "btnaddgroup_Click"); }
                 finally { Ui.OnDialog = d => false; }
                 string[] tree = Ui.Run(() => Tree(Ui.Field<TreeList>(list, "treeList1")));
