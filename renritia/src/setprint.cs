@@ -492,6 +492,11 @@ namespace renritia
                     ds = md.all.sql.getProcDs("select * from " + it.fvw4 + " where 内码=" + it.fid);
                     frpt.RegisterData(ds, "Table4");
                 }
+                if (it.fvw5 != "")
+                {
+                    ds = md.all.sql.getProcDs("select * from " + it.fvw5 + " where 内码=" + it.fid);
+                    frpt.RegisterData(ds, "Table5");
+                }
 
 
                 frpt.Load(Application.StartupPath + "\\" + s1.Sheets[0].Cells[s1.Sheets[0].ActiveRowIndex, 0].Text + ".frx");

@@ -138,6 +138,8 @@ namespace renritia.Tests
             string blank = Data.Name("模版"), imported = Data.Name("导入模版"), copy = Data.Name("复制模版"), renamed = Data.Name("改名模版");
             string frx = Path.Combine(Path.GetTempPath(), imported + ".frx"), designed = "<Report Name=\"designed\"/>";
             File.WriteAllText(frx, "<Report Name=\"imported\"/>");
+            string[] previewed = null;
+            Data.Scalar("update t_bill set fvw5=fvw where fid=2001");
             list_fzzl_setBillNo list = Data.Menu<list_fzzl_setBillNo>("系统设置", "单据编号设置");
             Ui.Click(list, "toolAdd_Click");
             b_setBillNo form = Ui.Open<b_setBillNo>();
@@ -166,11 +168,14 @@ namespace renritia.Tests
                 }),
                 (f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f => Choose(f, frx)),
                 (f => f.GetType() == typeof(Form) && f.Text.StartsWith("设计"), f => File.WriteAllText(Path.Combine(Application.StartupPath, copy + ".frx"), designed)),
+                (f => f.GetType() == typeof(Form) && f.Text.StartsWith("预览"), f => previewed = f.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToArray()),
                 On<newprintname>(f =>
                 {
                     Ui.Field<TextEdit>(f, "fname").Text = renamed;
                     Ui.Click(f, "button1_Click");
                 }));
+            Data.Scalar("update t_bill set fvw5='' where fid=2001");
+            Assert.Contains(previewed, line => line.StartsWith("数据：Table5"));
             Assert.Equal("<Report Name=\"imported\"/>", System.Text.Encoding.UTF8.GetString((byte[])Data.Scalar("select ffile from t_iprint where fitemid=2001 and fname=@p0", imported)));
             Assert.Equal(designed, System.Text.Encoding.UTF8.GetString((byte[])Data.Scalar("select ffile from t_iprint where fitemid=2001 and fname=@p0", renamed)));
             Assert.Equal(0, Convert.ToInt32(Data.Scalar("select count(*) from t_iprint where fname in (@p0,@p1)", blank, copy)));
