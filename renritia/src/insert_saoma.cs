@@ -163,8 +163,8 @@ namespace renritia
                     dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
                     dyform.view1.FocusedRowHandle = dyform.view1.RowCount - 2;
                     dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "品名/条形码", mr.vwlid);
-                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "颜色", vwlysid);
-                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "尺码", vwlcmid);
+                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "颜色", mr.vwlysid);
+                    dyform.view1.SetRowCellValue(dyform.view1.RowCount - 2, "尺码", mr.vwlcmid);
                 }
                 else
                 {
