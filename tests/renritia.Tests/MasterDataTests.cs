@@ -71,7 +71,7 @@ namespace renritia.Tests
                 if (!(d is T)) return false;
                 if (done) return true;
                 done = true;
-                if (nested) d.BeginInvoke((MethodInvoker)(() => { fill((T)d); d.Close(); }));
+                if (nested) d.BeginInvoke((MethodInvoker)(() => { try { fill((T)d); } finally { d.Close(); } }));
                 else { try { fill((T)d); } finally { d.Close(); } }
                 return true;
             };
